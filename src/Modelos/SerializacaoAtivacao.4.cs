@@ -1,0 +1,8 @@
+#pragma warning disable 1591
+
+namespace Modelos {
+    
+    
+    public partial class SerializacaoAtivacao {
+    }
+}

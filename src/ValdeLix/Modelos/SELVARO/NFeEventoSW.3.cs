@@ -1,0 +1,18 @@
+namespace ValdeLix.Modelos.SELVARO
+{
+    [System.SerializableAttribute()]
+    public partial class NFeEventoSW
+    {
+
+        public NFeEventoSW()
+        {
+
+        }
+
+        /// <summary>
+        /// Kind of invoice event; defaults to TipoEvento's zero value.
+        /// </summary>
+        public TipoEvento TpEvento { get; set; }
+    }
+
+}

@@ -1,0 +1,104 @@
+using System;
+using System.Linq;
+using System.Xml.Serialization;
+using System.Reflection;
+
+namespace ValdeLix.Modelos.SELVARO
+{
+    public partial class NFeImportacaoSW
+    {
+
+        public AdicaoSW getAdicao(string NumeroAdicao)
+        {
+            // Returns null when no item has this number; with duplicate numbers the first one
+            // wins.
+            AdicaoSW rt = this.Adicoes.Where(a => a.NumeroAdicao == NumeroAdicao).FirstOrDefault();
+            return rt;
+        }
+
+        public void CalcularRateiosAdicaoDI()
+        {
+            // Clears earlier shares first, so if the totals below are not both positive, every
+            // item is left with no share rather than a stale one.
+            this.Adicoes.ForEach(a => { a.Rateio = null; a.Rateios.Clear(); });
+
+            decimal ValorTotalII = this.Adicoes.Sum(two => two.ValorTotalII);
+            decimal ValorTotalAFRMM = this.Adicoes.Sum(three => three.AFRMM);
+
+            // Both totals must be positive, because they are used as divisors below; otherwise no
+            // shares are computed.
+            if ((ValorTotalII > 0) && (ValorTotalAFRMM > 0))
+            {
+                foreach (AdicaoSW ad in this.Adicoes)
+                {
+                    // Share of the total duty, e.g. 300 of 1200 gives 0.25.
+                    ad.II = ad.ValorTotalII / ValorTotalII;
+                    ad.cofins = ad.COFINS * this.ValorTotalCofinsImportador;
+                    ad.afrmm = ad.AFRMM / ValorTotalAFRMM;
+                    ad.pis = ad.PIS * this.ValorTotalPIS;
+                    ad.ValorSomaTotalRateio = ad.ValorTotalII + ad.ValorTotalExclusoesBC + ad.ValorDespesasAduaneiras;
+                    ad.valorDespesasNacionalizacao = (((decimal)0.01) * ad.cofins) * ad.valorIcmsRateio;
+                    ad.AliquotaAmortizacaoI = ad.valorIcmsRateio;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Converts a text code into a member of itemEnum's type. A blank or null code returns
+        /// itemEnum unchanged. Matching ignores case and surrounding spaces.
+        /// </summary>
+        public static object getEnumByItemValue(object itemEnum, string item)
+        {
+            if ((item != null) && (item.Trim().Length > 0))
+            {
+                if (itemEnum != null && itemEnum.GetType() != null)
+                {
+                    string valorTag;
+                    FieldInfo[] fields = itemEnum.GetType().GetFields();
+                    PropertyInfo prop;
+                    object vv;
+                    foreach (FieldInfo name in fields)
+                    {
+                        prop = null;
+                        // A member with attributes is matched only by an attribute's Value, never
+                        // by its name.
+                        if ((name.GetCustomAttributes(true)) != null && name.GetCustomAttributes(true).Length > 0)
+                        {
+                            foreach (object vDTATR in name.GetCustomAttributes(true))
+                            {
+                                prop = vDTATR.GetType().GetProperty("Value");
+                                if (prop != null)
+                                {
+                                    valorTag = prop.GetValue(vDTATR, null).ToString();
+                                    if (valorTag.Trim().ToUpper().Equals(item.Trim().ToUpper()))
+                                    {
+                                        // Enum members are static fields, so the object passed to
+                                        // GetValue is ignored.
+                                        vv = name.GetValue(name);
+                                        return vv;
+                                    }
+                                }
+                            }
+                        }
+                        else
+                        {
+                            if (name.Name.Trim().ToUpper().Equals(item.Trim().ToUpper()))
+                            {
+                                vv = name.GetValue(name);
+                                return vv;
+                            }
+                        }
+                    }
+
+                    // With no match, the code is parsed as a member name or number; Enum.Parse
+                    // throws if neither fits.
+                    return Enum.Parse(itemEnum.GetType(), item, true);
+                }
+            }
+
+            return itemEnum;
+        }
+
+
+    }
+}

@@ -1,0 +1,10 @@
+using LibrarySW.Retorno;
+
+namespace ValdeLix.Modelos.SELVARO
+{
+    public partial class NFeImportacaoSW
+    {
+    }
+
+
+}

@@ -1,0 +1,94 @@
+using ValdeLix.Modelos.SELVARO;
+using LibrarySW;
+using Modelos.NFe.SELVARO;
+
+namespace ValdeLix.Modelos.SELVARO
+{
+    [System.Serializable]
+    public class ProdutoImportacaoSW
+    {
+        public ProdutoImportacaoSW()
+        {
+        }
+
+        /// <summary>
+        /// Only produto is assigned here, and prodSW stays null.
+        /// </summary>
+        public ProdutoImportacaoSW(ProdutoInterfaceSW prod)
+        {
+            this.produto = prod;
+            if ((dynamic)this.produto != null && ((dynamic)prod).produto != null)
+            {
+                // This goes through the property setter, so the parsed quantity is also written
+                // back into qCom as text.
+                this.QuantidadeComercial = Conversao.ConverterObjetoParaDecimal(((dynamic)this.produto).produto.qCom);
+            }
+        }
+
+        public string NumeroAdicao { get; set; }
+
+        public decimal QuantidadeComercial
+        {
+            get
+            {
+                return this.QComStored;
+            }
+
+            set
+            {
+                this.QComStored = value;
+                if (this.produto != null && (dynamic)this.produto != null)
+                {
+                    // A string has no produto member, so dynamic binding would throw here;
+                    // write-back is skipped for it.
+                    if (!(this.produto is string))
+                        ((dynamic)this.produto).produto.qCom = this.QComStored.ToString();
+                }
+            }
+        }
+
+        public decimal PR_PART { get; set; }
+
+        public decimal PR_PARTFrete { get; set; }
+
+        public decimal IOF { get; set; }
+
+        public decimal PESO { get; set; }
+
+        public decimal vUndi
+        {
+            get
+            {
+                return this._vUndi;
+            }
+
+            set
+            {
+                this._vUndi = value;
+                if (this.produto != null && (dynamic)this.produto != null)
+                {
+                    if (!(this.produto is string))
+                        ((dynamic)this.produto).produto.vUnCom = this._vUndi.ToString();
+                }
+            }
+        }
+
+        private decimal _vUndi { get; set; }
+
+        /// <summary>
+        /// Setting this directly changes the quantity without writing it back into the wrapped
+        /// product.
+        /// </summary>
+        public decimal QComStored { get; set; }
+
+        public object produto
+        {
+            get;
+            set;
+        }
+
+        public InfoExtraNFeProdutoSW infoExtra { get; set; }
+
+        public ProdutoInterfaceSW prodSW { get; set; }
+    }
+}

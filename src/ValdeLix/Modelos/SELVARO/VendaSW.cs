@@ -1,0 +1,44 @@
+using System;
+
+namespace ValdeLix.Modelos.SELVARO
+{
+    /// <summary>
+    /// Carries only the payment form for now; it is created in the constructor so it is never null
+    /// on a new instance.
+    /// </summary>
+    [Serializable]
+	public class VendaSW
+	{
+       
+        #region VariaveisLocais
+
+            private FormaPagementoSW _FormaPagamento;
+
+        #endregion VariaveisLocais
+
+        public VendaSW() 
+		{
+			this._FormaPagamento = new FormaPagementoSW();
+
+        
+		}
+
+        #region Propriedades
+
+            public FormaPagementoSW FormaPagamento
+            {
+                get
+                {
+                    return this._FormaPagamento;
+                }
+
+                set
+                {
+                    this._FormaPagamento = value;
+                }
+            }
+
+
+        #endregion Propriedades
+	}
+}
