@@ -2,6 +2,7 @@ using System;
 using System.Data;
 
 using LibrarySW.enumeracoes;
+using LibrarySW.Extensoes;
 using LibrarySW.funcoes;
 using LibrarySW.globalsSW;
 
@@ -14,8 +15,7 @@ namespace Modelos
         public GeralSW() { }
 
         /// <summary>
-        /// Builds the WHERE text by concatenating one fragment per filter; no separator such as
-        /// "and" is added between fragments, so callers must account for that. A null array or only
+        /// Builds the WHERE text with one fragment per filter, joined by "and". A null array or only
         /// blank filters gives "".
         /// </summary>
         public static string getFiltroSQL(Filtro[] listaFiltros)
@@ -34,26 +34,24 @@ namespace Modelos
                             switch (filtroItem.Operacao)
                             {
                                 case TipoComparacao.CONTENHA:
-                                    // Part 0 of the field format wraps part 1, and the enum name
-                                    // of the operator is inserted literally. The same part-1 name
-                                    // is reused as the placeholder, which has to match the
-                                    // parameter names built in executeFiltroSQL.
-                                    filtro = filtro + funcoesGLB.formataCampoSQL(filtroItem.NomeFitro, 0) + "(" + funcoesGLB.formataCampoSQL(filtroItem.NomeFitro, 1) + ") " + filtroItem.Operacao.ToString() + " (" + funcoesGLB.formataCampoSQL(filtroItem.NomeFitro, 1) + ")";
+                                    // Part 0 of the field format qualifies part 1, and the
+                                    // operator text is the Description of the comparison. The
+                                    // placeholder is ":" + part 1, the name executeFiltroSQL binds.
+                                    filtro = filtro + (filtro.Length > 0 ? " and " : "") + funcoesGLB.formataCampoSQL(filtroItem.NomeFitro, 0) + "." + funcoesGLB.formataCampoSQL(filtroItem.NomeFitro, 1) + " " + filtroItem.Operacao.getAttribute(0) + " (:" + funcoesGLB.formataCampoSQL(filtroItem.NomeFitro, 1) + ")";
                                     break;
                                 case TipoComparacao.CONTENHAINICIO:
-                                    filtro = filtro + funcoesGLB.formataCampoSQL(filtroItem.NomeFitro, 0) + "(" + funcoesGLB.formataCampoSQL(filtroItem.NomeFitro, 1) + ") " + filtroItem.Operacao.ToString() + " (" + funcoesGLB.formataCampoSQL(filtroItem.NomeFitro, 1) + ")";
+                                    filtro = filtro + (filtro.Length > 0 ? " and " : "") + funcoesGLB.formataCampoSQL(filtroItem.NomeFitro, 0) + "." + funcoesGLB.formataCampoSQL(filtroItem.NomeFitro, 1) + " " + filtroItem.Operacao.getAttribute(0) + " (:" + funcoesGLB.formataCampoSQL(filtroItem.NomeFitro, 1) + ")";
                                     break;
                                 case TipoComparacao.CONTENHAFINAL:
-                                    filtro = filtro + funcoesGLB.formataCampoSQL(filtroItem.NomeFitro, 0) + "(" + funcoesGLB.formataCampoSQL(filtroItem.NomeFitro, 1) + ") " + filtroItem.Operacao.ToString() + " (" + funcoesGLB.formataCampoSQL(filtroItem.NomeFitro, 1) + ")";
+                                    filtro = filtro + (filtro.Length > 0 ? " and " : "") + funcoesGLB.formataCampoSQL(filtroItem.NomeFitro, 0) + "." + funcoesGLB.formataCampoSQL(filtroItem.NomeFitro, 1) + " " + filtroItem.Operacao.getAttribute(0) + " (:" + funcoesGLB.formataCampoSQL(filtroItem.NomeFitro, 1) + ")";
                                     break;
                                 case TipoComparacao.ENTREVALORES:
-                                    // The range form repeats part 1 for both bounds;
-                                    // executeFiltroSQL, however, binds two parameters named with
-                                    // ">= " and "<= " suffixes.
-                                    filtro = filtro + funcoesGLB.formataCampoSQL(filtroItem.NomeFitro, 0) + "(" + funcoesGLB.formataCampoSQL(filtroItem.NomeFitro, 1) + ") " + filtroItem.Operacao.ToString() + " (" + funcoesGLB.formataCampoSQL(filtroItem.NomeFitro, 1) + ") and (" + funcoesGLB.formataCampoSQL(filtroItem.NomeFitro, 1) + ")";
+                                    // The range form names its bounds part 1 + "Inicial" and
+                                    // part 1 + "Final", as executeFiltroSQL binds them.
+                                    filtro = filtro + (filtro.Length > 0 ? " and " : "") + funcoesGLB.formataCampoSQL(filtroItem.NomeFitro, 0) + "." + funcoesGLB.formataCampoSQL(filtroItem.NomeFitro, 1) + " " + filtroItem.Operacao.getAttribute(0) + " (:" + funcoesGLB.formataCampoSQL(filtroItem.NomeFitro, 1) + "Inicial) and (:" + funcoesGLB.formataCampoSQL(filtroItem.NomeFitro, 1) + "Final)";
                                     break;
                                 default:
-                                    filtro = filtro + funcoesGLB.formataCampoSQL(filtroItem.NomeFitro, 0) + "(" + funcoesGLB.formataCampoSQL(filtroItem.NomeFitro, 1) + ") " + filtroItem.Operacao.ToString() + " (" + funcoesGLB.formataCampoSQL(filtroItem.NomeFitro, 1) + ")";
+                                    filtro = filtro + (filtro.Length > 0 ? " and " : "") + funcoesGLB.formataCampoSQL(filtroItem.NomeFitro, 0) + "." + funcoesGLB.formataCampoSQL(filtroItem.NomeFitro, 1) + " " + filtroItem.Operacao.getAttribute(0) + " (:" + funcoesGLB.formataCampoSQL(filtroItem.NomeFitro, 1) + ")";
                                     break;
                             }
                         }
@@ -145,10 +143,9 @@ namespace Modelos
                                     valorFiltro = "%" + filtroItem.ValorCampoPrincipal;
                                     break;
                                 case TipoComparacao.ENTREVALORES:
-                                    // The operator suffix becomes part of the parameter name, for
-                                    // example ":campo >= ".
-                                    filtro1 = funcoesGLB.formataCampoSQL(filtroItem.NomeFitro, 1) + " >= ";
-                                    filtro2 = funcoesGLB.formataCampoSQL(filtroItem.NomeFitro, 1) + " <= ";
+                                    // The bounds are bound as ":campoInicial" and ":campoFinal".
+                                    filtro1 = funcoesGLB.formataCampoSQL(filtroItem.NomeFitro, 1) + "Inicial";
+                                    filtro2 = funcoesGLB.formataCampoSQL(filtroItem.NomeFitro, 1) + "Final";
                                     valorFiltro = filtroItem.ValorCampoPrincipal;
                                     valorFiltroEntreValores = filtroItem.ValorCampoAlternativo;
                                     break;

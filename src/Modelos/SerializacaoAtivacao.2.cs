@@ -10,7 +10,7 @@ namespace Modelos
     /// serializes the whole package to one string. The package passed in is modified in place, so
     /// the caller's object holds the converted collections after the call.
     /// </summary>
-    public class SerializacaoAtivacao
+    public partial class SerializacaoAtivacao
     {
 
         /// <summary>
@@ -40,10 +40,10 @@ namespace Modelos
                         // all stay in the list, since a List keeps duplicates.
                         foreach (DictionaryEntry item in ativacao.navegacaoTarget.appsDeAtivacao)
                             listaApps.Add(new Tupla<string, TAplicacao>(((TAplicacao)item.Value).nome, (TAplicacao)item.Value));
-                        // The field is replaced by whatever ConvertUtil.generateDictionary builds
+                        // The field is replaced by whatever SerializacaoXml.Serializar builds
                         // from the list. The original dictionary is no longer reachable from the
                         // package.
-                        ativacao.navegacaoTarget.appsDeAtivacao = ConvertUtil.generateDictionary(listaApps, false);
+                        ativacao.navegacaoTarget.appsDeAtivacao = SerializacaoXml.Serializar(listaApps);
                     }
                 }
 
@@ -59,8 +59,8 @@ namespace Modelos
                         if (listaModulosAtivados.GetType() != ativacao.navegacaoTarget.modulos.modulosParaAtivar.GetType())
                         {
                             foreach (DictionaryEntry item in ativacao.navegacaoTarget.modulos.modulosParaAtivar)
-                                listaModulosAtivados.Add(new Tupla<string, TModulo>(((TModulo)item.Value).nome, (TModulo)item.Value));
-                            ativacao.navegacaoTarget.modulos.modulosParaAtivar = ConvertUtil.generateDictionary(listaModulosAtivados, false);
+                                listaModulosAtivados.Add(new Tupla<string, TModulo>(((TModulo)item.Value).NomeModulo, (TModulo)item.Value));
+                            ativacao.navegacaoTarget.modulos.modulosParaAtivar = SerializacaoXml.Serializar(listaModulosAtivados);
                         }
                     }
                 }
@@ -82,7 +82,7 @@ namespace Modelos
                                 // pair's name.
                                 foreach (DictionaryEntry item in ativacao.navegacaoTarget.validacao.schemaTO.arquivos)
                                     listaSchemaTo.Add(new Tupla<string, TSchemaArquivo>(((TSchemaArquivo)item.Value).nome, (TSchemaArquivo)item.Value));
-                                ativacao.navegacaoTarget.validacao.schemaTO.arquivos = ConvertUtil.generateDictionary(listaSchemaTo, false);
+                                ativacao.navegacaoTarget.validacao.schemaTO.arquivos = SerializacaoXml.Serializar(listaSchemaTo);
                             }
                         }
                     }
@@ -105,7 +105,7 @@ namespace Modelos
                                 // pair's name.
                                 foreach (DictionaryEntry item in ativacao.navegacaoTarget.validacao.schemaFrom.webServices)
                                     listaWebservicesSchemaFrom.Add(new Tupla<string, TWebservice>(((TWebservice)item.Value).nome, (TWebservice)item.Value));
-                                ativacao.navegacaoTarget.validacao.schemaFrom.webServices = ConvertUtil.generateDictionary(listaWebservicesSchemaFrom, false);
+                                ativacao.navegacaoTarget.validacao.schemaFrom.webServices = SerializacaoXml.Serializar(listaWebservicesSchemaFrom);
                             }
                         }
                     }
@@ -125,7 +125,7 @@ namespace Modelos
                             {
                                 foreach (DictionaryEntry item in ativacao.navegacaoTarget.validacao2.schemaTO.arquivos)
                                     listaSchemaTo2.Add(new Tupla<string, TSchemaArquivo>(((TSchemaArquivo)item.Value).nome, (TSchemaArquivo)item.Value));
-                                ativacao.navegacaoTarget.validacao2.schemaTO.arquivos = ConvertUtil.generateDictionary(listaSchemaTo2, false);
+                                ativacao.navegacaoTarget.validacao2.schemaTO.arquivos = SerializacaoXml.Serializar(listaSchemaTo2);
                             }
                         }
                     }
@@ -142,7 +142,7 @@ namespace Modelos
                             {
                                 foreach (DictionaryEntry item in ativacao.navegacaoTarget.validacao2.schemaFrom.webServices)
                                     listaWebservicesSchemaFrom2.Add(new Tupla<string, TWebservice>(((TWebservice)item.Value).nome, (TWebservice)item.Value));
-                                ativacao.navegacaoTarget.validacao2.schemaFrom.webServices = ConvertUtil.generateDictionary(listaWebservicesSchemaFrom2, false);
+                                ativacao.navegacaoTarget.validacao2.schemaFrom.webServices = SerializacaoXml.Serializar(listaWebservicesSchemaFrom2);
                             }
                         }
                     }
@@ -160,7 +160,7 @@ namespace Modelos
                             {
                                 foreach (DictionaryEntry item in ativacao.navegacaoTarget.validacao3.schemaTO.arquivos)
                                     listaSchemaTo3.Add(new Tupla<string, TSchemaArquivo>(((TSchemaArquivo)item.Value).nome, (TSchemaArquivo)item.Value));
-                                ativacao.navegacaoTarget.validacao3.schemaTO.arquivos = ConvertUtil.generateDictionary(listaSchemaTo3, false);
+                                ativacao.navegacaoTarget.validacao3.schemaTO.arquivos = SerializacaoXml.Serializar(listaSchemaTo3);
                             }
                         }
                     }
@@ -177,7 +177,7 @@ namespace Modelos
                             {
                                 foreach (DictionaryEntry item in ativacao.navegacaoTarget.validacao3.schemaFrom.webServices)
                                     listaWebservicesSchemaFrom3.Add(new Tupla<string, TWebservice>(((TWebservice)item.Value).nome, (TWebservice)item.Value));
-                                ativacao.navegacaoTarget.validacao3.schemaFrom.webServices = ConvertUtil.generateDictionary(listaWebservicesSchemaFrom3, false);
+                                ativacao.navegacaoTarget.validacao3.schemaFrom.webServices = SerializacaoXml.Serializar(listaWebservicesSchemaFrom3);
                             }
                         }
                     }
@@ -195,7 +195,7 @@ namespace Modelos
                             {
                                 foreach (DictionaryEntry item in ativacao.navegacaoTarget.validacao4.schemaTO.arquivos)
                                     listaSchemaTo4.Add(new Tupla<string, TSchemaArquivo>(((TSchemaArquivo)item.Value).nome, (TSchemaArquivo)item.Value));
-                                ativacao.navegacaoTarget.validacao4.schemaTO.arquivos = ConvertUtil.generateDictionary(listaSchemaTo4, false);
+                                ativacao.navegacaoTarget.validacao4.schemaTO.arquivos = SerializacaoXml.Serializar(listaSchemaTo4);
                             }
                         }
                     }
@@ -212,7 +212,7 @@ namespace Modelos
                             {
                                 foreach (DictionaryEntry item in ativacao.navegacaoTarget.validacao4.schemaFrom.webServices)
                                     listaWebservicesSchemaFrom4.Add(new Tupla<string, TWebservice>(((TWebservice)item.Value).nome, (TWebservice)item.Value));
-                                ativacao.navegacaoTarget.validacao4.schemaFrom.webServices = ConvertUtil.generateDictionary(listaWebservicesSchemaFrom4, false);
+                                ativacao.navegacaoTarget.validacao4.schemaFrom.webServices = SerializacaoXml.Serializar(listaWebservicesSchemaFrom4);
                             }
                         }
                     }
@@ -230,7 +230,7 @@ namespace Modelos
                             {
                                 foreach (DictionaryEntry item in ativacao.navegacaoTarget.validacao5.schemaTO.arquivos)
                                     listaSchemaTo5.Add(new Tupla<string, TSchemaArquivo>(((TSchemaArquivo)item.Value).nome, (TSchemaArquivo)item.Value));
-                                ativacao.navegacaoTarget.validacao5.schemaTO.arquivos = ConvertUtil.generateDictionary(listaSchemaTo5, false);
+                                ativacao.navegacaoTarget.validacao5.schemaTO.arquivos = SerializacaoXml.Serializar(listaSchemaTo5);
                             }
                         }
                     }
@@ -247,7 +247,7 @@ namespace Modelos
                             {
                                 foreach (DictionaryEntry item in ativacao.navegacaoTarget.validacao5.schemaFrom.webServices)
                                     listaWebservicesSchemaFrom5.Add(new Tupla<string, TWebservice>(((TWebservice)item.Value).nome, (TWebservice)item.Value));
-                                ativacao.navegacaoTarget.validacao5.schemaFrom.webServices = ConvertUtil.generateDictionary(listaWebservicesSchemaFrom5, false);
+                                ativacao.navegacaoTarget.validacao5.schemaFrom.webServices = SerializacaoXml.Serializar(listaWebservicesSchemaFrom5);
                             }
                         }
                     }
@@ -256,7 +256,7 @@ namespace Modelos
                 // This must run after all the conversions above, because it serializes the package
                 // together with the replaced fields. Calling it earlier would serialize the nested
                 // dictionaries in their original form.
-                return ConvertUtil.generateDictionary(ativacao, false);
+                return SerializacaoXml.Serializar(ativacao);
             }
             catch (Exception fat)
             {

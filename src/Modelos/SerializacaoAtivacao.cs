@@ -1,8 +1,5 @@
-using LibrarySW.Enumeracoes;
 using System.Web;
 using System.Web.Script.Serialization;
-using LibrarySW.PersistenciaDadosSW;
-using LibrarySW.ReflectionSW.Classes;
 using System.Security.Cryptography;
 
 namespace Modelos

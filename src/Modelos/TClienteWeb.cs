@@ -44,6 +44,8 @@ namespace Modelos {
         
         private TProjetoNFCe _nfce;
         
+        private TConexao _conexao;
+        
         /// <summary>
         /// Every reference member except the identity strings starts as an empty object, so a new
         /// client never has null nested objects until a caller assigns null through a setter.
@@ -62,6 +64,7 @@ namespace Modelos {
             this._cte = new TProjetoCTe();
             this._mdfe = new TProjetoMDFe();
             this._nfce = new TProjetoNFCe();
+            this._conexao = new TConexao();
         }
         
         public int CodCliente {
@@ -200,6 +203,15 @@ namespace Modelos {
             }
             set {
                 this._nfce = value;
+            }
+        }
+
+        public TConexao conexao {
+            get {
+                return this._conexao;
+            }
+            set {
+                this._conexao = value;
             }
         }
 	}

@@ -1,6 +1,7 @@
 using System;
 using System.Xml;
 using System.Xml.Serialization;
+using LibrarySW;
 using LibrarySW.Utils;
 using ValdeLix.Modelos.SELVARO;
 
@@ -117,9 +118,7 @@ namespace AlleRel.Modelos.SELVARO
                     };
                     endereco.Uf = (xmlTomador.SelectNodes("tom/ende/UF") != null && xmlTomador.SelectNodes("tom/ende/UF").Count > 0 ? xmlTomador.SelectNodes("tom/ende/UF")[0].InnerText : "");
                     endereco.CEP = (xmlTomador.SelectNodes("tom/ende/CEP") != null && xmlTomador.SelectNodes("tom/ende/CEP").Count > 0 ? xmlTomador.SelectNodes("tom/ende/CEP")[0].InnerText : "");
-                    // Unlike the other fields, this one needs at least two xCpl nodes and reads
-                    // the second one. With a single xCpl node it yields "".
-                    endereco.Complemento = (xmlTomador.SelectNodes("tom/ende/xCpl") != null && xmlTomador.SelectNodes("tom/ende/xCpl").Count > 1 ? xmlTomador.SelectNodes("tom/ende/xCpl")[1].InnerText : "");
+                    endereco.Complemento = (xmlTomador.SelectNodes("tom/ende/xCpl") != null && xmlTomador.SelectNodes("tom/ende/xCpl").Count > 0 ? xmlTomador.SelectNodes("tom/ende/xCpl")[0].InnerText : "");
                     tomador.Endereco = endereco;
 
                     IdentificacaoTomadorSW identificacao = new IdentificacaoTomadorSW();

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using Modelos;
-using LibrarySW.Helpers;
 
 namespace ValdeLix.Modelos.SELVARO {
     #region TagInstrução

@@ -1,0 +1,25 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using Modelos;
+using ValdeLix.Modelos.SELVARO;
+
+namespace Exemplo
+{
+    class Program
+    {
+        static void Main()
+        {
+            // SQL filter: the WHERE text and the parameters bound for it.
+            Filtro[] filtros = {
+                new Filtro { NomeFitro = nfeFilterBy.Série, Operacao = TipoComparacao.CONTENHAINICIO, TipoDado = TipoDadoFiltro.Caracter, ValorCampoPrincipal = "1" },
+                new Filtro { NomeFitro = nfeFilterBy.DataEmissao, Operacao = TipoComparacao.ENTREVALORES, TipoDado = TipoDadoFiltro.Data,
+                             ValorCampoPrincipal = "2024-02-01", ValorCampoAlternativo = "2024-02-29" } };
+            IDbCommand cmd = new SqlCommand();
+            GeralSW.executeFiltroSQL(ref cmd, filtros, new TClienteWeb());
+            Console.WriteLine("WHERE " + GeralSW.getFiltroSQL(filtros));
+            foreach (IDbDataParameter p in cmd.Parameters)
+                Console.WriteLine("  {0} = {1}", p.ParameterName, p.Value is DateTime ? ((DateTime)p.Value).ToString("yyyy-MM-dd") : p.Value);
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using System.ComponentModel;
+
+namespace LibrarySW.Extensoes
+{
+    /// <summary>
+    /// Reads the labels of an enum member. The labels are kept in its Description as
+    /// "part 0 ; part 1 ; part 2"; a member without a Description has its name as its only label.
+    /// </summary>
+    public static class EnumExtensoes
+    {
+        public static string getAttribute(this Enum valor, int indice)
+        {
+            DescriptionAttribute[] descricao = (DescriptionAttribute[])valor.GetType().GetField(valor.ToString())
+                .GetCustomAttributes(typeof(DescriptionAttribute), false);
+            string[] partes = (descricao.Length > 0 ? descricao[0].Description : valor.ToString()).Split(';');
+            return partes[indice].Trim();
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using System;
+using System.Globalization;
+using LibrarySW.Extensoes;
+
+namespace LibrarySW.funcoes
+{
+    /// <summary>
+    /// Formats the names and values that go into the SQL of the filters.
+    /// </summary>
+    public static class funcoesGLB
+    {
+        /// <summary>
+        /// Part i of the member's Description ("table ; column ; label").
+        /// </summary>
+        public static string formataCampoSQL(Enum campo, int parte)
+        {
+            return campo.getAttribute(parte);
+        }
+
+        public static string formataCampoSQL(string valor)
+        {
+            return valor == null ? null : valor.Trim();
+        }
+
+        public static DateTime formataDataSQL(DateTime data)
+        {
+            return data.Date;
+        }
+
+        public static long formataNumeroSQL(string valor)
+        {
+            return long.Parse(valor.Trim(), CultureInfo.InvariantCulture);
+        }
+    }
+}

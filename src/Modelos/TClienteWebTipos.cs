@@ -1,0 +1,101 @@
+using System;
+using System.Collections;
+using LibrarySW.enumeracoes;
+
+namespace Modelos
+{
+    /// <summary>
+    /// The connection settings of a client: the database kind its SQL is written for.
+    /// </summary>
+    [Serializable]
+    public class TConexao
+    {
+        public tipoSGBD tipoSGBD { get; set; }
+    }
+
+    [Serializable]
+    public class TCertificadoAcessoSefaz { }
+
+    [Serializable]
+    public class TUsuarioCliente
+    {
+        public dynamic TModulos { get; set; }
+    }
+
+    [Serializable]
+    public class TAplicacao
+    {
+        public string nome { get; set; }
+    }
+
+    [Serializable]
+    public class TSchemaArquivo
+    {
+        public string nome { get; set; }
+    }
+
+    [Serializable]
+    public class TWebservice
+    {
+        public string nome { get; set; }
+    }
+
+    [Serializable]
+    public class TBancoCliente { }
+
+    [Serializable]
+    public class TCertificado { }
+
+    [Serializable]
+    public class TProjetoNFe { }
+
+    [Serializable]
+    public class TProjetoNFSe { }
+
+    [Serializable]
+    public class TProjetoCTe { }
+
+    [Serializable]
+    public class TProjetoMDFe { }
+
+    [Serializable]
+    public class TProjetoNFCe { }
+
+    /// <summary>
+    /// A keyed table shaped like TModuloTable: an absent key reads null, the indexer adds or
+    /// replaces, Add throws on a key already present.
+    /// </summary>
+    [Serializable]
+    public class TTabela<T> : DictionaryBase where T : class
+    {
+        public T this[string chave]
+        {
+            get { return (T)base.Dictionary[chave]; }
+            set { base.Dictionary[chave] = value; }
+        }
+
+        public void Add(string chave, T item)
+        {
+            base.Dictionary.Add(chave, item);
+        }
+
+        public void Remove(string chave)
+        {
+            base.Dictionary.Remove(chave);
+        }
+
+        public bool Contains(string chave)
+        {
+            return base.Dictionary.Contains(chave);
+        }
+    }
+
+    [Serializable]
+    public class TListaAplicacoesTable : TTabela<TAplicacao> { }
+
+    [Serializable]
+    public class TSchemaArquivoTable : TTabela<TSchemaArquivo> { }
+
+    [Serializable]
+    public class TWebserviceTable : TTabela<TWebservice> { }
+}
