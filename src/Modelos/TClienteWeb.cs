@@ -46,6 +46,10 @@ namespace Modelos {
         
         private TConexao _conexao;
         
+        private TContexto _contexto;
+        
+        private TConfiguracoes _configuracoes;
+        
         /// <summary>
         /// Every reference member except the identity strings starts as an empty object, so a new
         /// client never has null nested objects until a caller assigns null through a setter.
@@ -65,6 +69,8 @@ namespace Modelos {
             this._mdfe = new TProjetoMDFe();
             this._nfce = new TProjetoNFCe();
             this._conexao = new TConexao();
+            this._contexto = new TContexto();
+            this._configuracoes = new TConfiguracoes();
         }
         
         public int CodCliente {
@@ -212,6 +218,24 @@ namespace Modelos {
             }
             set {
                 this._conexao = value;
+            }
+        }
+
+        public TContexto Contexto {
+            get {
+                return this._contexto;
+            }
+            set {
+                this._contexto = value;
+            }
+        }
+
+        public TConfiguracoes Configuracoes {
+            get {
+                return this._configuracoes;
+            }
+            set {
+                this._configuracoes = value;
             }
         }
 	}

@@ -28,10 +28,47 @@ namespace Modelos
         public string nome { get; set; }
     }
 
+    /// <summary>
+    /// A schema file: its name and layout version, or the folder and file it is kept in.
+    /// </summary>
     [Serializable]
     public class TSchemaArquivo
     {
         public string nome { get; set; }
+        public string Versao { get; set; }
+        public string Pasta { get; set; }
+        public string Arquivo { get; set; }
+    }
+
+    /// <summary>
+    /// The client's session: Dados holds the schema file of each document kind ("NFe", ...).
+    /// </summary>
+    [Serializable]
+    public class TContexto
+    {
+        public TSessao Sessao { get; set; } = new TSessao();
+    }
+
+    [Serializable]
+    public class TSessao
+    {
+        public TSchemaArquivoTable Dados { get; set; } = new TSchemaArquivoTable();
+    }
+
+    /// <summary>
+    /// The client's configuration: Schemas.Arquivos holds the schema file of each document kind
+    /// and modal ("MDFe", "Rodoviário", ...).
+    /// </summary>
+    [Serializable]
+    public class TConfiguracoes
+    {
+        public TSchemas Schemas { get; set; } = new TSchemas();
+    }
+
+    [Serializable]
+    public class TSchemas
+    {
+        public TSchemaArquivoTable Arquivos { get; set; } = new TSchemaArquivoTable();
     }
 
     [Serializable]
