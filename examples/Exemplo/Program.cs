@@ -20,6 +20,13 @@ namespace Exemplo
             Console.WriteLine("WHERE " + GeralSW.getFiltroSQL(filtros));
             foreach (IDbDataParameter p in cmd.Parameters)
                 Console.WriteLine("  {0} = {1}", p.ParameterName, p.Value is DateTime ? ((DateTime)p.Value).ToString("yyyy-MM-dd") : p.Value);
+
+            // MDF-e: a batch with one manifest, serialized.
+            var mdfe = new PrivoNo.Modelos.SELVARO.MDFeSW("PL_MDFe_100a");
+            ((dynamic)mdfe.MDFe).infMDFe.ide.cMDF = "12345678";
+            var lote = new PrivoNo.Modelos.SELVARO.MDFeLoteSW("PL_MDFe_100a");
+            lote.addEnviMDFe(mdfe.MDFe);
+            Console.WriteLine(LibrarySW.SerializacaoXml.Serializar(lote.enviMDFe));
         }
     }
 }

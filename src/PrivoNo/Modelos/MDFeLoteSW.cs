@@ -46,7 +46,7 @@ namespace PrivoNo.Modelos
 
                     // The version string is stored before conversion, so versaoSchema keeps the
                     // raw value even when it is rejected.
-                    versaoMDFeSefazSchema e = Holder340.ConverteVersao(versaoSchema);
+                    versaoMDFeSefazSchema e = MDFeEnumerators.VersaoSchemaParaVersaoMDFeSefazSchema(versaoSchema);
 
                     switch (e)
                     {
@@ -111,7 +111,7 @@ namespace PrivoNo.Modelos
             /// Places a manifest into the send request. Does nothing when enviMDFe is null, and
             /// throws ExceptionSW unless the schema version converts to versaoPL_100a.
             /// </summary>
-            public void addEnviMDFe(object MDFeSefaz)
+            public void addEnviMDFe(dynamic MDFeSefaz)
             {
                 if (oEnviMDFe != null)
                 {
@@ -120,7 +120,7 @@ namespace PrivoNo.Modelos
                     // throw.
                     if (((dynamic)oEnviMDFe).MDFE != null && lePropriedade(((dynamic)oEnviMDFe).MDFE, ModelResourceLoader.Texto(7414)) > 0)
                     {
-                        if (Holder340.ConverteVersao(sVersaoSchema) == versaoMDFeSefazSchema.versaoPL_100a)
+                        if (MDFeEnumerators.VersaoSchemaParaVersaoMDFeSefazSchema(sVersaoSchema) == versaoMDFeSefazSchema.versaoPL_100a)
                         {
                             ((dynamic)oEnviMDFe).MDFE = MDFeSefaz;
                         }
@@ -131,7 +131,7 @@ namespace PrivoNo.Modelos
                     {
                         // In this branch a new TMDFe is assigned and then immediately replaced by
                         // MDFeSefaz, so only MDFeSefaz remains.
-                        if (Holder340.ConverteVersao(sVersaoSchema) == versaoMDFeSefazSchema.versaoPL_100a)
+                        if (MDFeEnumerators.VersaoSchemaParaVersaoMDFeSefazSchema(sVersaoSchema) == versaoMDFeSefazSchema.versaoPL_100a)
                         {
                             ((dynamic)oEnviMDFe).MDFE = new PrivoNo.Modelos.MSEFAZ.PL_MDFe_100a.TMDFe();
                             ((dynamic)oEnviMDFe).MDFE = MDFeSefaz;

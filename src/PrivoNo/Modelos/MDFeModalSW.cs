@@ -27,7 +27,7 @@ namespace PrivoNo.Modelos
                     this.Tipo = tipo;
                     this.VersaoSchema = versaoSchema;
 
-                    versaoMDFeSefazSchema e = Holder340.ConverteVersao(versaoSchema);
+                    versaoMDFeSefazSchema e = MDFeEnumerators.VersaoSchemaParaVersaoMDFeSefazSchema(versaoSchema);
 
                     iniciaNovoModal(tipo, e);
 

@@ -18,4 +18,32 @@ namespace PrivoNo.Modelos.SELVARO
         [Description("MDFe ; chMDFe ; Chave_Acesso")]
         ChaveAcesso
     }
+
+    /// <summary>
+    /// The MDF-e layout versions; label 0 is the version string the callers pass.
+    /// </summary>
+    public enum versaoMDFeSefazSchema
+    {
+        [Description("PL_MDFe_100a")]
+        versaoPL_100a
+    }
+
+    public enum TipoEvento
+    {
+        Cancelamento,
+        Encerramento,
+        InclusaoCondutor,
+        RegistroPassagem
+    }
+
+    /// <summary>
+    /// The transport modes; the member name is the configuration key of the mode's schema file.
+    /// </summary>
+    public enum MDFeModalTipo
+    {
+        Rodoviário,
+        Aéreo,
+        Aquaviário,
+        Ferroviário
+    }
 }

@@ -39,7 +39,7 @@ namespace PrivoNo.Modelos.SELVARO
 				// the detEvento payload.
 				this.TpEvento = tpEvento;
 				this.sVersaoSchema = versaoSchema;
-				versaoMDFeSefazSchema mDFeSefazSchema = versaoSchema.ToVersaoMDFeSefazSchema();
+				versaoMDFeSefazSchema mDFeSefazSchema = MDFeEnumerators.VersaoSchemaParaVersaoMDFeSefazSchema(versaoSchema);
 				this.Inicializar(mDFeSefazSchema);
 			}
 			catch (LibrarySW.ExceptionSW ex)
@@ -92,7 +92,7 @@ namespace PrivoNo.Modelos.SELVARO
 				}
 				else
 				{
-					throw new Exception("Versão do evento" + versao.ToString());
+					throw new Exception("Versão do evento: " + versao.ToString());
 				}
 			}
 			catch (LibrarySW.ExceptionSW ex)

@@ -423,7 +423,7 @@ namespace PrivoNo.Modelos.SELVARO
               // configuration keys must match those enum names exactly.
               string nomeSchemaModal = (arquivosSchema[tipoModal] != null) ? arquivosSchema[tipoModal].Pasta + "\\" + arquivosSchema[tipoModal].Arquivo : "";
               caminhoSchema = HttpRuntime.AppDomainAppPath + "\\Schemas\\" + this.sVersaoSchema + "\\" + nomeSchemaModal + ".xsd";
-              this.SalvarXMLString(mdfeModal.Modal, caminhoSchema);
+              this.SalvarXMLString(mdfeModal.MDFeModal, caminhoSchema);
             }
           }
           else
@@ -439,7 +439,7 @@ namespace PrivoNo.Modelos.SELVARO
       {
         throw new ExceptionSW(LibrarySW.Utilidades.Excecoes.GetMensagensInnerException(excSis), excSis, "Ocorreu uma falha ao salvar o MDFe validado no diretório do Cliente WEB.", MDFeStrings.FuncValidar, "");
       }
-      return false;
+      return true;
     }
 
     private bool IdMDFeExiste()
@@ -511,18 +511,18 @@ namespace PrivoNo.Modelos.SELVARO
           // The tags are tried in this fixed order and the first match wins, so a fragment
           // containing more than one mode tag is read as the earliest one in this list.
           if (LibrarySW.ExtensoesSW.LocalizarXmlNode.LocalizarNode(xmlDoc, MDFeStrings.tagModalRodo).Length > 0)
-            mdfeModalEnum = MDFeEnumerators.ModalSchemaParaModalSchemaEnum(MDFeModalTipo.Rodoviário, versaoSchema);
+            mdfeModalEnum = new MDFeModalSW(MDFeModalTipo.Rodoviário, versaoSchema);
           else if (LibrarySW.ExtensoesSW.LocalizarXmlNode.LocalizarNode(xmlDoc, MDFeStrings.tagModalAereo).Length > 0)
-            mdfeModalEnum = MDFeEnumerators.ModalSchemaParaModalSchemaEnum(MDFeModalTipo.Aéreo, versaoSchema);
+            mdfeModalEnum = new MDFeModalSW(MDFeModalTipo.Aéreo, versaoSchema);
           else if (LibrarySW.ExtensoesSW.LocalizarXmlNode.LocalizarNode(xmlDoc, MDFeStrings.tagModalAquaviario).Length > 0)
-            mdfeModalEnum = MDFeEnumerators.ModalSchemaParaModalSchemaEnum(MDFeModalTipo.Aquaviário, versaoSchema);
+            mdfeModalEnum = new MDFeModalSW(MDFeModalTipo.Aquaviário, versaoSchema);
           else if (LibrarySW.ExtensoesSW.LocalizarXmlNode.LocalizarNode(xmlDoc, MDFeStrings.tagModalFerroviario).Length > 0)
-            mdfeModalEnum = MDFeEnumerators.ModalSchemaParaModalSchemaEnum(MDFeModalTipo.Ferroviário, versaoSchema);
+            mdfeModalEnum = new MDFeModalSW(MDFeModalTipo.Ferroviário, versaoSchema);
 
           // No recognised mode tag leaves the result null, and the caller then skips mode
           // validation without raising an error.
           if (mdfeModalEnum != null)
-            mdfeModalEnum.Modal = LibrarySW.SerializacaoXml.Deserializar(xmlDoc.OuterXml, mdfeModalEnum.Modal as dynamic);
+            mdfeModalEnum.MDFeModal = LibrarySW.SerializacaoXml.XmlDesserializa(xmlDoc.OuterXml, mdfeModalEnum.MDFeModal.GetType());
         }
         return mdfeModalEnum;
       }

@@ -1,0 +1,9 @@
+namespace PrivoNo.Modelos.MSEFAZ.PL_MDFe_100a {
+    using System.Xml.Serialization;
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.portalfiscal.inf.br/mdfe")]
+    [System.Xml.Serialization.XmlRootAttribute("retConsReciMDFe", Namespace="http://www.portalfiscal.inf.br/mdfe", IsNullable=false)]
+    public class TRetConsReciMDFe {
+    }
+}
