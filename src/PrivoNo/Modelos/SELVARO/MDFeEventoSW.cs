@@ -92,7 +92,7 @@ namespace PrivoNo.Modelos.SELVARO
 				}
 				else
 				{
-					throw new Exception("Versão do evento: " + versao.ToString());
+					throw new Exception("Versão do evento" + versao.ToString());
 				}
 			}
 			catch (LibrarySW.ExceptionSW ex)
