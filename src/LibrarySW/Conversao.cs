@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Linq;
 
 namespace LibrarySW
 {
@@ -11,6 +12,42 @@ namespace LibrarySW
         public static decimal StrToDecimal(string valor)
         {
             return decimal.Parse(valor, NumberStyles.Number, CultureInfo.GetCultureInfo("pt-BR"));
+        }
+
+        /// <summary>
+        /// The kinds of text removeSpecialChars cleans; Numerico keeps the digits only.
+        /// </summary>
+        public enum dropDownListTipoDado
+        {
+            Numerico = 1
+        }
+
+        /// <summary>
+        /// A schema date-time (text with or without its time-zone offset, or a DateTime) as a
+        /// DateTime holding the clock time as written.
+        /// </summary>
+        public static DateTime getSchemaFromDateTimeFuso(object valor)
+        {
+            if (valor is DateTime)
+                return (DateTime)valor;
+            return DateTimeOffset.Parse(Convert.ToString(valor, CultureInfo.InvariantCulture), CultureInfo.InvariantCulture).DateTime;
+        }
+
+        /// <summary>
+        /// A date in the schema's form, yyyy-MM-dd.
+        /// </summary>
+        public static string getSchemaFromDate(DateTime data)
+        {
+            return data.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// The digits of valor's text (Numerico, the one kind); an enum member gives the digits of
+        /// its name, Item5102 gives "5102".
+        /// </summary>
+        public static string removeSpecialChars(object valor, dropDownListTipoDado tipo)
+        {
+            return new string(Convert.ToString(valor, CultureInfo.InvariantCulture).Where(char.IsDigit).ToArray());
         }
     }
 }

@@ -77,15 +77,15 @@ namespace ValdeLix.Modelos
         }
 
         /// <summary>
-        /// Maps a schema string to an invoice version by its first character alone. The match is
-        /// case-insensitive and trimmed, like getVersaoNFe.
+        /// Maps a schema string to an invoice version: the schema name without its last letter
+        /// (versaoPL_006s gives versaoPL_006). The match is case-insensitive and trimmed, like
+        /// getVersaoNFe.
         /// </summary>
         public static versaoNFeSEFAZ getVersaoNFeByVersaoSchema(string versaoSchema)
         {
-            // Remove(1) keeps only the first character. It throws ArgumentOutOfRangeException when
-            // versaoSchema is empty, and on null it fails with a NullReferenceException rather
-            // than the message below.
-            string versao = versaoSchema.Remove(1);
+            // It throws ArgumentOutOfRangeException when versaoSchema is empty, and on null it
+            // fails with a NullReferenceException rather than the message below.
+            string versao = versaoSchema.Remove(versaoSchema.Length - 1);
 
             foreach (versaoNFeSEFAZ enumVersaoSEFAZ in Enum.GetValues(typeof(versaoNFeSEFAZ)).Cast<versaoNFeSEFAZ>())
             {
@@ -93,7 +93,7 @@ namespace ValdeLix.Modelos
                     return enumVersaoSEFAZ;
             }
 
-            throw new Exception(String.Format("Versão de conversão do schema: '{0}', para versão da NFe: '{1}', não encontrada!", versao, versaoSchema));
+            throw new Exception(String.Format("Versão de conversão do schema: '{0}', para versão da NFe: '{1}', não encontrada!", versaoSchema, versao));
         }
 
         /// <summary>
@@ -104,10 +104,10 @@ namespace ValdeLix.Modelos
         {
             Assembly assembl = Assembly.Load("ValdeLix.Modelos");
 
-            // The class name is "ValdeLix.Modelos.MSEFAZ" + versaoSchema + "." + classeOrigem. For
-            // example, versaoSchema "versaoPL_006s" and classeOrigem "TInutNFe_mod" give
-            // "ValdeLix.Modelos.MSEFAZversaoPL_006s.TInutNFe_mod".
-            string classeCompleta = String.Format("ValdeLix.Modelos.MSEFAZ{0}.{1}", versaoSchema, classeOrigem);
+            // The class name is the namespace of the version plus classeOrigem. For example,
+            // versaoSchema "versaoPL_006s" and classeOrigem "TInutNFe_mod" give
+            // "ValdeLix.Modelos.MSEFAZ.PL_006s.TInutNFe_mod".
+            string classeCompleta = String.Format("{0}.{1}.{2}", prefixoNamespaceModelos, versaoSchema.Replace("versao", ""), classeOrigem);
 
             // Type.GetType with a bare namespace-qualified name searches only the calling assembly
             // and mscorlib, not the assembly loaded above. If the schema class is not found there
@@ -118,7 +118,7 @@ namespace ValdeLix.Modelos
             // rather than an array of nulls. A tamArray of zero returns an empty array.
             for (int i = 0; i < tamArray; i++)
             {
-                type[i] = ModelosGenerico.getNewObject(classeOrigem, versaoSchema);
+                type[i] = (dynamic)ModelosGenerico.getNewObject(classeOrigem, versaoSchema);
             }
 
             return type;
@@ -132,7 +132,7 @@ namespace ValdeLix.Modelos
         {
             Assembly assembl = Assembly.Load("ValdeLix.Modelos");
 
-            string classeCompleta = String.Format("ValdeLix.Modelos.MSEFAZ{0}.{1}", versaoSchema, classeOrigem);
+            string classeCompleta = String.Format("{0}.{1}.{2}", prefixoNamespaceModelos, versaoSchema.Replace("versao", ""), classeOrigem);
 
             // CreateInstance is called with ignoreCase true, so the class name's casing does not
             // have to match. It returns null when no such type exists in the assembly, so callers
@@ -146,7 +146,7 @@ namespace ValdeLix.Modelos
             // case and surrounding spaces.
             string classeDestino = ((dynamic)objOrigem).GetType().ToString();
 
-            string classeCompleta = String.Format("ValdeLix.Modelos.MSEFAZ{0}.{1}", versaoSchema, classeOrigem);
+            string classeCompleta = String.Format("{0}.{1}.{2}", prefixoNamespaceModelos, versaoSchema.Replace("versao", ""), classeOrigem);
 
             return classeDestino.ToUpper().Trim().Equals(classeCompleta.ToUpper().Trim());
         }

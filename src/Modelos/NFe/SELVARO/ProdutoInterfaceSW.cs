@@ -1,5 +1,4 @@
 using System;
-using com.ixvilix.swmodelos;
 using LibrarySW;
 
 namespace Modelos.NFe.SELVARO
@@ -31,10 +30,10 @@ namespace Modelos.NFe.SELVARO
         {
             // The item is created by type name for the given schema version, so its members are
             // only checked at run time.
-            dynamic tpNFe = Tools.Serializar.Nfe.Tipos.DynamicCreateInstance("TNFe", versaoSchema);
+            dynamic tpNFe = global::ValdeLix.Modelos.ModelosGenerico.getNewObject("TNFe", versaoSchema);
 
             ////Classes do Tipo TNFe
-            tpNFe.prod = Tools.Serializar.Nfe.Tipos.DynamicCreateInstance("TNFeInfNFeDetProd", versaoSchema);
+            tpNFe.prod = global::ValdeLix.Modelos.ModelosGenerico.getNewObject("TNFeInfNFeDetProd", versaoSchema);
 
             // Assigning through the property, not the field, runs the setter so the cached texts
             // are filled from the new item.
@@ -163,7 +162,7 @@ namespace Modelos.NFe.SELVARO
                     if (TNFeInfNFeDet != null && TNFeInfNFeDet.GetType() != typeof(string))
                     {
                         if (TNFeInfNFeDet.prod != null)
-                            TNFeInfNFeDet.prod.CFOP = Geral.Truncate(TNFeInfNFeDet.prod.CFOP, value);
+                            TNFeInfNFeDet.prod.CFOP = Geral.SubstituirValor(TNFeInfNFeDet.prod.CFOP, value);
                     }
                 }
             }

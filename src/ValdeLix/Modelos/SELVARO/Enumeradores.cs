@@ -519,3 +519,64 @@ namespace ValdeLix.Modelos.SELVARO {
     }
 
 }
+
+namespace ValdeLix.Modelos
+{
+    /// <summary>
+    /// The NF-e layout (schema) versions; the member name is the version string callers pass, and
+    /// without "versao" it names the schema namespace (versaoPL_006s: MSEFAZ.PL_006s).
+    /// </summary>
+    public enum versaoSchemaSEFAZ
+    {
+        versaoPL_005a,
+        versaoPL_005d,
+        versaoPL_006g,
+        versaoPL_006j,
+        versaoPL_006n,
+        versaoPL_006r,
+        versaoPL_006s,
+        versaoPL_008b,
+        versaoPL_008d
+    }
+
+    /// <summary>
+    /// The NF-e versions: a schema version name without its last letter (versaoPL_006s: versaoPL_006).
+    /// </summary>
+    public enum versaoNFeSEFAZ
+    {
+        versaoPL_005,
+        versaoPL_006,
+        versaoPL_008
+    }
+
+    /// <summary>
+    /// The elements whose form differs between the schema versions (ModelosGenerico.retornaDiferencaWS).
+    /// </summary>
+    public enum webserviceDiferenca
+    {
+        TNFe_atributoData,
+        TNFe_infNFe_ide_dSaiEnt,
+        TNFe_infNFe_ide_dEmi,
+        retEnviNFe_dhRecbto,
+        retInutNFe_dhRecbto,
+        retEnviNFe_nRec,
+        retConsReciNFe_infProt_dhRecbto,
+        retConsSitNFe_infProt,
+        consSitNFe_xServ,
+        consSitNFe_versao,
+        cancNFe_xServ,
+        inutNFe_xServ,
+        consCad_xServ,
+        TNFe_TCfop,
+        TNFe_TMod,
+        inutNFe_mod,
+        TNFe_infNFe_det_prod_comb_cProdANP_interface,
+        TNFe_infNFe_det_prod_comb_cProdANP_objeto,
+        envEvento_versao_interface,
+        envEvento_versao_objeto,
+        envEvento_versao_objeto_manifestacao,
+        envEvento_versao_objeto_cancelamento,
+        retCancNFe_versao_interface,
+        retCancNFe_versao_objeto
+    }
+}

@@ -53,7 +53,7 @@ namespace ValdeLix.Modelos.SELVARO
 
 			   // Every supported version needs its own case here and matching cases in addEnviNFe;
 			   // a version added here only would be rejected later when invoices are added.
-			   switch (Sentinels.Holder40.rir(versaoSchema))
+			   switch (ModelosGenerico.getVersaoSchema(versaoSchema))
 			   {
 				   case versaoSchemaSEFAZ.versaoPL_005a:
 					   this.oEnviNFe = new ValdeLix.Modelos.MSEFAZ.PL_005a.TEnviNFe();
@@ -134,7 +134,7 @@ namespace ValdeLix.Modelos.SELVARO
       /// must belong to the same schema version as the batch. When oEnviNFe is null, as after the
       /// parameterless constructor, nothing is added and no error is raised.
       /// </summary>
-      public void addEnviNFe(object NFeSefaz)
+      public void addEnviNFe(dynamic NFeSefaz)
       {
          if (this.oEnviNFe != null)
          {
@@ -145,7 +145,7 @@ namespace ValdeLix.Modelos.SELVARO
                // The version is read again from sVersaoSchema, so changing versaoSchema after
                // construction makes this switch pick a TNFe type that no longer matches the
                // message built by the constructor.
-               switch (Sentinels.Holder40.rir(this.sVersaoSchema))
+               switch (ModelosGenerico.getVersaoSchema(this.sVersaoSchema))
                {
                   case versaoSchemaSEFAZ.versaoPL_005a:
                      // The local must have the exact TNFe array type of this version, because
@@ -220,7 +220,7 @@ namespace ValdeLix.Modelos.SELVARO
                // First invoice of the batch: a one-element array of the version's TNFe type is
                // created, because an untyped array would not be accepted by the message's NFe
                // property.
-               switch (Sentinels.Holder40.rir(this.sVersaoSchema))
+               switch (ModelosGenerico.getVersaoSchema(this.sVersaoSchema))
                {
                   case versaoSchemaSEFAZ.versaoPL_005a:
                      this.oEnviNFe.NFe = new ValdeLix.Modelos.MSEFAZ.PL_005a.TNFe[1];

@@ -99,4 +99,11 @@ namespace ValdeLix.Modelos.MSEFAZ.PL_008d
             }
         }
     }
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public class TRetEventoInfEvento
+    {
+    }
 }

@@ -9,7 +9,7 @@ using Modelos.NFe.SELVARO;
 namespace ValdeLix.Modelos.NFe.INTERFACE
 {
     /// <summary>
-    /// Each product's NroItem matches its zero-based position, and every method that adds, inserts,
+    /// Each product's nItem matches its zero-based position, and every method that adds, inserts,
     /// removes or replaces items renumbers them. The global:: prefix is needed because inside
     /// ValdeLix.Modelos a bare Modelos would resolve to ValdeLix.Modelos.
     /// </summary>
@@ -24,14 +24,14 @@ namespace ValdeLix.Modelos.NFe.INTERFACE
 
         /// <summary>
         /// The caller's list is kept itself, not copied, so later changes from either side are
-        /// shared. Existing NroItem values are overwritten with 0, 1, 2 and so on. A null list
+        /// shared. Existing nItem values are overwritten with 0, 1, 2 and so on. A null list
         /// throws on Count.
         /// </summary>
         public ListaProdutos(List<global::Modelos.NFe.SELVARO.ProdutoInterfaceSW> produtos)
         {
             // Repassa os produtos:            
             this._produtos = produtos; int DetI= 0;
-            while (DetI < this._produtos.Count) { this._produtos[DetI].NroItem = DetI; DetI++; }
+            while (DetI < this._produtos.Count) { this._produtos[DetI].nItem = DetI; DetI++; }
         }
 
         /// <summary>
@@ -41,7 +41,7 @@ namespace ValdeLix.Modelos.NFe.INTERFACE
         public string ValorTotal()
         {
             // An empty list sums to 0.
-            decimal valor_total = _produtos.Sum(e=>Convert.ToDecimal(e.PIS_vProd()));
+            decimal valor_total = _produtos.Sum(e=>Convert.ToDecimal(e.vProd));
             string vProd = valor_total.ToString();
             // decimal.ToString uses the current culture, so in a culture with a comma separator
             // "1234,50" becomes "1234.50" before CD2. Only the first character of the separator is
@@ -71,11 +71,11 @@ namespace ValdeLix.Modelos.NFe.INTERFACE
                                 // visited keep their updated prod.CFOP.
                                 try
                                 {
-                                    if (this._produtos[i].Objeto != null)
+                                    if (this._produtos[i].TNFeInfNFeDet != null)
                                     {
-                                        if (this._produtos[i].Objeto.prod != null)
+                                        if (this._produtos[i].TNFeInfNFeDet.prod != null)
                                         {
-                                            this._produtos[i].Objeto.prod.CFOP = Geral.SubstituirValor(this._produtos[i].Objeto.prod.CFOP, this._produtos[i].CFOP);
+                                            this._produtos[i].TNFeInfNFeDet.prod.CFOP = Geral.SubstituirValor(this._produtos[i].TNFeInfNFeDet.prod.CFOP, this._produtos[i].CFOP);
                                         }
                                     }
                                 }
@@ -104,7 +104,7 @@ namespace ValdeLix.Modelos.NFe.INTERFACE
                 if (produto == null)
                     throw new Exception("O produto não pode ser nulo.");
                 // The number is set before the add so it equals the index the product lands at.
-                produto.NroItem = this._produtos.Count;
+                produto.nItem = this._produtos.Count;
                 this._produtos.Add(produto);
             }
             catch (Exception ex) { throw ex; }
@@ -112,7 +112,7 @@ namespace ValdeLix.Modelos.NFe.INTERFACE
         public void AddProdutoVazio(String versaoSchema)
         {
             // If no product is produced for the schema version, Add throws on the null.
-            var prod = global::Modelos.NFe.SELVARO.ProdutoInterfaceSW.gerarProdutoConforme(versaoSchema);
+            var prod = new global::Modelos.NFe.SELVARO.ProdutoInterfaceSW(versaoSchema);
             this.Add(prod);
         }
         public Boolean Remove(global::Modelos.NFe.SELVARO.ProdutoInterfaceSW produto)
@@ -125,10 +125,10 @@ namespace ValdeLix.Modelos.NFe.INTERFACE
                     return false;
                 if (!this._produtos.Remove(produto))
                     return false;
-                // The removed product keeps its old NroItem; only the remaining products are
+                // The removed product keeps its old nItem; only the remaining products are
                 // renumbered.
                 for (int i = 0; i < this._produtos.Count; i++)
-                { this._produtos[i].NroItem = i; }
+                { this._produtos[i].nItem = i; }
                 return true;
             }
             catch (Exception ex) { throw ex; }
@@ -167,12 +167,12 @@ namespace ValdeLix.Modelos.NFe.INTERFACE
         {
             // An out-of-range index throws from List before any renumbering.
             this._produtos.Insert(index, item); int DetI= 0;
-            while (DetI < this._produtos.Count) { this._produtos[DetI].NroItem = DetI; DetI++; }
+            while (DetI < this._produtos.Count) { this._produtos[DetI].nItem = DetI; DetI++; }
         }
         public void RemoveAt(int index)
         {
             this._produtos.RemoveAt(index); int DetI= 0;
-            while (DetI < this._produtos.Count) { this._produtos[DetI].NroItem = DetI; DetI++; }
+            while (DetI < this._produtos.Count) { this._produtos[DetI].nItem = DetI; DetI++; }
         }
         public global::Modelos.NFe.SELVARO.ProdutoInterfaceSW this[int index]
         {
@@ -182,8 +182,8 @@ namespace ValdeLix.Modelos.NFe.INTERFACE
             }
             set
             {
-                // Only the new item is numbered; the replaced one keeps its NroItem.
-                this._produtos[index] = value; this._produtos[index].NroItem = index;
+                // Only the new item is numbered; the replaced one keeps its nItem.
+                this._produtos[index] = value; this._produtos[index].nItem = index;
             }
         }
 

@@ -1,0 +1,51 @@
+namespace ValdeLix.Modelos.MSEFAZ.PL_005a
+{
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    [System.Xml.Serialization.XmlRootAttribute("retInutNFe", Namespace = "http://www.portalfiscal.inf.br/nfe", IsNullable = false)]
+    public class TRetInutNFe
+    {
+
+        private TRetInutNFeInfInut infInutField;
+
+        /// <remarks/>
+        public TRetInutNFeInfInut infInut
+        {
+            get
+            {
+                return this.infInutField;
+            }
+            set
+            {
+                this.infInutField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public class TRetInutNFeInfInut
+    {
+
+        private System.DateTime schemaField;
+
+        /// <summary>
+        /// The element dhRecbto, under the name ModelosGenerico.retornaDiferencaWS reads.
+        /// </summary>
+        [System.Xml.Serialization.XmlElementAttribute("dhRecbto")]
+        public System.DateTime Schema
+        {
+            get
+            {
+                return this.schemaField;
+            }
+            set
+            {
+                this.schemaField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,102 @@
+namespace ValdeLix.Modelos.MSEFAZ.PL_005d
+{
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    [System.Xml.Serialization.XmlRootAttribute("NFe", Namespace = "http://www.portalfiscal.inf.br/nfe", IsNullable = false)]
+    public class TNFe
+    {
+
+        private TNFeInfNFe infNFeField;
+
+        /// <remarks/>
+        public TNFeInfNFe infNFe
+        {
+            get
+            {
+                return this.infNFeField;
+            }
+            set
+            {
+                this.infNFeField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public class TNFeInfNFe
+    {
+
+        private TNFeInfNFeIde ideField;
+
+        /// <remarks/>
+        public TNFeInfNFeIde ide
+        {
+            get
+            {
+                return this.ideField;
+            }
+            set
+            {
+                this.ideField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public class TNFeInfNFeIde
+    {
+
+        private string dEmiField;
+
+        private System.DateTime dSaiEntField;
+
+        private bool dSaiEntSpecifiedField;
+
+        /// <remarks/>
+        public string dEmi
+        {
+            get
+            {
+                return this.dEmiField;
+            }
+            set
+            {
+                this.dEmiField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType = "date")]
+        public System.DateTime dSaiEnt
+        {
+            get
+            {
+                return this.dSaiEntField;
+            }
+            set
+            {
+                this.dSaiEntField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool dSaiEntSpecified
+        {
+            get
+            {
+                return this.dSaiEntSpecifiedField;
+            }
+            set
+            {
+                this.dSaiEntSpecifiedField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace ValdeLix.Modelos.MSEFAZ.PL_006g
+{
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public enum TConsSitNFe_xServ
+    {
+
+        /// <remarks/>
+        CONSULTAR
+    }
+}

@@ -1,0 +1,50 @@
+namespace ValdeLix.Modelos.MSEFAZ.PL_006r
+{
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public class TProtNFe
+    {
+
+        private TProtNFeInfProt infProtField;
+
+        /// <remarks/>
+        public TProtNFeInfProt infProt
+        {
+            get
+            {
+                return this.infProtField;
+            }
+            set
+            {
+                this.infProtField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public class TProtNFeInfProt
+    {
+
+        private System.DateTime schemaField;
+
+        /// <summary>
+        /// The element dhRecbto, under the name ModelosGenerico.retornaDiferencaWS reads.
+        /// </summary>
+        [System.Xml.Serialization.XmlElementAttribute("dhRecbto")]
+        public System.DateTime Schema
+        {
+            get
+            {
+                return this.schemaField;
+            }
+            set
+            {
+                this.schemaField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace ValdeLix.Modelos.MSEFAZ.PL_008b
+{
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public enum TCancNFe_xServ
+    {
+
+        /// <remarks/>
+        CANCELAR
+    }
+}

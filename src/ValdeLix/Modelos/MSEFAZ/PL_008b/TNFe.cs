@@ -1,0 +1,98 @@
+namespace ValdeLix.Modelos.MSEFAZ.PL_008b
+{
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    [System.Xml.Serialization.XmlRootAttribute("NFe", Namespace = "http://www.portalfiscal.inf.br/nfe", IsNullable = false)]
+    public class TNFe
+    {
+
+        private TNFeInfNFe infNFeField;
+
+        /// <remarks/>
+        public TNFeInfNFe infNFe
+        {
+            get
+            {
+                return this.infNFeField;
+            }
+            set
+            {
+                this.infNFeField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public class TNFeInfNFe
+    {
+
+        private TNFeInfNFeIde ideField;
+
+        /// <remarks/>
+        public TNFeInfNFeIde ide
+        {
+            get
+            {
+                return this.ideField;
+            }
+            set
+            {
+                this.ideField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public class TNFeInfNFeIde
+    {
+
+        private string dhEmiField;
+
+        private string dhSaiEntField;
+
+        /// <remarks/>
+        public string dhEmi
+        {
+            get
+            {
+                return this.dhEmiField;
+            }
+            set
+            {
+                this.dhEmiField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string dhSaiEnt
+        {
+            get
+            {
+                return this.dhSaiEntField;
+            }
+            set
+            {
+                this.dhSaiEntField = value;
+            }
+        }
+    }
+
+    /// <summary>
+    /// The ANP product code (cProdANP); only the codes the models use so far.
+    /// </summary>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public enum TProdANP
+    {
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("210203001")]
+        Item210203001
+    }
+}

@@ -1,0 +1,14 @@
+namespace ValdeLix.Modelos.MSEFAZ.PL_008d
+{
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public enum TConsCad_xServ
+    {
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("CONS-CAD")]
+        CONSCAD
+    }
+}

@@ -1,0 +1,24 @@
+namespace ValdeLix.Modelos.MSEFAZ.PL_008d
+{
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public enum TConsSitNFe_xServ
+    {
+
+        /// <remarks/>
+        CONSULTAR
+    }
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public enum TConsSitNFe_versao
+    {
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("3.10")]
+        Item310
+    }
+}

@@ -1,0 +1,14 @@
+namespace ValdeLix.Modelos.MSEFAZ.PL_008d
+{
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public enum TRetCancNFe_versao
+    {
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("2.00")]
+        Item200
+    }
+}
