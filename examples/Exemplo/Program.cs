@@ -20,6 +20,12 @@ namespace Exemplo
             Console.WriteLine("WHERE " + GeralSW.getFiltroSQL(filtros));
             foreach (IDbDataParameter p in cmd.Parameters)
                 Console.WriteLine("  {0} = {1}", p.ParameterName, p.Value is DateTime ? ((DateTime)p.Value).ToString("yyyy-MM-dd") : p.Value);
+
+            // NF-e batch of layout PL_008d with one NF-e, as XML.
+            NFeLoteSW lote = new NFeLoteSW("versaoPL_008d");
+            lote.addEnviNFe(new ValdeLix.Modelos.MSEFAZ.PL_008d.TNFe { infNFe = new ValdeLix.Modelos.MSEFAZ.PL_008d.TNFeInfNFe {
+                ide = new ValdeLix.Modelos.MSEFAZ.PL_008d.TNFeInfNFeIde { dhEmi = "2024-02-01T10:00:00-03:00" } } });
+            Console.WriteLine(LibrarySW.SerializacaoXml.Serializar(lote.enviNFe));
         }
     }
 }

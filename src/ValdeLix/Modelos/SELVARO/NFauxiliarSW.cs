@@ -47,7 +47,7 @@ namespace ValdeLix.Modelos.SELVARO
                 // The raw version string is stored before the lookup, so it stays set even if
                 // resolving or loading that version throws.
                 this.sVersaoSchema = versaoSchema;
-                versaoSchemaSEFAZ versao = Sentinels.Holder40.retornaVersaoSchema(versaoSchema);
+                versaoSchemaSEFAZ versao = ModelosGenerico.getVersaoSchema(versaoSchema);
                 // Applies the resolved schema version to set up this instance.
                 this.carregaVersaoSchema(versao);
             }

@@ -23,7 +23,7 @@ namespace ValdeLix.Modelos.SELVARO
                 // The raw version string is stored before conversion, so it stays set even if the
                 // conversion or the initialization below throws.
                 sVersaoSchema = versaoSchema;
-                versaoSchemaSEFAZ sNovaVersao = Sentinels.Holder40.rir(versaoSchema);
+                versaoSchemaSEFAZ sNovaVersao = ModelosGenerico.getVersaoSchema(versaoSchema);
                 inicializarNovaVersaoNFe(sNovaVersao);
             }
             catch (ExceptionSW ex)
