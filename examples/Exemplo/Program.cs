@@ -24,9 +24,15 @@ namespace Exemplo
             // MDF-e: a batch with one manifest, serialized.
             var mdfe = new PrivoNo.Modelos.SELVARO.MDFeSW("PL_MDFe_100a");
             ((dynamic)mdfe.MDFe).infMDFe.ide.cMDF = "12345678";
-            var lote = new PrivoNo.Modelos.SELVARO.MDFeLoteSW("PL_MDFe_100a");
-            lote.addEnviMDFe(mdfe.MDFe);
-            Console.WriteLine(LibrarySW.SerializacaoXml.Serializar(lote.enviMDFe));
+            var loteMDFe = new PrivoNo.Modelos.SELVARO.MDFeLoteSW("PL_MDFe_100a");
+            loteMDFe.addEnviMDFe(mdfe.MDFe);
+            Console.WriteLine(LibrarySW.SerializacaoXml.Serializar(loteMDFe.enviMDFe));
+
+            // NF-e batch of layout PL_008d with one NF-e, as XML.
+            NFeLoteSW lote = new NFeLoteSW("versaoPL_008d");
+            lote.addEnviNFe(new ValdeLix.Modelos.MSEFAZ.PL_008d.TNFe { infNFe = new ValdeLix.Modelos.MSEFAZ.PL_008d.TNFeInfNFe {
+                ide = new ValdeLix.Modelos.MSEFAZ.PL_008d.TNFeInfNFeIde { dhEmi = "2024-02-01T10:00:00-03:00" } } });
+            Console.WriteLine(LibrarySW.SerializacaoXml.Serializar(lote.enviNFe));
         }
     }
 }
