@@ -46,7 +46,7 @@ namespace ValdeLix.Modelos.SELVARO
                 // Each case fills only the messages that its schema version builds here. Fields a
                 // case does not touch stay null, so callers must check for null before use
                 // whenever the version can vary.
-                switch (ObrarixGlobalizacao.Funcoes.paraEnum<versaoSchemaSEFAZ>(versaoSchema))
+                switch (ModelosGenerico.getVersaoSchema(versaoSchema))
                 {
                     // Under PL_005a, oProcEvento and the recipient query pair are never assigned
                     // and stay null.
@@ -278,7 +278,7 @@ namespace ValdeLix.Modelos.SELVARO
                         break;
 
                     // This is reached for an enum member that has no case above. A string that
-                    // fails to parse is handled by paraEnum, and any exception it raises is
+                    // fails to parse is handled by getVersaoSchema, and any exception it raises is
                     // wrapped by the general catch below.
                     default:
                         throw new LibrarySW.ExceptionSW("O schema " + versaoSchema + " não é válido.");
@@ -294,7 +294,7 @@ namespace ValdeLix.Modelos.SELVARO
             {
                 // Any other failure, such as a dynamic member that does not exist on the created
                 // type, is turned into an ExceptionSW carrying the innermost exception text.
-                throw new LibrarySW.ExceptionSW("Erro ao criar consulta webservice da SEFAZ. Erro: " + ObrarixGlobalizacao.Excecoes.ObterExcecaoFinal(ex));
+                throw new LibrarySW.ExceptionSW("Erro ao criar consulta webservice da SEFAZ. Erro: " + LibrarySW.Utilidades.Excecoes.GetMensagensInnerException(ex));
             }            
         }
 

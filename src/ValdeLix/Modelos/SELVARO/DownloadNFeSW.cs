@@ -28,7 +28,7 @@ namespace ValdeLix.Modelos.SELVARO
                 // VersaoSchema is set before validation, but an unknown version throws from the
                 // constructor, so no instance ever keeps it.
                 this.VersaoSchema = versaoSchema;
-                switch(Funcoes.TransformaVersaoEmEnum(versaoSchema))
+                switch(ModelosGenerico.getVersaoSchema(versaoSchema))
                 {
                     // These older versions are accepted but leave DownloadNFe and RetDownloadNFe
                     // null, so callers must check for null before using them.
@@ -65,7 +65,7 @@ namespace ValdeLix.Modelos.SELVARO
             }
             catch(System.Exception ex)
             {
-                throw new libDLL.ExceptionSW(Tools.rm.GetString("ErroInicializar") + LibrarySW.Funcoes.TreatExceptonMessage(ex));
+                throw new libDLL.ExceptionSW(Tools.rm.GetString("ErroInicializar") + LibrarySW.Utilidades.Excecoes.GetMensagensInnerException(ex));
             }
         }
         #endregion //Construtores

@@ -169,7 +169,7 @@ namespace ValdeLix.Modelos.SELVARO
                 _versaoSchema = versaoSchema;
                 // Supporting a new schema version requires adding a case here. A version without a
                 // case falls through to the default and throws.
-                switch (Util.EnumHelperSW.StrToEnum<versaoSchemaSEFAZ>(versaoSchema))
+                switch (ModelosGenerico.getVersaoSchema(versaoSchema))
                 {
                     case versaoSchemaSEFAZ.versaoPL_005a:
                         // Each schema version has its own request and reply classes in a separate
@@ -264,7 +264,7 @@ namespace ValdeLix.Modelos.SELVARO
             }
             catch (Exception ex)
             {
-                throw new LibrarySW.ExceptionSW("Ocorreu um erro interno ao inicializar a classe InutNFeSW. Erro: " + ex.GetFullMessage());
+                throw new LibrarySW.ExceptionSW("Ocorreu um erro interno ao inicializar a classe InutNFeSW. Erro: " + LibrarySW.Utilidades.Excecoes.GetMensagensInnerException(ex));
             }
         }
 

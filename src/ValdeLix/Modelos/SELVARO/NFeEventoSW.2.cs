@@ -7,18 +7,13 @@ using LibrarySW;
 
 namespace ValdeLix.Modelos.SELVARO
 {
-    [Serializable]
     public partial class NFeEventoSW
     {
-        private String sVersaoSchema;
-        private object oEnvEvento;
-        private object oRetEnvEvento;
-
         /// <summary>
         /// Builds the event request for the given schema; tpEvento defaults to a correction letter,
         /// and any other event type under a schema other than PL_006_v_2_01 raises ExceptionSW.
         /// </summary>
-        public NFeEventoSW(String versaoSchema, ValdeLix.Modelos.TipoEvento tpEvento = TipoEvento.CartaCorrecao)
+        public NFeEventoSW(String versaoSchema, ValdeLix.Modelos.SELVARO.TipoEvento tpEvento = TipoEvento.CartaCorrecao)
         {
             try
             {
@@ -28,7 +23,7 @@ namespace ValdeLix.Modelos.SELVARO
                 // converted path whatever tpEvento is.
                 if (versaoSchema.Equals(Utils.Schemas.PL_006_v_2_01))
                 {
-                    var jsonConvertido = versaoSchemaSEFAZ.ConverterJson(versaoSchema);
+                    var jsonConvertido = versaoSchemaSEFAZ.versaoPL_006s;
                     EventoNFeV200(jsonConvertido);
                 }
                 else if (this.TpEvento == TipoEvento.CartaCorrecao)
@@ -56,6 +51,18 @@ namespace ValdeLix.Modelos.SELVARO
                     throw new ExceptionSW(String.Format("Schema de eventos inválido para a versão {0}", versaoSchema));
             }
             catch (ExceptionSW e) { throw e; }
+        }
+
+        /// <summary>
+        /// The event request of the NF-e 2.00 layout, for any event type: one event with its detail
+        /// (version 1.00), and the reply of the given schema version.
+        /// </summary>
+        private void EventoNFeV200(versaoSchemaSEFAZ versao)
+        {
+            TEventoInfEventoDetEvento detEvento = new TEventoInfEventoDetEvento();
+            detEvento.Versao = TEventoInfEventoDetEventoVersao.Item100;
+            oEnvEvento = new TEnvEvento { Evento = new[] { new TEvento { InfEvento = new TEventoInfEvento { DetEvento = detEvento } } } };
+            oRetEnvEvento = ModelosGenerico.getNewObject("TRetEnvEvento", versao.ToString());
         }
     }
 }

@@ -1,6 +1,5 @@
 namespace ValdeLix.Modelos.SELVARO
 {
-    [System.SerializableAttribute()]
     public partial class NFeEventoSW
     {
 

@@ -6,33 +6,8 @@ namespace ValdeLix.Modelos.SELVARO
     /// <summary>
     /// Evento da NFe SELVARO
     /// </summary>
-    [Serializable]
     public partial class NFeEventoSW
     {
-        /// <summary>
-        /// Value types default to 0 and DateTime.MinValue until assigned, so an unset key or date
-        /// cannot be told apart from a real zero or minimum.
-        /// </summary>
-        private int iCodNFeEvento;
-        private int iCodNFe;
-        private string sVersaoSchema;
-        private DateTime dDataRegistroEvento;
-        private DateTime dDataInclusao;
-        /// <summary>
-        /// Kept as a string rather than a number, so leading zeros in the protocol are not lost.
-        /// </summary>
-        private string sNProt;
-        private int iSequencia;
-        private int iTipoAmbiente;
-        private NFeStatusSW oStatus;
-
-        /// <summary>
-        /// Typed as object, so the class does not depend on a particular request or response type;
-        /// callers must cast to the concrete type they stored.
-        /// </summary>
-        private object oEnvEvento;
-        private object oRetEnvEvento;
-
         public int codNFeEvento
         {
             get { return this.iCodNFeEvento; }

@@ -1,8 +1,5 @@
 using System;
 
-using Obrarix.Utilities;
-using Obrarix.Utilities.Type;
-
 namespace ValdeLix.Modelos.SELVARO
 {
     [Serializable()]

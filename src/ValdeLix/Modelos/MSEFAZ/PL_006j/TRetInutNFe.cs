@@ -30,6 +30,21 @@ namespace ValdeLix.Modelos.MSEFAZ.PL_006j
     public class TRetInutNFeInfInut
     {
 
+        private string tpAmbField;
+
+        /// <remarks/>
+        public string tpAmb
+        {
+            get
+            {
+                return this.tpAmbField;
+            }
+            set
+            {
+                this.tpAmbField = value;
+            }
+        }
+
         private System.DateTime schemaField;
 
         /// <summary>

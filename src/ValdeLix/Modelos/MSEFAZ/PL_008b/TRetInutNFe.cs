@@ -30,6 +30,21 @@ namespace ValdeLix.Modelos.MSEFAZ.PL_008b
     public class TRetInutNFeInfInut
     {
 
+        private string tpAmbField;
+
+        /// <remarks/>
+        public string tpAmb
+        {
+            get
+            {
+                return this.tpAmbField;
+            }
+            set
+            {
+                this.tpAmbField = value;
+            }
+        }
+
         private string schemaField;
 
         /// <summary>
