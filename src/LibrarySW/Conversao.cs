@@ -15,6 +15,17 @@ namespace LibrarySW
         }
 
         /// <summary>
+        /// A number held as text with "." as the decimal separator (as the schema classes hold
+        /// it), or a number, as a decimal; null or blank text is 0.
+        /// </summary>
+        public static decimal ConverterObjetoParaDecimal(object valor)
+        {
+            if (valor == null || (valor is string && ((string)valor).Trim() == ""))
+                return 0M;
+            return Convert.ToDecimal(valor, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
         /// The kinds of text removeSpecialChars cleans; Numerico keeps the digits only.
         /// </summary>
         public enum dropDownListTipoDado

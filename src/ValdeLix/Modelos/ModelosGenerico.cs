@@ -13,16 +13,16 @@ namespace ValdeLix.Modelos
         {
             try
             {
-                // The array has the element type TDetPagNfce from the given schema, and its length
-                // matches the list. Each element is then replaced by the list item through a
+                // The array has the element type TNFeInfNFeDet from the given schema, and its length
+                // matches the list. Each element is then replaced by the list item's det through a
                 // dynamic assignment.
-                dynamic listaProdutoNFCeWSbase = ModelosGenerico.getNewObject("TDetPagNfce", lista.Count, versaoSchema);
+                dynamic listaProdutoNFCeWSbase = ModelosGenerico.getNewObject("TNFeInfNFeDet", lista.Count, versaoSchema);
 
                 for (int i = 0; i < lista.Count; i++)
                 {
                     // The dynamic store into a typed array throws at run time when an item cannot
                     // be assigned to the schema class.
-                    listaProdutoNFCeWSbase[i] = (dynamic)lista[i];
+                    listaProdutoNFCeWSbase[i] = lista[i].TNFeInfNFeDet;
                 }
 
                 return listaProdutoNFCeWSbase;
@@ -375,7 +375,7 @@ namespace ValdeLix.Modelos
                             default:
                                 dynamic objVersaoSchema = ModelosGenerico.getNewObject("TConsSitNFe_versao", versaoSchema);
 
-                                return LibrarySW.Geral.getEnumValue(objVersaoSchema, (string)obj);
+                                return SELVARO.NFeImportacaoSW.getEnumByItemValue(objVersaoSchema, (string)obj);
                         }
                     }
                 case webserviceDiferenca.cancNFe_xServ:
@@ -481,7 +481,7 @@ namespace ValdeLix.Modelos
                             default:
                                 dynamic versaoSchemaObj = ModelosGenerico.getNewObject("TProdANP", versaoSchema);
 
-                                return LibrarySW.Geral.getEnumValue(versaoSchemaObj, (string)obj);
+                                return SELVARO.NFeImportacaoSW.getEnumByItemValue(versaoSchemaObj, (string)obj);
                         }
                     }
                 case webserviceDiferenca.envEvento_versao_interface:
@@ -512,14 +512,14 @@ namespace ValdeLix.Modelos
                             case versaoSchemaSEFAZ.versaoPL_006r:
                                 dynamic versaoEventoObj = ModelosGenerico.getNewObject("TEnvEvento_versao", versaoSchema);
 
-                                return LibrarySW.Geral.getEnumValue(versaoEventoObj, (string)obj);
+                                return SELVARO.NFeImportacaoSW.getEnumByItemValue(versaoEventoObj, (string)obj);
 
                             default:
                                 // Schemas beyond 006r build the event version type from
                                 // versaoPL_006s, not from the version that was asked for.
                                 dynamic versaoEventoPadraoObj = ModelosGenerico.getNewObject("TEnvEvento_versao", "versaoPL_006s");
 
-                                return LibrarySW.Geral.getEnumValue(versaoEventoPadraoObj, (string)obj);
+                                return SELVARO.NFeImportacaoSW.getEnumByItemValue(versaoEventoPadraoObj, (string)obj);
                         }
                     }
                 case webserviceDiferenca.envEvento_versao_objeto_manifestacao:
@@ -588,7 +588,7 @@ namespace ValdeLix.Modelos
                             default:
                                 dynamic versaoSchemaObj = ModelosGenerico.getNewObject("TRetCancNFe_versao", versaoSchema);
 
-                                return LibrarySW.Geral.getEnumValue(versaoSchemaObj, (string)obj);
+                                return SELVARO.NFeImportacaoSW.getEnumByItemValue(versaoSchemaObj, (string)obj);
                         }
                     }
                 default:

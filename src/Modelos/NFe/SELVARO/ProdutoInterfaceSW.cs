@@ -30,7 +30,7 @@ namespace Modelos.NFe.SELVARO
         {
             // The item is created by type name for the given schema version, so its members are
             // only checked at run time.
-            dynamic tpNFe = global::ValdeLix.Modelos.ModelosGenerico.getNewObject("TNFe", versaoSchema);
+            dynamic tpNFe = global::ValdeLix.Modelos.ModelosGenerico.getNewObject("TNFeInfNFeDet", versaoSchema);
 
             ////Classes do Tipo TNFe
             tpNFe.prod = global::ValdeLix.Modelos.ModelosGenerico.getNewObject("TNFeInfNFeDetProd", versaoSchema);
@@ -162,7 +162,7 @@ namespace Modelos.NFe.SELVARO
                     if (TNFeInfNFeDet != null && TNFeInfNFeDet.GetType() != typeof(string))
                     {
                         if (TNFeInfNFeDet.prod != null)
-                            TNFeInfNFeDet.prod.CFOP = Geral.SubstituirValor(TNFeInfNFeDet.prod.CFOP, value);
+                            TNFeInfNFeDet.prod.CFOP = Geral.Truncate(TNFeInfNFeDet.prod.CFOP, value);
                     }
                 }
             }

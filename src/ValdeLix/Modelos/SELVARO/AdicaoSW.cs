@@ -18,6 +18,7 @@ namespace ValdeLix.Modelos.SELVARO
             // public field, though, so a caller that assigns null to it will make calculaVMCV
             // throw.
             produtos = new List<ProdutoImportacaoSW>();
+            Rateios = new List<decimal>();
         }
         /// <summary>
         /// Obtém ou define o número da adição.
@@ -97,7 +98,7 @@ namespace ValdeLix.Modelos.SELVARO
             // giving 0.00, while 0.015 rounded once gives 0.02. Math.Round on decimal rounds
             // midpoints to even by default.
             foreach (ProdutoImportacaoSW item in produtos)
-                VMCV += Math.Round(item.qTrib * item.vUnTrib, 2);
+                VMCV += Math.Round(item.QuantidadeComercial * item.vUndi, 2);
         }
 
         /// <summary>
@@ -183,6 +184,31 @@ namespace ValdeLix.Modelos.SELVARO
             pIPI = 0.00M;
             pII = 0.00M;
         }
+
+        /// <summary>
+        /// Rateio da adição na DI; NFeImportacaoSW.CalcularRateiosAdicaoDI limpa os dois antes do cálculo.
+        /// </summary>
+        public decimal? Rateio { get; set; }
+        public List<decimal> Rateios { get; set; }
+
+        /// <summary>
+        /// Valores da adição que NFeImportacaoSW.CalcularRateiosAdicaoDI soma e reparte.
+        /// </summary>
+        public decimal ValorTotalII { get; set; }
+        public decimal AFRMM { get; set; }
+        public decimal ValorTotalExclusoesBC { get; set; }
+        public decimal ValorDespesasAduaneiras { get; set; }
+        public decimal valorIcmsRateio { get; set; }
+
+        /// <summary>
+        /// Partes calculadas por NFeImportacaoSW.CalcularRateiosAdicaoDI.
+        /// </summary>
+        public decimal afrmm { get; set; }
+        public decimal cofins { get; set; }
+        public decimal pis { get; set; }
+        public decimal ValorSomaTotalRateio { get; set; }
+        public decimal valorDespesasNacionalizacao { get; set; }
+        public decimal AliquotaAmortizacaoI { get; set; }
 
         /// <summary>
         /// Obtém a lista os produtos importados pertecentes a adição.

@@ -1,6 +1,5 @@
 using System;
 using doLibrary = LibrarySW;
-using doFuncoes = LibrarySW.Funcoes;
 using System.Collections.Generic;
 
 namespace ValdeLix.Modelos.SELVARO

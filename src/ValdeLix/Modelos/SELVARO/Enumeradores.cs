@@ -472,6 +472,30 @@ namespace ValdeLix.Modelos.SELVARO {
     }
 
     /// <summary>
+    /// The period of interest and fine (ItemConfiguracaoCobrancaSW.Periodo); only the member the
+    /// models use so far.
+    /// </summary>
+    public enum PeriodoCalculoCobranca
+    {
+        MENSAL
+    }
+
+    /// <summary>
+    /// The state of a receipt (CupomFiscalSW.StatusCupom); no code names a member yet.
+    /// </summary>
+    public enum StatusCupom
+    {
+    }
+
+    /// <summary>
+    /// What a receipt's surcharge or discount is (CupomFiscalSW.DescricaoAcrescimoDesconto); no
+    /// code names a member yet.
+    /// </summary>
+    public enum DescricaoAcrescimoDesconto
+    {
+    }
+
+    /// <summary>
     /// Numbering starts at 1, so default(TipoDocumento), which is 0, names no member.
     /// </summary>
     public enum TipoDocumento

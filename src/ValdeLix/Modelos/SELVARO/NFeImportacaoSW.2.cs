@@ -60,13 +60,13 @@ namespace ValdeLix.Modelos.SELVARO
                     foreach (FieldInfo name in fields)
                     {
                         prop = null;
-                        // A member with attributes is matched only by an attribute's Value, never
+                        // A member with attributes is matched only by an attribute's Name (XmlEnum), never
                         // by its name.
                         if ((name.GetCustomAttributes(true)) != null && name.GetCustomAttributes(true).Length > 0)
                         {
                             foreach (object vDTATR in name.GetCustomAttributes(true))
                             {
-                                prop = vDTATR.GetType().GetProperty("Value");
+                                prop = vDTATR.GetType().GetProperty("Name");
                                 if (prop != null)
                                 {
                                     valorTag = prop.GetValue(vDTATR, null).ToString();

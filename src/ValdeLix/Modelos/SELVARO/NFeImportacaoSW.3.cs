@@ -1,5 +1,3 @@
-using LibrarySW.Retorno;
-
 namespace ValdeLix.Modelos.SELVARO
 {
     public partial class NFeImportacaoSW

@@ -75,6 +75,10 @@ namespace ValdeLix.Modelos.SELVARO
 
         public Decimal vNF { get; set; }
 
+        public Decimal ValorTotalCofinsImportador { get; set; }
+
+        public Decimal ValorTotalPIS { get; set; }
+
         public void AddNovaAdicao()
         {            
             var adicao = new AdicaoSW();
@@ -84,11 +88,11 @@ namespace ValdeLix.Modelos.SELVARO
             // additions are appended and never removed; after a removal the next number can repeat
             // one already in the list. An empty list gives 1.
             var @as = Enumerable.Count(this.Adicoes) + 1;
-            adicao1.nAdicao = @as.ToString();
+            adicao1.NumeroAdicao = @as.ToString();
 
             // Pads to three digits: the fourth addition becomes "004". From 1000 on, no padding is
             // applied and the value has four digits.
-            adicao.nAdicao = adicao.nAdicao.PadLeft(3, '0');
+            adicao.NumeroAdicao = adicao.NumeroAdicao.PadLeft(3, '0');
 
             this.Adicoes.Add(adicao);
         }

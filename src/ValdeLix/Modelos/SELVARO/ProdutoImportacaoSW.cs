@@ -17,11 +17,11 @@ namespace ValdeLix.Modelos.SELVARO
         public ProdutoImportacaoSW(ProdutoInterfaceSW prod)
         {
             this.produto = prod;
-            if ((dynamic)this.produto != null && ((dynamic)prod).produto != null)
+            if ((dynamic)this.produto != null && ((dynamic)prod).TNFeInfNFeDet != null)
             {
                 // This goes through the property setter, so the parsed quantity is also written
                 // back into qCom as text.
-                this.QuantidadeComercial = Conversao.ConverterObjetoParaDecimal(((dynamic)this.produto).produto.qCom);
+                this.QuantidadeComercial = Conversao.ConverterObjetoParaDecimal(((dynamic)this.produto).qCom);
             }
         }
 
@@ -39,10 +39,10 @@ namespace ValdeLix.Modelos.SELVARO
                 this.QComStored = value;
                 if (this.produto != null && (dynamic)this.produto != null)
                 {
-                    // A string has no produto member, so dynamic binding would throw here;
+                    // A string has no qCom member, so dynamic binding would throw here;
                     // write-back is skipped for it.
                     if (!(this.produto is string))
-                        ((dynamic)this.produto).produto.qCom = this.QComStored.ToString();
+                        ((dynamic)this.produto).qCom = this.QComStored.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 }
             }
         }
@@ -68,7 +68,7 @@ namespace ValdeLix.Modelos.SELVARO
                 if (this.produto != null && (dynamic)this.produto != null)
                 {
                     if (!(this.produto is string))
-                        ((dynamic)this.produto).produto.vUnCom = this._vUndi.ToString();
+                        ((dynamic)this.produto).vUnCom = this._vUndi.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 }
             }
         }

@@ -1,5 +1,8 @@
 using System;
 using System.Xml.Serialization;using System.Collections.Generic;
+using System.Globalization;
+using System.Reflection;
+using LibrarySW;
 
 namespace ValdeLix.Modelos.SELVARO
 {
@@ -421,6 +424,55 @@ namespace ValdeLix.Modelos.SELVARO
       // is picked by the actual type of produto; an argument with no matching overload fails only
       // when this line runs.
       return ProdutoSW.calcularTributos((dynamic) produto, infoExtraNFeProd, nomeSchema, "Simples_Nacional");
+    }
+
+    /// <summary>
+    /// Computes the tax values of a det item of any schema version from the bases and rates the
+    /// item holds, and returns the item. ICMS: under "Simples_Nacional" the credit of the CSOSN
+    /// group (vCredICMSSN = vProd x pCredSN / 100), under another regime vICMS = vBC x pICMS / 100;
+    /// then vIPI, vPIS and vCOFINS = vBC x rate / 100. A group the item lacks, or one without its
+    /// base or rate, is left as it is. Values are written with "." and two decimals.
+    /// </summary>
+    public static object calcularTributos(object produto, InfoExtraNFeProdutoSW infoExtraNFeProd, string nomeSchema, string regime)
+    {
+      dynamic det = produto;
+      dynamic imposto = det.imposto;
+      if (imposto == null)
+        return produto;
+
+      object icms = imposto.ICMS == null ? null : imposto.ICMS.Item;
+      if (regime == "Simples_Nacional")
+        ProdutoSW.gravarTributo(icms, "vCredICMSSN", det.prod == null ? null : det.prod.vProd, "pCredSN");
+      else
+        ProdutoSW.gravarTributo(icms, "vICMS", ProdutoSW.lerTributo(icms, "vBC"), "pICMS");
+
+      object ipi = imposto.IPI == null ? null : imposto.IPI.Item;
+      ProdutoSW.gravarTributo(ipi, "vIPI", ProdutoSW.lerTributo(ipi, "vBC"), "pIPI");
+      object pis = imposto.PIS == null ? null : imposto.PIS.Item;
+      ProdutoSW.gravarTributo(pis, "vPIS", ProdutoSW.lerTributo(pis, "vBC"), "pPIS");
+      object cofins = imposto.COFINS == null ? null : imposto.COFINS.Item;
+      ProdutoSW.gravarTributo(cofins, "vCOFINS", ProdutoSW.lerTributo(cofins, "vBC"), "pCOFINS");
+
+      return produto;
+    }
+
+    // The text of the tax group's member, or null when the group is null or has no such member.
+    private static string lerTributo(object grupo, string campo)
+    {
+      PropertyInfo prop = grupo == null ? null : grupo.GetType().GetProperty(campo);
+      return prop == null ? null : (string) prop.GetValue(grupo, null);
+    }
+
+    // Writes base x rate / 100 into the group's member valor when the group has that member and
+    // both the base and its rate hold a value.
+    private static void gravarTributo(object grupo, string valor, string baseCalculo, string aliquota)
+    {
+      string taxa = ProdutoSW.lerTributo(grupo, aliquota);
+      PropertyInfo prop = grupo == null ? null : grupo.GetType().GetProperty(valor);
+      if (prop == null || string.IsNullOrEmpty(baseCalculo) || string.IsNullOrEmpty(taxa))
+        return;
+      decimal imposto = Math.Round(Conversao.ConverterObjetoParaDecimal(baseCalculo) * Conversao.ConverterObjetoParaDecimal(taxa) / 100M, 2);
+      prop.SetValue(grupo, imposto.ToString("0.00", CultureInfo.InvariantCulture), null);
     }
   }
 }

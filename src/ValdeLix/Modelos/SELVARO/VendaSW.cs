@@ -12,20 +12,20 @@ namespace ValdeLix.Modelos.SELVARO
        
         #region VariaveisLocais
 
-            private FormaPagementoSW _FormaPagamento;
+            private FormaPagamentoSW _FormaPagamento;
 
         #endregion VariaveisLocais
 
         public VendaSW() 
 		{
-			this._FormaPagamento = new FormaPagementoSW();
+			this._FormaPagamento = new FormaPagamentoSW();
 
         
 		}
 
         #region Propriedades
 
-            public FormaPagementoSW FormaPagamento
+            public FormaPagamentoSW FormaPagamento
             {
                 get
                 {

@@ -41,7 +41,7 @@ namespace ValdeLix.Modelos.NFe.INTERFACE
         public string ValorTotal()
         {
             // An empty list sums to 0.
-            decimal valor_total = _produtos.Sum(e=>Convert.ToDecimal(e.vProd));
+            decimal valor_total = _produtos.Sum(e=>Convert.ToDecimal(e.vProd, CultureInfo.InvariantCulture));
             string vProd = valor_total.ToString();
             // decimal.ToString uses the current culture, so in a culture with a comma separator
             // "1234,50" becomes "1234.50" before CD2. Only the first character of the separator is
@@ -65,7 +65,7 @@ namespace ValdeLix.Modelos.NFe.INTERFACE
                     {
                         if (this._produtos[i].CFOP != null)
                         {
-                            if (this._produtos[i].CFOP.Trim() == "")
+                            if (this._produtos[i].CFOP.Trim() != "")
                             {
                                 // An exception ends the scan with false, and products already
                                 // visited keep their updated prod.CFOP.
@@ -75,7 +75,7 @@ namespace ValdeLix.Modelos.NFe.INTERFACE
                                     {
                                         if (this._produtos[i].TNFeInfNFeDet.prod != null)
                                         {
-                                            this._produtos[i].TNFeInfNFeDet.prod.CFOP = Geral.SubstituirValor(this._produtos[i].TNFeInfNFeDet.prod.CFOP, this._produtos[i].CFOP);
+                                            this._produtos[i].TNFeInfNFeDet.prod.CFOP = Geral.Truncate(this._produtos[i].TNFeInfNFeDet.prod.CFOP, this._produtos[i].CFOP);
                                         }
                                     }
                                 }
@@ -149,7 +149,7 @@ namespace ValdeLix.Modelos.NFe.INTERFACE
                     {
                         for (int i = 0; i < this._produtos.Count; i++)
                         {
-                            if (i < this._produtos.Count - 1)
+                            if (i < this._produtos.Count)
                             {
                                 this._produtos[i].CFOP = this._produtos[0].CFOP;
                             }
