@@ -33,7 +33,7 @@ namespace Modelos.NFe.SELVARO
             dynamic tpNFe = global::ValdeLix.Modelos.ModelosGenerico.getNewObject("TNFeInfNFeDet", versaoSchema);
 
             ////Classes do Tipo TNFe
-            tpNFe.prod = global::ValdeLix.Modelos.ModelosGenerico.getNewObject("TNFeInfNFeDetProd", versaoSchema);
+            tpNFe.prod = (dynamic)global::ValdeLix.Modelos.ModelosGenerico.getNewObject("TNFeInfNFeDetProd", versaoSchema);
 
             // Assigning through the property, not the field, runs the setter so the cached texts
             // are filled from the new item.
