@@ -49,5 +49,13 @@ namespace LibrarySW
         {
             return new string(Convert.ToString(valor, CultureInfo.InvariantCulture).Where(char.IsDigit).ToArray());
         }
+
+        /// <summary>
+        /// The bytes as Base64 text (a digest, a certificate).
+        /// </summary>
+        public static string ConverterByteArrayParaBase64(byte[] valor)
+        {
+            return Convert.ToBase64String(valor);
+        }
     }
 }

@@ -1,34 +1,13 @@
 using System;
-using Componentes;
-using Testes;
+using System.Collections.Generic;
 using System.Data.SqlClient;
-using NFe.Componentes;
 using LibrarySW;
-using NFe.Exceptions;
 
 namespace ValdeLix.Modelos.SELVARO
 {
     [Serializable]
     public partial class NFAuxiliarSW
     {
-
-        #region Atributos
-
-        private int iCodNFAuxiliar;
-        private string sSerie;
-        private string sNumero;
-        private string sCnpjCpfDestinatario;
-        private string uf;
-        private string sVersaoSchema;
-        private DateTime dDataEmissao;
-
-        private int oTipoEmissao;
-        private int oTipoAmbiente;
-        private NFeStatusSW oStatus;
-        private Object nfe;
-        private InfoExtraNFeSW oInfoExtraNFe;
-
-        #endregion
 
          #region Construtores
 
@@ -58,5 +37,16 @@ namespace ValdeLix.Modelos.SELVARO
         }
         #endregion
 
+        /// <summary>
+        /// Creates the invoice of the version's namespace by name, a new status and the extra data
+        /// with an empty product list.
+        /// </summary>
+        private void carregaVersaoSchema(versaoSchemaSEFAZ versao)
+        {
+            nfe = ModelosGenerico.getNewObject("TNFe", versao.ToString());
+            oStatus = new NFeStatusSW();
+            oInfoExtraNFe = new InfoExtraNFeSW();
+            oInfoExtraNFe.InfoExtraNFeProdutos = new List<InfoExtraNFeProdutoSW>();
+        }
     }
 }

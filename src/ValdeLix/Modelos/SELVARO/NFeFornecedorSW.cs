@@ -67,7 +67,7 @@ namespace ValdeLix.Modelos.SELVARO
             {
                 this.sVersaoSchema = versaoSchema;
 
-                switch (Funcoes.converterVersaoSchemaSEFAZStringEnum(versaoSchema))
+                switch (ModelosGenerico.getVersaoSchema(versaoSchema))
                 {
                     case versaoSchemaSEFAZ.versaoPL_005a:
                         oNFe = new ValdeLix.Modelos.MSEFAZ.PL_005a.TNFe();
@@ -145,7 +145,7 @@ namespace ValdeLix.Modelos.SELVARO
             {
                 // Any other failure while building the schema objects is wrapped in an ExceptionSW
                 // that carries the text read from the original exception.
-                throw new ExceptionSW(String.Format(Informacoes.getMensagem(Informacoes.MENSAGEM_ERRO_AO_DESERIALIZAR), Funcoes.LerException(e)));
+                throw new ExceptionSW(String.Format(Informacoes.getMensagem(Informacoes.MENSAGEM_ERRO_AO_DESERIALIZAR), LibrarySW.Utilidades.Excecoes.GetMensagensInnerException(e)));
             }
 
             // oStatus was already set inside the try, so this replaces it with a second new

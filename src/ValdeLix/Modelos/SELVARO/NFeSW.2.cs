@@ -3,7 +3,7 @@ using System.Xml;
 using LibrarySW;
 using System.Xml.Serialization;
 using System.Xml.Schema;
-using LibrarySW.KeyCryptography;
+using EnumeradoresSW = LibrarySW.EnumeradoresSW;
 
 namespace ValdeLix.Modelos.SELVARO
 {
@@ -32,7 +32,7 @@ namespace ValdeLix.Modelos.SELVARO
         private NFeStatusSW  oStatus;
         //NFE XML
         private dynamic oNFe;
-        private object  oProtNFe;
+        private dynamic oProtNFe;
         private object  oCancNFe;
         private object  oRetCancNFe;
         //NFE Eventos
@@ -272,7 +272,7 @@ namespace ValdeLix.Modelos.SELVARO
                 // Versao, e.g. Nome "nfe" and Versao "3.10" give "nfe_v3.10". With no such entry
                 // the name is empty and the path ends in "/.xsd".
                 sTipoEventoSistSW = clienteWeb.Contexto.Sessao.Dados["NFe"] != null
-                    ? clienteWeb.Contexto.Sessao.Dados["NFe"].Nome + "_v" + clienteWeb.Contexto.Sessao.Dados["NFe"].Versao
+                    ? clienteWeb.Contexto.Sessao.Dados["NFe"].nome + "_v" + clienteWeb.Contexto.Sessao.Dados["NFe"].Versao
                     : "";
 
                 // Example: pathSchemas "C:\Schemas\" with VersaoSchema "3.10" gives
@@ -326,7 +326,7 @@ namespace ValdeLix.Modelos.SELVARO
                 FluxoXML.LoadXmlDocument(oXmlDocumento, xmlTexto);
 
                 // The returned array is not used. Success depends only on this call not throwing.
-                string[] sXmlAuxiliarRetorno = ManipuladorXml.ValidarXmlDocumentoLerDocumento(oXmlDocumento, nomeFicheiro, false);
+                string[] sXmlAuxiliarRetorno = ValidacaoXml.Validar(oXmlDocumento, nomeFicheiro, false);
 
                 bRetorno = true;
             }
@@ -355,7 +355,7 @@ namespace ValdeLix.Modelos.SELVARO
                 // Chooses the check by layout version: the PL_006 layouts use the first routine,
                 // and PL_008b, PL_008d and every unlisted version use the second. An unrecognized
                 // version therefore still gets checked, by the second routine.
-                switch (FuncsSEFAZ.TVersaoSchemaSEFAZ_FromString(this.sVersaoSchema))
+                switch (ModelosGenerico.getVersaoSchema(this.sVersaoSchema))
                 {
                     case versaoSchemaSEFAZ.versaoPL_006g:
                     case versaoSchemaSEFAZ.versaoPL_006j:
@@ -380,6 +380,31 @@ namespace ValdeLix.Modelos.SELVARO
                 oEsw_Erro = new ExceptionSW("Problemas na chamada do método \"NFeTrataXmlTo.CarregarSchema\"." + e.Message, e, "ValidateSchemaVersion", "NFeSW", "");
                 throw oEsw_Erro;
             }
+        }
+
+        /// <summary>
+        /// Precheck of the PL_006 layouts: the invoice holds its identification (infNFe.ide) with
+        /// the emission date dEmi; else an ExceptionSW tells what is missing.
+        /// </summary>
+        private bool CarregarSchema01_Aux(dynamic oNFe)
+        {
+            if (oNFe == null || oNFe.infNFe == null || oNFe.infNFe.ide == null)
+                throw new ExceptionSW("Não foi possível localizar a identificação da NFe.");
+            if (String.IsNullOrWhiteSpace(oNFe.infNFe.ide.dEmi))
+                throw new ExceptionSW("A data de emissão da NFe não foi informada.");
+            return true;
+        }
+
+        /// <summary>
+        /// Precheck of the PL_008 layouts: the identification with the emission date-time dhEmi.
+        /// </summary>
+        private bool CarregarSchema02_Aux(dynamic oNFe)
+        {
+            if (oNFe == null || oNFe.infNFe == null || oNFe.infNFe.ide == null)
+                throw new ExceptionSW("Não foi possível localizar a identificação da NFe.");
+            if (String.IsNullOrWhiteSpace(oNFe.infNFe.ide.dhEmi))
+                throw new ExceptionSW("A data e hora de emissão da NFe não foi informada.");
+            return true;
         }
     }
 }

@@ -7,11 +7,8 @@ using System.Security.Cryptography.X509Certificates;
 
 namespace ValdeLix.Modelos.SELVARO
 {
-    [Serializable]
-    public class NFeSW
+    public partial class NFeSW
     {
-        dynamic oNFe;
-
         #region Métodos Públicos
 
         /// <summary>
@@ -21,7 +18,7 @@ namespace ValdeLix.Modelos.SELVARO
         {
             try
             {
-                string sXMLStr = SerializacaoXml.gerarXML(oNFe);
+                string sXMLStr = SerializacaoXml.Serializar(oNFe);
                 return this.validarAssinatura(sXMLStr);
             }
             catch (ExceptionSW ex)

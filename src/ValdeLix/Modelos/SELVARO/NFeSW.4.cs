@@ -21,14 +21,14 @@ namespace ValdeLix.Modelos.SELVARO
                 && oNFe.Signature.SignedInfo.Reference.DigestValue != null
                 && oNFe.Signature.SignedInfo.Reference.DigestValue.Length > 0)
             {
-                digestLocal = Conversao.ToBase64String(oNFe.Signature.SignedInfo.Reference.DigestValue);
+                digestLocal = Conversao.ConverterByteArrayParaBase64(oNFe.Signature.SignedInfo.Reference.DigestValue);
             }
 
             if (oProtNFe.infProt != null
                 && oProtNFe.infProt.digVal != null
                 && oProtNFe.infProt.digVal.Length > 0)
             {
-                digestOriginal = Conversao.ToBase64String(oProtNFe.infProt.digVal);
+                digestOriginal = Conversao.ConverterByteArrayParaBase64(oProtNFe.infProt.digVal);
             }
 
             // A missing or empty digest on both sides compares equal and returns true.

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 using LibrarySW;
 
@@ -33,33 +34,20 @@ namespace ValdeLix.Modelos.SELVARO
         }
         #endregion
 
-        #region privateField
-        private int iCodNFe;
-        private string sChNFe;
-        private string sVersaoSchema;
-        private string sSerie;
-        private string sNumero;
-        private string sCnpjCpfDestinatario;
-        private string sUF;
-        private DateTime dDataEmissao;
-        private DateTime dDataAutorizacao;
-        private DateTime dDataInclusao;
-        private string sNProtProtNFe;
-        private bool bDanfeImpresso;
-        private int oTipoEmissao;
-        private int oTipoAmbiente;
-        private NFeStatusSW oStatus;
         /// <summary>
-        /// The invoice, protocol and cancellation documents are held as Object, so callers must
-        /// cast them to the type matching the schema version.
+        /// Creates the invoice, protocol and cancellation objects of the version's namespace by
+        /// name (no TCancNFe class from PL_008b on, so CancNfe stays null there, as in
+        /// NFeFornecedorSW), a new status and the extra data with an empty product list.
         /// </summary>
-        private Object oNFe;
-        private Object oProtNFe;
-        private Object oCancNFe;
-        private Object oRetCancNFe;
-        private NFeEventoSW[] oEventosNFe;
-        private String sNFeHash;
-        private InfoExtraNFeSW oInfoExtraNFe;
-        #endregion
+        private void inicializarNovaVersaoNFe(versaoSchemaSEFAZ versao)
+        {
+            oNFe = ModelosGenerico.getNewObject("TNFe", versao.ToString());
+            oProtNFe = ModelosGenerico.getNewObject("TProtNFe", versao.ToString());
+            oCancNFe = ModelosGenerico.getNewObject("TCancNFe", versao.ToString());
+            oRetCancNFe = ModelosGenerico.getNewObject("TRetCancNFe", versao.ToString());
+            oStatus = new NFeStatusSW();
+            oInfoExtraNFe = new InfoExtraNFeSW();
+            oInfoExtraNFe.InfoExtraNFeProdutos = new List<InfoExtraNFeProdutoSW>();
+        }
     }
 }

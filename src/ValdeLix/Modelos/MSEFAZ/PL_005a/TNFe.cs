@@ -10,6 +10,8 @@ namespace ValdeLix.Modelos.MSEFAZ.PL_005a
 
         private TInfNFe infNFeField;
 
+        private SignatureType signatureField;
+
         /// <remarks/>
         public TInfNFe infNFe
         {
@@ -24,12 +26,42 @@ namespace ValdeLix.Modelos.MSEFAZ.PL_005a
         }
 
         /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Namespace = "http://www.w3.org/2000/09/xmldsig#")]
+        public SignatureType Signature
+        {
+            get
+            {
+                return this.signatureField;
+            }
+            set
+            {
+                this.signatureField = value;
+            }
+        }
+
+        /// <remarks/>
         [System.SerializableAttribute()]
         [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
         public class TInfNFe
         {
 
             private TIde ideField;
+
+            private TEmit emitField;
+
+            private TDest destField;
+
+            private TRetirada retiradaField;
+
+            private TLocal entregaField;
+
+            private TTotal totalField;
+
+            private TTransp transpField;
+
+            private TCobr cobrField;
+
+            private TInfAdic infAdicField;
 
             /// <remarks/>
             public TIde ide
@@ -41,6 +73,110 @@ namespace ValdeLix.Modelos.MSEFAZ.PL_005a
                 set
                 {
                     this.ideField = value;
+                }
+            }
+
+            /// <remarks/>
+            public TEmit emit
+            {
+                get
+                {
+                    return this.emitField;
+                }
+                set
+                {
+                    this.emitField = value;
+                }
+            }
+
+            /// <remarks/>
+            public TDest dest
+            {
+                get
+                {
+                    return this.destField;
+                }
+                set
+                {
+                    this.destField = value;
+                }
+            }
+
+            /// <remarks/>
+            public TRetirada retirada
+            {
+                get
+                {
+                    return this.retiradaField;
+                }
+                set
+                {
+                    this.retiradaField = value;
+                }
+            }
+
+            /// <remarks/>
+            public TLocal entrega
+            {
+                get
+                {
+                    return this.entregaField;
+                }
+                set
+                {
+                    this.entregaField = value;
+                }
+            }
+
+            /// <remarks/>
+            public TTotal total
+            {
+                get
+                {
+                    return this.totalField;
+                }
+                set
+                {
+                    this.totalField = value;
+                }
+            }
+
+            /// <remarks/>
+            public TTransp transp
+            {
+                get
+                {
+                    return this.transpField;
+                }
+                set
+                {
+                    this.transpField = value;
+                }
+            }
+
+            /// <remarks/>
+            public TCobr cobr
+            {
+                get
+                {
+                    return this.cobrField;
+                }
+                set
+                {
+                    this.cobrField = value;
+                }
+            }
+
+            /// <remarks/>
+            public TInfAdic infAdic
+            {
+                get
+                {
+                    return this.infAdicField;
+                }
+                set
+                {
+                    this.infAdicField = value;
                 }
             }
 
@@ -97,6 +233,253 @@ namespace ValdeLix.Modelos.MSEFAZ.PL_005a
                     }
                 }
             }
+
+            /// <remarks/>
+            [System.SerializableAttribute()]
+            [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
+            public class TEmit
+            {
+
+                private TEndereco enderEmitField;
+
+                /// <remarks/>
+                public TEndereco enderEmit
+                {
+                    get
+                    {
+                        return this.enderEmitField;
+                    }
+                    set
+                    {
+                        this.enderEmitField = value;
+                    }
+                }
+            }
+
+            /// <remarks/>
+            [System.SerializableAttribute()]
+            [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
+            public class TDest
+            {
+
+                private TEndereco enderDestField;
+
+                /// <remarks/>
+                public TEndereco enderDest
+                {
+                    get
+                    {
+                        return this.enderDestField;
+                    }
+                    set
+                    {
+                        this.enderDestField = value;
+                    }
+                }
+            }
+
+            /// <remarks/>
+            [System.SerializableAttribute()]
+            [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
+            public class TRetirada
+            {
+            }
+
+            /// <remarks/>
+            [System.SerializableAttribute()]
+            [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
+            public class TLocal
+            {
+            }
+
+            /// <remarks/>
+            [System.SerializableAttribute()]
+            [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
+            public class TTotal
+            {
+
+                private TICMSTot iCMSTotField;
+
+                private TISSQNtot iSSQNtotField;
+
+                private TRetTrib retTribField;
+
+                /// <remarks/>
+                public TICMSTot ICMSTot
+                {
+                    get
+                    {
+                        return this.iCMSTotField;
+                    }
+                    set
+                    {
+                        this.iCMSTotField = value;
+                    }
+                }
+
+                /// <remarks/>
+                public TISSQNtot ISSQNtot
+                {
+                    get
+                    {
+                        return this.iSSQNtotField;
+                    }
+                    set
+                    {
+                        this.iSSQNtotField = value;
+                    }
+                }
+
+                /// <remarks/>
+                public TRetTrib retTrib
+                {
+                    get
+                    {
+                        return this.retTribField;
+                    }
+                    set
+                    {
+                        this.retTribField = value;
+                    }
+                }
+
+                /// <remarks/>
+                [System.SerializableAttribute()]
+                [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
+                public class TICMSTot
+                {
+                }
+
+                /// <remarks/>
+                [System.SerializableAttribute()]
+                [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
+                public class TISSQNtot
+                {
+                }
+
+                /// <remarks/>
+                [System.SerializableAttribute()]
+                [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
+                public class TRetTrib
+                {
+                }
+            }
+
+            /// <remarks/>
+            [System.SerializableAttribute()]
+            [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
+            public class TTransp
+            {
+
+                private TTransporta transportaField;
+
+                private TRetTransp retTranspField;
+
+                private TVeiculo veicTranspField;
+
+                /// <remarks/>
+                public TTransporta transporta
+                {
+                    get
+                    {
+                        return this.transportaField;
+                    }
+                    set
+                    {
+                        this.transportaField = value;
+                    }
+                }
+
+                /// <remarks/>
+                public TRetTransp retTransp
+                {
+                    get
+                    {
+                        return this.retTranspField;
+                    }
+                    set
+                    {
+                        this.retTranspField = value;
+                    }
+                }
+
+                /// <remarks/>
+                public TVeiculo veicTransp
+                {
+                    get
+                    {
+                        return this.veicTranspField;
+                    }
+                    set
+                    {
+                        this.veicTranspField = value;
+                    }
+                }
+
+                /// <remarks/>
+                [System.SerializableAttribute()]
+                [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
+                public class TTransporta
+                {
+                }
+
+                /// <remarks/>
+                [System.SerializableAttribute()]
+                [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
+                public class TRetTransp
+                {
+                }
+            }
+
+            /// <remarks/>
+            [System.SerializableAttribute()]
+            [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
+            public class TCobr
+            {
+
+                private TFat fatField;
+
+                /// <remarks/>
+                public TFat fat
+                {
+                    get
+                    {
+                        return this.fatField;
+                    }
+                    set
+                    {
+                        this.fatField = value;
+                    }
+                }
+
+                /// <remarks/>
+                [System.SerializableAttribute()]
+                [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
+                public class TFat
+                {
+                }
+            }
+
+            /// <remarks/>
+            [System.SerializableAttribute()]
+            [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
+            public class TInfAdic
+            {
+            }
         }
+    }
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public class TEndereco
+    {
+    }
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public class TVeiculo
+    {
     }
 }

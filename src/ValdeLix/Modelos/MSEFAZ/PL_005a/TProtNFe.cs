@@ -30,6 +30,8 @@ namespace ValdeLix.Modelos.MSEFAZ.PL_005a
 
             private System.DateTime schemaField;
 
+            private byte[] digValField;
+
             /// <summary>
             /// The element dhRecbto, under the name ModelosGenerico.retornaDiferencaWS reads.
             /// </summary>
@@ -43,6 +45,20 @@ namespace ValdeLix.Modelos.MSEFAZ.PL_005a
                 set
                 {
                     this.schemaField = value;
+                }
+            }
+
+            /// <remarks/>
+            [System.Xml.Serialization.XmlElementAttribute(DataType = "base64Binary")]
+            public byte[] digVal
+            {
+                get
+                {
+                    return this.digValField;
+                }
+                set
+                {
+                    this.digValField = value;
                 }
             }
         }

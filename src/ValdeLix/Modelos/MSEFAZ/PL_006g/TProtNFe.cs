@@ -31,6 +31,8 @@ namespace ValdeLix.Modelos.MSEFAZ.PL_006g
 
         private System.DateTime schemaField;
 
+        private byte[] digValField;
+
         /// <summary>
         /// The element dhRecbto, under the name ModelosGenerico.retornaDiferencaWS reads.
         /// </summary>
@@ -44,6 +46,20 @@ namespace ValdeLix.Modelos.MSEFAZ.PL_006g
             set
             {
                 this.schemaField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType = "base64Binary")]
+        public byte[] digVal
+        {
+            get
+            {
+                return this.digValField;
+            }
+            set
+            {
+                this.digValField = value;
             }
         }
     }

@@ -10,6 +10,8 @@ namespace ValdeLix.Modelos.MSEFAZ.PL_006n
 
         private TNFeInfNFe infNFeField;
 
+        private SignatureType signatureField;
+
         /// <remarks/>
         public TNFeInfNFe infNFe
         {
@@ -20,6 +22,20 @@ namespace ValdeLix.Modelos.MSEFAZ.PL_006n
             set
             {
                 this.infNFeField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Namespace = "http://www.w3.org/2000/09/xmldsig#")]
+        public SignatureType Signature
+        {
+            get
+            {
+                return this.signatureField;
+            }
+            set
+            {
+                this.signatureField = value;
             }
         }
     }

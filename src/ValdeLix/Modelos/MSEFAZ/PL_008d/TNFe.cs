@@ -10,6 +10,8 @@ namespace ValdeLix.Modelos.MSEFAZ.PL_008d
 
         private TNFeInfNFe infNFeField;
 
+        private SignatureType signatureField;
+
         /// <remarks/>
         public TNFeInfNFe infNFe
         {
@@ -22,6 +24,20 @@ namespace ValdeLix.Modelos.MSEFAZ.PL_008d
                 this.infNFeField = value;
             }
         }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Namespace = "http://www.w3.org/2000/09/xmldsig#")]
+        public SignatureType Signature
+        {
+            get
+            {
+                return this.signatureField;
+            }
+            set
+            {
+                this.signatureField = value;
+            }
+        }
     }
 
     /// <remarks/>
@@ -31,6 +47,8 @@ namespace ValdeLix.Modelos.MSEFAZ.PL_008d
     {
 
         private TNFeInfNFeIde ideField;
+
+        private string idField;
 
         /// <remarks/>
         public TNFeInfNFeIde ide
@@ -42,6 +60,22 @@ namespace ValdeLix.Modelos.MSEFAZ.PL_008d
             set
             {
                 this.ideField = value;
+            }
+        }
+
+        /// <summary>
+        /// The invoice key ("NFe" and 44 digits), which the signature's Reference URI names.
+        /// </summary>
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType = "ID")]
+        public string Id
+        {
+            get
+            {
+                return this.idField;
+            }
+            set
+            {
+                this.idField = value;
             }
         }
     }
