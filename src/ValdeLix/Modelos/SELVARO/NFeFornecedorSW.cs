@@ -125,9 +125,9 @@ namespace ValdeLix.Modelos.SELVARO
                         oRetCancNFe = new ValdeLix.Modelos.MSEFAZ.PL_008d.TRetCancNFe();
                         break;
                     default:
-                        // An unknown or unsupported schema version string ends up here. That
-                        // ExceptionSW is passed on by the first catch below and is not wrapped
-                        // again.
+                        // A version of the enum with no case above ends up here (an unknown version
+                        // string already throws in getVersaoSchema, and the second catch below wraps
+                        // that). This ExceptionSW is passed on by the first catch and not wrapped again.
                         throw new ExceptionSW(String.Format(Informacoes.getMensagem(Informacoes.MENSAGEM_ERRO_VERSAO_SCHEMA_INVALIDA), versaoSchema));
                 }
                 oStatus = new NFeStatusSW();
