@@ -67,7 +67,7 @@ namespace ValdeLix.Modelos.SELVARO
             {
                 this.sVersaoSchema = versaoSchema;
 
-                switch (Funcoes.converterVersaoSchemaSEFAZStringEnum(versaoSchema))
+                switch (ModelosGenerico.getVersaoSchema(versaoSchema))
                 {
                     case versaoSchemaSEFAZ.versaoPL_005a:
                         oNFe = new ValdeLix.Modelos.MSEFAZ.PL_005a.TNFe();
@@ -125,9 +125,9 @@ namespace ValdeLix.Modelos.SELVARO
                         oRetCancNFe = new ValdeLix.Modelos.MSEFAZ.PL_008d.TRetCancNFe();
                         break;
                     default:
-                        // An unknown or unsupported schema version string ends up here. That
-                        // ExceptionSW is passed on by the first catch below and is not wrapped
-                        // again.
+                        // A version of the enum with no case above ends up here (an unknown version
+                        // string already throws in getVersaoSchema, and the second catch below wraps
+                        // that). This ExceptionSW is passed on by the first catch and not wrapped again.
                         throw new ExceptionSW(String.Format(Informacoes.getMensagem(Informacoes.MENSAGEM_ERRO_VERSAO_SCHEMA_INVALIDA), versaoSchema));
                 }
                 oStatus = new NFeStatusSW();
@@ -145,7 +145,7 @@ namespace ValdeLix.Modelos.SELVARO
             {
                 // Any other failure while building the schema objects is wrapped in an ExceptionSW
                 // that carries the text read from the original exception.
-                throw new ExceptionSW(String.Format(Informacoes.getMensagem(Informacoes.MENSAGEM_ERRO_AO_DESERIALIZAR), Funcoes.LerException(e)));
+                throw new ExceptionSW(String.Format(Informacoes.getMensagem(Informacoes.MENSAGEM_ERRO_AO_DESERIALIZAR), LibrarySW.Utilidades.Excecoes.GetMensagensInnerException(e)));
             }
 
             // oStatus was already set inside the try, so this replaces it with a second new
