@@ -1,6 +1,6 @@
 namespace FenmeRix.Modelos.SELVARO {
     using Modelos;
-    using modelo;
+    using ValdeLix.Modelos.SELVARO;
     using LibrarySW;
     
     //
@@ -23,7 +23,7 @@ namespace FenmeRix.Modelos.SELVARO {
                 // The schema string is turned into a versaoCTeSefazSchema value, and each case
                 // fills every slot with classes from that version's namespace. Callers must
                 // therefore cast or use dynamic according to VersaoSchema.
-                switch ( versaoSchema.pav()) {
+                switch ( ModelosGenerico.getVersaoSchema(versaoSchema)) {
 
                     //PL_CTe v1.04c
                     case versaoCTeSefazSchema.versaoPL_104c:
@@ -64,7 +64,7 @@ namespace FenmeRix.Modelos.SELVARO {
                 throw ex;
             }
             catch ( System.Exception ex) {
-                throw new LibrarySW.ExceptionSW("Erro ao instanciar renderizar 'CTeConsultasSW':" + ex.owa());
+                throw new LibrarySW.ExceptionSW("Erro ao instanciar renderizar 'CTeConsultasSW':" + LibrarySW.Utilidades.Excecoes.GetMensagensInnerException(ex));
             }
         }
         

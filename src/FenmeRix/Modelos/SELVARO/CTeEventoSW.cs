@@ -4,7 +4,7 @@ namespace FenmeRix.Modelos.SELVARO
     using System;
 
     using Modelos;
-    using modelo;
+    using ValdeLix.Modelos.SELVARO;
     using LibrarySW;
     
     /// <remarks/>
@@ -60,7 +60,7 @@ namespace FenmeRix.Modelos.SELVARO
 
                 // The version string is turned into a versaoCTeSefazSchema value before crs builds
                 // the objects for that version.
-                var schema = versaoSchema.pav();
+                var schema = ModelosGenerico.getVersaoSchema(versaoSchema);
 
                 // Only ExceptionSW is caught and rethrown here. Other errors from the version
                 // conversion pass through unwrapped.
@@ -75,7 +75,7 @@ namespace FenmeRix.Modelos.SELVARO
         /// Builds a fresh status object plus the request and reply objects for the given schema
         /// version. Only v2.00a is accepted.
         /// </summary>
-        void crs(modelo.versaoCTeSefazSchema schema) {
+        void crs(versaoCTeSefazSchema schema) {
 
             try {
 
@@ -110,7 +110,7 @@ namespace FenmeRix.Modelos.SELVARO
             catch ( Exception ex) {
                 // Any other failure, including a dynamic binding error, is wrapped in ExceptionSW
                 // along with the original message.
-                throw new ExceptionSW("Erro ao serializar 'CTeEventoSW'! " + ex.owa());
+                throw new ExceptionSW("Erro ao serializar 'CTeEventoSW'! " + LibrarySW.Utilidades.Excecoes.GetMensagensInnerException(ex));
             }
         }
 

@@ -40,27 +40,27 @@ namespace FenmeRix.Modelos.SELVARO
                 // be unsupported and the constructor throws.
                 this.sVersaoSchema = versaoSchema;
 
-                switch (LibrarySW.cte.cteUtilidadesSW.getVersaoCTeSefazSchema(versaoSchema))
+                switch (ModelosGenerico.getVersaoSchema(versaoSchema))
                 {
                     case versaoCTeSefazSchema.versaoPL_104c:
                         oInutCTe = new FenmeRix.Modelos.MSEFAZ.PL_CTe_104c.TInutCTe();
                         // infInut is created up front so callers can fill its fields without a
                         // null check; Id starts empty and is expected to be set later.
                         oInutCTe.infInut = new FenmeRix.Modelos.MSEFAZ.PL_CTe_104c.TInutCTeInfInut();
-                        oInutCTe.Id = "";
+                        oInutCTe.infInut.Id = "";
 
                         oRetInutCTe = new FenmeRix.Modelos.MSEFAZ.PL_CTe_104c.TRetInutCTe();
                         oRetInutCTe.infInut = new FenmeRix.Modelos.MSEFAZ.PL_CTe_104c.TRetInutCTeInfInut();
-                        oRetInutCTe.Id = "";
+                        oRetInutCTe.infInut.Id = "";
                         break;
                     case versaoCTeSefazSchema.versaoPL_200a:
                         oInutCTe = new FenmeRix.Modelos.MSEFAZ.PL_CTe_200a.TInutCTe();
                         oInutCTe.infInut = new FenmeRix.Modelos.MSEFAZ.PL_CTe_200a.TInutCTeInfInut();
-                        oInutCTe.Id = "";
+                        oInutCTe.infInut.Id = "";
 
                         oRetInutCTe = new FenmeRix.Modelos.MSEFAZ.PL_CTe_200a.TRetInutCTe();
                         oRetInutCTe.infInut = new FenmeRix.Modelos.MSEFAZ.PL_CTe_200a.TRetInutCTeInfInut();
-                        oRetInutCTe.Id = "";
+                        oRetInutCTe.infInut.Id = "";
                         break;
                     default:
                         throw new LibrarySW.ExceptionSW("Versão do DocumentoCTe não disponível para inutilização: " + versaoSchema);
@@ -76,7 +76,7 @@ namespace FenmeRix.Modelos.SELVARO
             {
                 // Any other failure, such as a type or binding error on the dynamic members, is
                 // wrapped so callers only need to catch ExceptionSW.
-                throw new LibrarySW.ExceptionSW("Erro ao criar inutilização da NFSe - " + LibrarySW.excecoes.ExceptionSW.GetMessageDetail(ex));
+                throw new LibrarySW.ExceptionSW("Erro ao criar inutilização da CTe - " + LibrarySW.Utilidades.Excecoes.GetMensagensInnerException(ex));
             }
         }
 

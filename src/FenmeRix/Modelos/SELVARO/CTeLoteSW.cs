@@ -2,7 +2,6 @@
 
 using System;
 using LibrarySW;
-using LibrarySW.LibraryNFSe;
 using LibrarySW.Classes_Genericas;
 
 namespace FenmeRix.Modelos.SELVARO
@@ -23,7 +22,7 @@ namespace FenmeRix.Modelos.SELVARO
             try
             {
                 sVersaoSchema = versaoSchema;
-                switch (Auxiliar.versaoCTeSefazSchemaToEnum(versaoSchema))
+                switch (ModelosGenerico.getVersaoSchema(versaoSchema))
                 {
                     case versaoCTeSefazSchema.versaoPL_104c:
                         oEnviCTe = new MSEFAZ.PL_CTe_104c.TEnviCTe();
@@ -49,7 +48,7 @@ namespace FenmeRix.Modelos.SELVARO
             }
             catch (Exception ex)
             {
-                throw new ExceptionSW(TEXTOS.sErroVersaoSchemaInvalida + " (" + Auxiliar.RecuperarMensagemDeExcecao(ex) + ")");
+                throw new ExceptionSW(TEXTOS.sErroVersaoSchemaInvalida + " (" + LibrarySW.Utilidades.Excecoes.GetMensagensInnerException(ex) + ")");
             }
         }
 
@@ -57,7 +56,7 @@ namespace FenmeRix.Modelos.SELVARO
         /// Appends one document to the send request. CTeSefaz must be the TCTe type of the same
         /// schema version as the request, or the dynamic assignment fails at run time.
         /// </summary>
-        public void addEnviCTe(Object CTeSefaz)
+        public void addEnviCTe(dynamic CTeSefaz)
         {
             // The request is held as Object and its CTe array type differs per version, so members
             // are reached through dynamic binding.
@@ -68,7 +67,7 @@ namespace FenmeRix.Modelos.SELVARO
             {
                 if (envi.CTe != null && envi.CTe.Length > 0)
                 {
-                    switch (Auxiliar.versaoCTeSefazSchemaToEnum(sVersaoSchema))
+                    switch (ModelosGenerico.getVersaoSchema(sVersaoSchema))
                     {
                         case versaoCTeSefazSchema.versaoPL_104c:
                             MSEFAZ.PL_CTe_104c.TCTe[] aCTe104c = (MSEFAZ.PL_CTe_104c.TCTe[])envi.CTe;
@@ -91,7 +90,7 @@ namespace FenmeRix.Modelos.SELVARO
                 }
                 // A null or empty CTe array is replaced by a one-element array holding the
                 // document.
-                switch (Auxiliar.versaoCTeSefazSchemaToEnum(sVersaoSchema))
+                switch (ModelosGenerico.getVersaoSchema(sVersaoSchema))
                 {
                     case versaoCTeSefazSchema.versaoPL_104c:
                         envi.CTe = new MSEFAZ.PL_CTe_104c.TCTe[1];

@@ -3,7 +3,6 @@ using System;
 using FenmeRix.Modelos.MSEFAZ.PL_CTe_104c.Modal;
 using FenmeRix.Modelos.SELVARO;
 using LibrarySW;
-using LibrarySW.Principal;
 using LibrarySW.Extensoes;
 
 namespace FenmeRix.Modelos.SELVARO
@@ -28,7 +27,7 @@ namespace FenmeRix.Modelos.SELVARO
             {
                 Tipo = tipo;
                 VersaoSchema = versaoSchema;
-                versaoCTeSefazSchema versaoEnum = EnumExt.versaoCTeSefazSchema(versaoSchema);
+                versaoCTeSefazSchema versaoEnum = ModelosGenerico.getVersaoSchema(versaoSchema);
                 crt(tipo, versaoEnum);
             }
             catch (ExceptionSW ex)
@@ -164,7 +163,7 @@ namespace FenmeRix.Modelos.SELVARO
             {
                 // Other failures, including dynamic binding errors, are turned into ExceptionSW
                 // with the original message added, so callers catch a single exception type.
-                throw new ExceptionSW("Erro ao criar o objeto do modal da CT-e!" + ex.mensagemException());
+                throw new ExceptionSW("Erro ao criar o objeto do modal da CT-e!" + LibrarySW.Utilidades.Excecoes.GetMensagensInnerException(ex));
             }
 
         }

@@ -53,7 +53,7 @@ namespace FenmeRix.Modelos.SELVARO
                 // if the constructor throws.
                 this.sVersaoSchema = versaoSchema;
                 this.oStatus = new CTeStatusSW();
-                versaoCTeSefazSchema versao = Utils.Utils.getEnumValueFromDescription<versaoCTeSefazSchema>(versaoSchema);
+                versaoCTeSefazSchema versao = ModelosGenerico.getVersaoSchema(versaoSchema);
                 this.instanciaObjetos(versao);
             }
             catch (ExceptionSW)

@@ -1,4 +1,6 @@
+using System;
 using System.ComponentModel;
+using LibrarySW.Extensoes;
 
 namespace FenmeRix.Modelos.SELVARO
 {
@@ -57,5 +59,50 @@ namespace FenmeRix.Modelos.SELVARO
         Navio,
         [Description("veiculoBarca ; irin ; IRIN")]
         Irin
+    }
+
+    /// <summary>
+    /// CT-e layout versions: label 0 is the schema namespace segment, label 1 the document version.
+    /// </summary>
+    public enum versaoCTeSefazSchema
+    {
+        [Description("PL_CTe_104c ; 1.04")]
+        versaoPL_104c,
+        [Description("PL_CTe_200a ; 2.00")]
+        versaoPL_200a
+    }
+
+    public enum versaoCTeSefaz
+    {
+        [Description("1.04")]
+        versao104,
+        [Description("2.00")]
+        versao200
+    }
+
+    public enum webserviceDiferenca
+    {
+        TCTe_infCTe_Items_infCTeNorm
+    }
+
+    public enum CTeModalTipo
+    {
+        Aéreo,
+        Aquaviário,
+        Dutoviário,
+        Ferroviário,
+        Rodoviário,
+        Multimodal
+    }
+
+    public static class EnumeradoresCTe
+    {
+        /// <summary>
+        /// Label i of the member's Description, as the XML carries it.
+        /// </summary>
+        public static string toStrXml(this Enum valor, int i = 0)
+        {
+            return valor.getAttribute(i);
+        }
     }
 }

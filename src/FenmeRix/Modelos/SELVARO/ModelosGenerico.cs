@@ -75,7 +75,7 @@ namespace FenmeRix.Modelos.SELVARO
             {
                 // Each slot gets its own new instance, so the array never holds nulls unless the
                 // per-object lookup finds no type.
-                array[i] = getNewObject(classeOrigem, versaoSchema);
+                array[i] = (dynamic)getNewObject(classeOrigem, versaoSchema);
             }
             return array;
         }

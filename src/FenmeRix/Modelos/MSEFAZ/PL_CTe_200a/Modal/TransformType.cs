@@ -34,4 +34,15 @@ namespace FenmeRix.Modelos.MSEFAZ.PL_CTe_200a.Modal
             set { algorithmField = value; }
         }
     }
+
+    [Serializable()]
+    [GeneratedCode("xsd", "4.0.30319.1")]
+    [XmlType(Namespace = "http://www.w3.org/2000/09/xmldsig#")]
+    public enum TTransformURI
+    {
+        [XmlEnum("http://www.w3.org/2000/09/xmldsig#enveloped-signature")]
+        httpwwww3org200009xmldsigenvelopedsignature,
+        [XmlEnum("http://www.w3.org/TR/2001/REC-xml-c14n-20010315")]
+        httpwwww3orgTR2001RECxmlc14n20010315
+    }
 }

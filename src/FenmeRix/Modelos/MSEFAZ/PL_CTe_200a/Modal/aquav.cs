@@ -119,4 +119,38 @@ namespace FenmeRix.Modelos.MSEFAZ.PL_CTe_200a.Modal
             set { irinField = value; }
         }
     }
+
+    [Serializable()]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [GeneratedCode("xsd", "4.0.30319.1")]
+    [XmlType(Namespace = "http://www.portalfiscal.inf.br/cte", AnonymousType = true)]
+    public class aquavBalsa : System.Object
+    {
+        public aquavBalsa()
+        {
+        }
+    }
+
+    [Serializable()]
+    [GeneratedCode("xsd", "4.0.30319.1")]
+    [XmlType(Namespace = "http://www.portalfiscal.inf.br/cte", AnonymousType = true)]
+    public enum aquavDirec
+    {
+        N,
+        L,
+        S,
+        O
+    }
+
+    [Serializable()]
+    [GeneratedCode("xsd", "4.0.30319.1")]
+    [XmlType(Namespace = "http://www.portalfiscal.inf.br/cte")]
+    public enum WaterwayNavigationType
+    {
+        [XmlEnum("0")]
+        Item0,
+        [XmlEnum("1")]
+        Item1
+    }
 }

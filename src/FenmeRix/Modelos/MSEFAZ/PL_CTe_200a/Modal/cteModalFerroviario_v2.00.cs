@@ -193,4 +193,53 @@ namespace FenmeRix.Modelos.MSEFAZ.PL_CTe_200a.Modal
             set { pesoBCField = value; }
         }
     }
+
+    [Serializable()]
+    [GeneratedCode("xsd", "4.0.30319.1")]
+    [XmlType(Namespace = "http://www.portalfiscal.inf.br/cte", AnonymousType = true)]
+    public enum ferrovTpTraf
+    {
+        [XmlEnum("0")]
+        Item0,
+        [XmlEnum("1")]
+        Item1,
+        [XmlEnum("2")]
+        Item2,
+        [XmlEnum("3")]
+        Item3
+    }
+
+    [Serializable()]
+    [GeneratedCode("xsd", "4.0.30319.1")]
+    [XmlType(Namespace = "http://www.portalfiscal.inf.br/cte", AnonymousType = true)]
+    public enum ferrovTrafMutRespFat
+    {
+        [XmlEnum("1")]
+        Item1,
+        [XmlEnum("2")]
+        Item2
+    }
+
+    [Serializable()]
+    [GeneratedCode("xsd", "4.0.30319.1")]
+    [XmlType(Namespace = "http://www.portalfiscal.inf.br/cte", AnonymousType = true)]
+    public enum ferrovTrafMutFerrEmi
+    {
+        [XmlEnum("1")]
+        Item1,
+        [XmlEnum("2")]
+        Item2
+    }
+
+    [Serializable()]
+    [DebuggerStepThrough()]
+    [DesignerCategory("code")]
+    [GeneratedCode("xsd", "4.0.30319.1")]
+    [XmlType(Namespace = "http://www.portalfiscal.inf.br/cte")]
+    public class TEnderFer : System.Object
+    {
+        public TEnderFer()
+        {
+        }
+    }
 }

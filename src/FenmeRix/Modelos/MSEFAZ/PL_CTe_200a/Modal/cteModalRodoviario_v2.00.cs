@@ -427,4 +427,132 @@ namespace FenmeRix.Modelos.MSEFAZ.PL_CTe_200a.Modal
             set { cPFField = value; }
         }
     }
+
+    [Serializable()]
+    [GeneratedCode("xsd", "4.0.30319.1")]
+    [XmlType(Namespace = "http://www.portalfiscal.inf.br/cte", AnonymousType = true)]
+    public enum rodoLota
+    {
+        [XmlEnum("0")]
+        Item0,
+        [XmlEnum("1")]
+        Item1
+    }
+
+    [Serializable()]
+    [GeneratedCode("xsd", "4.0.30319.1")]
+    [XmlType(Namespace = "http://www.portalfiscal.inf.br/cte")]
+    public enum StateCode
+    {
+        AC,
+        AL,
+        AM,
+        AP,
+        BA,
+        CE,
+        DF,
+        ES,
+        GO,
+        MA,
+        MG,
+        MS,
+        MT,
+        PA,
+        PB,
+        PE,
+        PI,
+        PR,
+        RJ,
+        RN,
+        RO,
+        RR,
+        RS,
+        SC,
+        SE,
+        SP,
+        TO,
+        EX
+    }
+
+    [Serializable()]
+    [GeneratedCode("xsd", "4.0.30319.1")]
+    [XmlType(Namespace = "http://www.portalfiscal.inf.br/cte", AnonymousType = true)]
+    public enum rodoVeicTpProp
+    {
+        P,
+        T
+    }
+
+    [Serializable()]
+    [GeneratedCode("xsd", "4.0.30319.1")]
+    [XmlType(Namespace = "http://www.portalfiscal.inf.br/cte", AnonymousType = true)]
+    public enum rodoVeicTpVeic
+    {
+        [XmlEnum("0")]
+        Item0,
+        [XmlEnum("1")]
+        Item1
+    }
+
+    [Serializable()]
+    [GeneratedCode("xsd", "4.0.30319.1")]
+    [XmlType(Namespace = "http://www.portalfiscal.inf.br/cte", AnonymousType = true)]
+    public enum rodoVeicTpRod
+    {
+        [XmlEnum("00")]
+        Item00,
+        [XmlEnum("01")]
+        Item01,
+        [XmlEnum("02")]
+        Item02,
+        [XmlEnum("03")]
+        Item03,
+        [XmlEnum("04")]
+        Item04,
+        [XmlEnum("05")]
+        Item05,
+        [XmlEnum("06")]
+        Item06
+    }
+
+    [Serializable()]
+    [GeneratedCode("xsd", "4.0.30319.1")]
+    [XmlType(Namespace = "http://www.portalfiscal.inf.br/cte", AnonymousType = true)]
+    public enum rodoVeicTpCar
+    {
+        [XmlEnum("00")]
+        Item00,
+        [XmlEnum("01")]
+        Item01,
+        [XmlEnum("02")]
+        Item02,
+        [XmlEnum("03")]
+        Item03,
+        [XmlEnum("04")]
+        Item04,
+        [XmlEnum("05")]
+        Item05
+    }
+
+    [Serializable()]
+    [GeneratedCode("xsd", "4.0.30319.1")]
+    [XmlType(Namespace = "http://www.portalfiscal.inf.br/cte", AnonymousType = true)]
+    public enum rodoVeicPropTpProp
+    {
+        [XmlEnum("0")]
+        Item0,
+        [XmlEnum("1")]
+        Item1,
+        [XmlEnum("2")]
+        Item2
+    }
+
+    [Serializable()]
+    [GeneratedCode("xsd", "4.0.30319.1")]
+    [XmlType(Namespace = "http://www.portalfiscal.inf.br/cte", IncludeInSchema = false)]
+    public enum ItemChoiceType
+    {
+        CNPJ,
+        CPF
+    }
 }

@@ -33,4 +33,15 @@ namespace FenmeRix.Modelos.MSEFAZ.PL_CTe_200a.Modal
             set { indNegociavelField = value; }
         }
     }
+
+    [Serializable()]
+    [GeneratedCode("xsd", "4.0.30319.1")]
+    [XmlType(Namespace = "http://www.portalfiscal.inf.br/cte", AnonymousType = true)]
+    public enum multimodalIndNegociavel
+    {
+        [XmlEnum("0")]
+        Item0,
+        [XmlEnum("1")]
+        Item1
+    }
 }

@@ -1,0 +1,12 @@
+using System;
+using System.Xml.Serialization;
+
+namespace FenmeRix.Modelos.MSEFAZ.PL_CTe_104c
+{
+    [Serializable]
+    [XmlType(Namespace = "http://www.portalfiscal.inf.br/cte")]
+    [XmlRoot("procInutCTe", Namespace = "http://www.portalfiscal.inf.br/cte", IsNullable = false)]
+    public class TProcInutCTe
+    {
+    }
+}
