@@ -20,6 +20,11 @@ namespace Exemplo
             Console.WriteLine("WHERE " + GeralSW.getFiltroSQL(filtros));
             foreach (IDbDataParameter p in cmd.Parameters)
                 Console.WriteLine("  {0} = {1}", p.ParameterName, p.Value is DateTime ? ((DateTime)p.Value).ToString("yyyy-MM-dd") : p.Value);
+
+            // CT-e: a PL_CTe_200a batch with one CT-e, serialized.
+            FenmeRix.Modelos.SELVARO.CTeLoteSW loteCTe = new FenmeRix.Modelos.SELVARO.CTeLoteSW("PL_CTe_200a");
+            loteCTe.addEnviCTe(new FenmeRix.Modelos.SELVARO.CTeSW("PL_CTe_200a").CTe);
+            Console.WriteLine(LibrarySW.SerializacaoXml.Serializar(loteCTe.enviCTe));
         }
     }
 }
