@@ -33,6 +33,11 @@ namespace Exemplo
             lote.addEnviNFe(new ValdeLix.Modelos.MSEFAZ.PL_008d.TNFe { infNFe = new ValdeLix.Modelos.MSEFAZ.PL_008d.TNFeInfNFe {
                 ide = new ValdeLix.Modelos.MSEFAZ.PL_008d.TNFeInfNFeIde { dhEmi = "2024-02-01T10:00:00-03:00" } } });
             Console.WriteLine(LibrarySW.SerializacaoXml.Serializar(lote.enviNFe));
+
+            // CT-e: a PL_CTe_200a batch with one CT-e, serialized.
+            FenmeRix.Modelos.SELVARO.CTeLoteSW loteCTe = new FenmeRix.Modelos.SELVARO.CTeLoteSW("PL_CTe_200a");
+            loteCTe.addEnviCTe(new FenmeRix.Modelos.SELVARO.CTeSW("PL_CTe_200a").CTe);
+            Console.WriteLine(LibrarySW.SerializacaoXml.Serializar(loteCTe.enviCTe));
         }
     }
 }
