@@ -16,5 +16,13 @@ namespace LibrarySW.Extensoes
             string[] partes = (descricao.Length > 0 ? descricao[0].Description : valor.ToString()).Split(';');
             return partes[indice].Trim();
         }
+
+        /// <summary>
+        /// The first label (part 0).
+        /// </summary>
+        public static string GetDescription(this Enum valor)
+        {
+            return valor.getAttribute(0);
+        }
     }
 }

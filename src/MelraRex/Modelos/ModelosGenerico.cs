@@ -1,13 +1,15 @@
 using System;
 using System.Linq;
 using System.Reflection;
+using LibrarySW.Extensoes;
+using ValdeLix.Modelos;
 using MelraRex.Modelos.SELVARO;
 
 namespace MelraRex.Modelos
 {
     public class ModelosGenerico
     {
-        private const string MODELOS_SEFAZ_NAMESPACE = "MelraRex.Modelos.MSEFAZ";
+        private const string MODELOS_SEFAZ_NAMESPACE = "ValdeLix.Modelos.MSEFAZ";
 
         public static versaoSchemaSEFAZ getVersaoSchema(string versaoSchema)
         {
@@ -71,12 +73,11 @@ namespace MelraRex.Modelos
         {
             Assembly assembly = Assembly.GetExecutingAssembly();
             // The full type name is built as namespace, schema version, class name; for example
-            // versaoSchema "v4" and classeOrigem "TNFe" give "MelraRex.Modelos.MSEFAZ.v4.TNFe", so
-            // versaoSchema must match a sub-namespace exactly as written.
+            // versaoSchema "PL_008d" and classeOrigem "TNFe" give "ValdeLix.Modelos.MSEFAZ.PL_008d.TNFe",
+            // so versaoSchema must match a sub-namespace exactly as written.
             string completeClassName = String.Format("{0}.{1}.{2}", MODELOS_SEFAZ_NAMESPACE, versaoSchema, classeOrigem);
-            // The resolved type must have a constructor taking a single int, and the result must
-            // expose Length and an int indexer, because it is used dynamically below.
-            dynamic arraysTotal = (Activator.CreateInstance(Type.GetType(completeClassName), new object[] { tamArray }));
+            // An array of tamArray elements of the resolved type.
+            dynamic arraysTotal = Array.CreateInstance(Type.GetType(completeClassName), tamArray);
             int INICIO_ARRAY = 0;
             // Each slot gets its own fresh instance, so no two elements share one object.
             while (INICIO_ARRAY < arraysTotal.Length)

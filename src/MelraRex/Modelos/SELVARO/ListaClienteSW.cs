@@ -38,7 +38,7 @@ namespace MelraRex.Modelos.SELVARO
                 return null;
             }
 
-            var lstCli = lista.Where(pr=>pr.CPFCNPJ == cpfCnpj);
+            var lstCli = lista.Where(pr=>pr.NumeroDocumento == cpfCnpj);
             if(lstCli!=null && lstCli.Count()>0)
             {
                 return lstCli.FirstOrDefault();

@@ -32,7 +32,7 @@ namespace MelraRex.Modelos.SELVARO
                 return null;
             }
 
-            var lstInut = lista.Where(pr => pr.codigo == codInut);
+            var lstInut = lista.Where(pr => pr.codInut == codInut);
             if (lstInut != null && lstInut.Count() > 0) {
                 return lstInut.FirstOrDefault();
             }

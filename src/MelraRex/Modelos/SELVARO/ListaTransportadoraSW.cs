@@ -41,7 +41,7 @@ namespace MelraRex.Modelos.SELVARO
                 return null;
             }
 
-            var lstTrans = lista.Where(pr => pr.CPFCNPJ == cpfCnpj);
+            var lstTrans = lista.Where(pr => pr.NumeroDocumento == cpfCnpj);
             if (lstTrans != null && lstTrans.Count() > 0)
             {
                 return lstTrans.FirstOrDefault();

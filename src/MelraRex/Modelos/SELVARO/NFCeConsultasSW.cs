@@ -1,5 +1,6 @@
 using ValdeLix.Modelos.SELVARO.Funcoes;
 using System;
+using ValdeLix.Modelos;
 
 namespace MelraRex.Modelos.SELVARO
 {
@@ -31,7 +32,7 @@ namespace MelraRex.Modelos.SELVARO
 
                 // Only the two listed schema versions are supported; any other value throws, so
                 // adding a version requires a new case here.
-                switch (Conversoes.getversaoSchemaSEFAZbyVersaoSchemaVersao(versaoSchema))
+                switch (ModelosGenerico.getVersaoSchema(versaoSchema))
                 {
                     case versaoSchemaSEFAZ.versaoPL_008b:
                         oConsSitNFCe = new ValdeLix.Modelos.MSEFAZ.PL_008b.TConsSitNFe();
@@ -66,7 +67,7 @@ namespace MelraRex.Modelos.SELVARO
             {
                 // Any other failure, such as in the version conversion, is wrapped so callers only
                 // need to catch ExceptionSW.
-                throw new LibrarySW.ExceptionSW(string.Format("Erro ao provedor NFCeConsultas. Erro: {0}", Metodos.ExMessage(ex)));
+                throw new LibrarySW.ExceptionSW(string.Format("Erro ao provedor NFCeConsultas. Erro: {0}", LibrarySW.Utilidades.Excecoes.GetMensagensInnerException(ex)));
             }
         }
 

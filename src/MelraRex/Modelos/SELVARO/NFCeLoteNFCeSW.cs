@@ -18,14 +18,14 @@ namespace MelraRex.Modelos.SELVARO
 
         public NFCeLoteNFCeSW(string versaoSchema)
         {
-            LoteSW = new NFeLoteSW(versaoSchema);
-            NFCeSW = new NFeSW(versaoSchema);
+            LoteSW = new NFCeLoteSW(versaoSchema);
+            NFCeSW = new NFCeSW(versaoSchema);
             this.versaoSchema = versaoSchema;
         }
 
-        public NFeLoteSW LoteSW { get; set; }
+        public NFCeLoteSW LoteSW { get; set; }
 
-        public NFeSW NFCeSW { get; set; }
+        public NFCeSW NFCeSW { get; set; }
 
         public string versaoSchema { get; set; }
 

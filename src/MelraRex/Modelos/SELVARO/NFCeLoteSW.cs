@@ -1,5 +1,7 @@
 using System;
 using LibrarySW;
+using LibrarySW.Extensoes;
+using ValdeLix.Modelos;
 
 namespace MelraRex.Modelos.SELVARO
 {
@@ -50,7 +52,7 @@ namespace MelraRex.Modelos.SELVARO
             try
             {
                 sVersaoSchema = versaoSchema;
-                switch (N.versaoschema(versaoSchema))
+                switch (ModelosGenerico.getVersaoSchema(versaoSchema))
                 {
                     case versaoSchemaSEFAZ.versaoPL_008b:
                         oEnviNFCe = new ValdeLix.Modelos.MSEFAZ.PL_008b.TEnviNFe();
@@ -90,32 +92,32 @@ namespace MelraRex.Modelos.SELVARO
         {
             if (oEnviNFCe != null)
             {
-                if (oEnviNFCe.NFCe != null && oEnviNFCe.NFCe.Length > 0)
+                if (oEnviNFCe.NFe != null && oEnviNFCe.NFe.Length > 0)
                 {
-                    switch (N.versaoschema(sVersaoSchema))
+                    switch (ModelosGenerico.getVersaoSchema(sVersaoSchema))
                     {
                         case versaoSchemaSEFAZ.versaoPL_008b:
                             // The array is copied into a typed local because Array.Resize needs a
                             // ref to a statically typed variable; a dynamic property cannot be
                             // passed by ref.
-                            ValdeLix.Modelos.MSEFAZ.PL_008b.TNFe[] _NFCe = oEnviNFCe.NFCe;
-                            Array.Resize<ValdeLix.Modelos.MSEFAZ.PL_008b.TNFe>(ref _NFCe, oEnviNFCe.NFCe.Length + 1);
-                            oEnviNFCe.NFCe = _NFCe;
+                            ValdeLix.Modelos.MSEFAZ.PL_008b.TNFe[] _NFCe = oEnviNFCe.NFe;
+                            Array.Resize<ValdeLix.Modelos.MSEFAZ.PL_008b.TNFe>(ref _NFCe, oEnviNFCe.NFe.Length + 1);
+                            oEnviNFCe.NFe = _NFCe;
                             // The new slot is the last one, so for a batch of 3 receipts the added
                             // one lands at index 3 of the resized length 4.
-                            oEnviNFCe.NFCe[oEnviNFCe.NFCe.Length - 1] = NFCeSefaz;
+                            oEnviNFCe.NFe[oEnviNFCe.NFe.Length - 1] = NFCeSefaz;
                             // The version is restamped on every append, so the batch carries the
                             // version of the schema it was built with even if it was replaced
                             // through enviNFCe.
-                            oEnviNFCe.versao = N.enumValor(N.versaoschema(sVersaoSchema), 1);
+                            oEnviNFCe.versao = ModelosGenerico.getVersaoSchema(sVersaoSchema).getAttribute(1);
                             return;
 
                         case versaoSchemaSEFAZ.versaoPL_008d:
-                            ValdeLix.Modelos.MSEFAZ.PL_008d.TNFe[] _NFCe008d = oEnviNFCe.NFCe;
-                            Array.Resize<ValdeLix.Modelos.MSEFAZ.PL_008d.TNFe>(ref _NFCe008d, oEnviNFCe.NFCe.Length + 1);
-                            oEnviNFCe.NFCe = _NFCe008d;
-                            oEnviNFCe.NFCe[oEnviNFCe.NFCe.Length - 1] = NFCeSefaz;
-                            oEnviNFCe.versao = N.enumValor(N.versaoschema(sVersaoSchema), 1);
+                            ValdeLix.Modelos.MSEFAZ.PL_008d.TNFe[] _NFCe008d = oEnviNFCe.NFe;
+                            Array.Resize<ValdeLix.Modelos.MSEFAZ.PL_008d.TNFe>(ref _NFCe008d, oEnviNFCe.NFe.Length + 1);
+                            oEnviNFCe.NFe = _NFCe008d;
+                            oEnviNFCe.NFe[oEnviNFCe.NFe.Length - 1] = NFCeSefaz;
+                            oEnviNFCe.versao = ModelosGenerico.getVersaoSchema(sVersaoSchema).getAttribute(1);
                             return;
 
                         default:
@@ -128,18 +130,18 @@ namespace MelraRex.Modelos.SELVARO
 
                 // Reached when the array is null or empty: a fresh one-element array is created
                 // instead of resizing.
-                switch (N.versaoschema(sVersaoSchema))
+                switch (ModelosGenerico.getVersaoSchema(sVersaoSchema))
                 {
                     case versaoSchemaSEFAZ.versaoPL_008b:
-                        oEnviNFCe.NFCe = new ValdeLix.Modelos.MSEFAZ.PL_008b.TNFe[1];
-                        oEnviNFCe.NFCe[0] = NFCeSefaz;
-                        oEnviNFCe.versao = N.enumValor(N.versaoschema(sVersaoSchema), 1);
+                        oEnviNFCe.NFe = new ValdeLix.Modelos.MSEFAZ.PL_008b.TNFe[1];
+                        oEnviNFCe.NFe[0] = NFCeSefaz;
+                        oEnviNFCe.versao = ModelosGenerico.getVersaoSchema(sVersaoSchema).getAttribute(1);
                         return;
 
                     case versaoSchemaSEFAZ.versaoPL_008d:
-                        oEnviNFCe.NFCe = new ValdeLix.Modelos.MSEFAZ.PL_008d.TNFe[1];
-                        oEnviNFCe.NFCe[0] = NFCeSefaz;
-                        oEnviNFCe.versao = N.enumValor(N.versaoschema(sVersaoSchema), 1);
+                        oEnviNFCe.NFe = new ValdeLix.Modelos.MSEFAZ.PL_008d.TNFe[1];
+                        oEnviNFCe.NFe[0] = NFCeSefaz;
+                        oEnviNFCe.versao = ModelosGenerico.getVersaoSchema(sVersaoSchema).getAttribute(1);
                         return;
 
                     default:

@@ -1,4 +1,5 @@
 using System;
+using ValdeLix.Modelos;
 
 namespace MelraRex.Modelos.SELVARO
 {
@@ -52,7 +53,7 @@ namespace MelraRex.Modelos.SELVARO
 
                 // The string is mapped to the enum here; an unknown version is expected to fail
                 // either in this call or at the default branch of the switch.
-                versaoSchemaSEFAZ eVersaoSchema = LibrarySW.EnumeradoresSW.Utils.Enumeradores.retornarVersao(versaoSchema);
+                versaoSchemaSEFAZ eVersaoSchema = ModelosGenerico.getVersaoSchema(versaoSchema);
 
                 // Builds the empty invoice and protocol tree for this version. The parameterless
                 // constructor skips this, leaving NFCe, ProtNFCe, Status and NFCeInfoExtra null
@@ -482,7 +483,7 @@ namespace MelraRex.Modelos.SELVARO
                     string sSchema = pathSchemas + @"\PL_" + sVersaoSchema + @"\nfe_v" + sVersaoSchema + ".xsd";
 
                     //Efetuar validação
-                    validarObjeto(oNFCe, sSchema);
+                    return validarObjeto(oNFCe, sSchema);
                 }
 
             }
@@ -498,9 +499,7 @@ namespace MelraRex.Modelos.SELVARO
                 throw new SEFAZException.ExceptionSEFAZ(ex.Message, ex, "Erro inesperado ao validar a NFCe", sMetodo, "");
             }
 
-            // Reached whenever no exception is thrown, so this overload returns false even after
-            // the schema check succeeds; failures surface only as exceptions, and callers must not
-            // read true as the success signal.
+            // Reached only if verificarNFCe returned false, which it never does (it throws).
             return false;
         }
 
@@ -572,7 +571,7 @@ namespace MelraRex.Modelos.SELVARO
                 LibrarySW.Utils.XmlDocumentSW.CarregarXmlString(docNFCe, XML);
                 // Schema violations are expected to be reported as exceptions from this call,
                 // which is why the method returns true without looking at a result.
-                LibrarySW.Validar.ValidarSW.validarSchemaStruct(docNFCe, path, false);
+                LibrarySW.ValidacaoXml.Validar(docNFCe, path, false);
 
                 return true;
             }

@@ -549,17 +549,28 @@ namespace ValdeLix.Modelos
     /// <summary>
     /// The NF-e layout (schema) versions; the member name is the version string callers pass, and
     /// without "versao" it names the schema namespace (versaoPL_006s: MSEFAZ.PL_006s).
+    /// NFC-e reads the labels instead: label 0 is that namespace segment (the NFC-e version
+    /// string), label 1 the layout version.
     /// </summary>
     public enum versaoSchemaSEFAZ
     {
+        [Description("PL_005a ; 1.10")]
         versaoPL_005a,
+        [Description("PL_005d ; 1.10")]
         versaoPL_005d,
+        [Description("PL_006g ; 2.00")]
         versaoPL_006g,
+        [Description("PL_006j ; 2.00")]
         versaoPL_006j,
+        [Description("PL_006n ; 2.00")]
         versaoPL_006n,
+        [Description("PL_006r ; 2.00")]
         versaoPL_006r,
+        [Description("PL_006s ; 2.00")]
         versaoPL_006s,
+        [Description("PL_008b ; 3.10")]
         versaoPL_008b,
+        [Description("PL_008d ; 3.10")]
         versaoPL_008d
     }
 

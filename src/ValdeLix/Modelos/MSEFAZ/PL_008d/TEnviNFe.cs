@@ -23,5 +23,10 @@ namespace ValdeLix.Modelos.MSEFAZ.PL_008d
                 this.nFeField = value;
             }
         }
+
+        // The layout version of the batch, which NFCeLoteSW.addEnviNFCe sets.
+        private string versaoField;
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string versao { get { return this.versaoField; } set { this.versaoField = value; } }
     }
 }

@@ -78,6 +78,26 @@ namespace ValdeLix.Modelos.MSEFAZ.PL_008d
                 this.idField = value;
             }
         }
+
+        // The NFC-e tree below ide (NFCeSW builds it), in the order of the layout.
+        private TNFeInfNFeEmit emitField;
+        public TNFeInfNFeEmit emit { get { return this.emitField; } set { this.emitField = value; } }
+        private TNFeInfNFeDest destField;
+        public TNFeInfNFeDest dest { get { return this.destField; } set { this.destField = value; } }
+        private TNFeInfNFeTotal totalField;
+        public TNFeInfNFeTotal total { get { return this.totalField; } set { this.totalField = value; } }
+        private TNFeInfNFeTransp transpField;
+        public TNFeInfNFeTransp transp { get { return this.transpField; } set { this.transpField = value; } }
+        private TNFeInfNFeCobr cobrField;
+        public TNFeInfNFeCobr cobr { get { return this.cobrField; } set { this.cobrField = value; } }
+        private TNFeInfNFeInfAdic infAdicField;
+        public TNFeInfNFeInfAdic infAdic { get { return this.infAdicField; } set { this.infAdicField = value; } }
+        private TNFeInfNFeExporta exportaField;
+        public TNFeInfNFeExporta exporta { get { return this.exportaField; } set { this.exportaField = value; } }
+        private TNFeInfNFeCompra compraField;
+        public TNFeInfNFeCompra compra { get { return this.compraField; } set { this.compraField = value; } }
+        private TNFeInfNFeCana canaField;
+        public TNFeInfNFeCana cana { get { return this.canaField; } set { this.canaField = value; } }
     }
 
     /// <remarks/>
@@ -85,6 +105,9 @@ namespace ValdeLix.Modelos.MSEFAZ.PL_008d
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
     public class TNFeInfNFeIde
     {
+        // The NFC-e number, which NFCeSW.validar requires.
+        private string nNFField;
+        public string nNF { get { return this.nNFField; } set { this.nNFField = value; } }
 
         private string dhEmiField;
 
@@ -115,6 +138,142 @@ namespace ValdeLix.Modelos.MSEFAZ.PL_008d
                 this.dhSaiEntField = value;
             }
         }
+    }
+
+    // The NFC-e tree (NFCeSW.instanciarObjetos) below infNFe; the leaves hold nothing the models set yet.
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public class TNFeInfNFeEmit
+    {
+        private TEnderEmi enderEmitField;
+        public TEnderEmi enderEmit { get { return this.enderEmitField; } set { this.enderEmitField = value; } }
+    }
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public class TEnderEmi
+    {
+    }
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public class TNFeInfNFeDest
+    {
+        private TEndereco enderDestField;
+        public TEndereco enderDest { get { return this.enderDestField; } set { this.enderDestField = value; } }
+    }
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public class TEndereco
+    {
+    }
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public class TNFeInfNFeTotal
+    {
+        private TNFeInfNFeTotalICMSTot ICMSTotField;
+        public TNFeInfNFeTotalICMSTot ICMSTot { get { return this.ICMSTotField; } set { this.ICMSTotField = value; } }
+        private TNFeInfNFeTotalISSQNtot ISSQNtotField;
+        public TNFeInfNFeTotalISSQNtot ISSQNtot { get { return this.ISSQNtotField; } set { this.ISSQNtotField = value; } }
+        private TNFeInfNFeTotalRetTrib retTribField;
+        public TNFeInfNFeTotalRetTrib retTrib { get { return this.retTribField; } set { this.retTribField = value; } }
+    }
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public class TNFeInfNFeTotalICMSTot
+    {
+    }
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public class TNFeInfNFeTotalISSQNtot
+    {
+    }
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public class TNFeInfNFeTotalRetTrib
+    {
+    }
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public class TNFeInfNFeTransp
+    {
+        private TNFeInfNFeTranspRetTransp retTranspField;
+        public TNFeInfNFeTranspRetTransp retTransp { get { return this.retTranspField; } set { this.retTranspField = value; } }
+        private TNFeInfNFeTranspTransporta transportaField;
+        public TNFeInfNFeTranspTransporta transporta { get { return this.transportaField; } set { this.transportaField = value; } }
+    }
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public class TNFeInfNFeTranspRetTransp
+    {
+    }
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public class TNFeInfNFeTranspTransporta
+    {
+    }
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public class TNFeInfNFeCobr
+    {
+        private TNFeInfNFeCobrFat fatField;
+        public TNFeInfNFeCobrFat fat { get { return this.fatField; } set { this.fatField = value; } }
+    }
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public class TNFeInfNFeCobrFat
+    {
+    }
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public class TNFeInfNFeInfAdic
+    {
+    }
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public class TNFeInfNFeExporta
+    {
+    }
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public class TNFeInfNFeCompra
+    {
+    }
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public class TNFeInfNFeCana
+    {
     }
 
     /// <summary>
