@@ -38,6 +38,13 @@ namespace Exemplo
             FenmeRix.Modelos.SELVARO.CTeLoteSW loteCTe = new FenmeRix.Modelos.SELVARO.CTeLoteSW("PL_CTe_200a");
             loteCTe.addEnviCTe(new FenmeRix.Modelos.SELVARO.CTeSW("PL_CTe_200a").CTe);
             Console.WriteLine(LibrarySW.SerializacaoXml.Serializar(loteCTe.enviCTe));
+
+            // NFC-e: a PL_008d batch with one NFC-e, serialized.
+            MelraRex.Modelos.SELVARO.NFCeSW nfce = new MelraRex.Modelos.SELVARO.NFCeSW("PL_008d");
+            ((dynamic)nfce.NFCe).infNFe.ide.nNF = "1";
+            MelraRex.Modelos.SELVARO.NFCeLoteSW loteNFCe = new MelraRex.Modelos.SELVARO.NFCeLoteSW("PL_008d");
+            loteNFCe.addEnviNFCe(nfce.NFCe);
+            Console.WriteLine(LibrarySW.SerializacaoXml.Serializar(loteNFCe.enviNFCe));
         }
     }
 }
