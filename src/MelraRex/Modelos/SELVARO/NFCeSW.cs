@@ -568,7 +568,7 @@ namespace MelraRex.Modelos.SELVARO
 
                 // The XML is loaded into a document before validation, so malformed output fails
                 // here, before the schema check.
-                LibrarySW.Utils.XmlDocumentSW.CarregarXmlString(docNFCe, XML);
+                LibrarySW.FluxoXML.LoadXmlDocument(docNFCe, XML);
                 // Schema violations are expected to be reported as exceptions from this call,
                 // which is why the method returns true without looking at a result.
                 LibrarySW.ValidacaoXml.Validar(docNFCe, path, false);
