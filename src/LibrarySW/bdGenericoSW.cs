@@ -7,7 +7,7 @@ namespace LibrarySW
     {
         tpString,
         tpDateTime,
-        tpInteger
+        tpDecimal
     }
 }
 
@@ -40,8 +40,8 @@ namespace LibrarySW.globalsSW
                 case tipoDadoBD.tpDateTime:
                     param.DbType = DbType.DateTime;
                     break;
-                case tipoDadoBD.tpInteger:
-                    param.DbType = DbType.Int64;
+                case tipoDadoBD.tpDecimal:
+                    param.DbType = DbType.Decimal;
                     break;
                 default:
                     param.DbType = DbType.String;

@@ -27,9 +27,9 @@ namespace LibrarySW.funcoes
             return data.Date;
         }
 
-        public static long formataNumeroSQL(string valor)
+        public static decimal formataNumeroSQL(string valor)
         {
-            return long.Parse(valor.Trim(), CultureInfo.InvariantCulture);
+            return decimal.Parse(valor.Trim(), NumberStyles.Number, CultureInfo.InvariantCulture);
         }
     }
 }

@@ -28,11 +28,14 @@ namespace Modelos
                     if (filtroItem != null)
                     {
                         // Throws NullReferenceException when ValorCampoPrincipal is null; filters
-                        // with blank text are skipped.
-                        if (filtroItem.ValorCampoPrincipal.Trim().Length > 0)
+                        // with blank text are skipped, except NULO, which needs no value.
+                        if (filtroItem.Operacao == TipoComparacao.NULO || filtroItem.ValorCampoPrincipal.Trim().Length > 0)
                         {
                             switch (filtroItem.Operacao)
                             {
+                                case TipoComparacao.NULO:
+                                    filtro = filtro + (filtro.Length > 0 ? " and " : "") + funcoesGLB.formataCampoSQL(filtroItem.NomeFitro, 0) + "." + funcoesGLB.formataCampoSQL(filtroItem.NomeFitro, 1) + " " + filtroItem.Operacao.getAttribute(0);
+                                    break;
                                 case TipoComparacao.CONTENHA:
                                     // Part 0 of the field format qualifies part 1, and the
                                     // operator text is the Description of the comparison. The
@@ -99,7 +102,7 @@ namespace Modelos
         }
 
         /// <summary>
-        /// Adds one parameter per filter, or two for ENTREVALORES, in array order; skip rules match
+        /// Adds one parameter per filter, two for ENTREVALORES and none for NULO, in array order; skip rules match
         /// getFiltroSQL so the parameters line up with its fragments.
         /// </summary>
         public static void executeFiltroSQL(ref IDbCommand cmd, Filtro[] listaFiltros, TClienteWeb clienteWeb)
@@ -116,7 +119,7 @@ namespace Modelos
                 {
                     if (filtroItem != null)
                     {
-                        if (filtroItem.ValorCampoPrincipal.Trim().Length > 0)
+                        if (filtroItem.Operacao == TipoComparacao.NULO || filtroItem.ValorCampoPrincipal.Trim().Length > 0)
                         {
                             // Reset for each filter so values from the previous item never leak
                             // into this one.
@@ -127,6 +130,9 @@ namespace Modelos
 
                             switch (filtroItem.Operacao)
                             {
+                                case TipoComparacao.NULO:
+                                    // IS NULL has no placeholder, so nothing is bound.
+                                    break;
                                 case TipoComparacao.CONTENHA:
                                     filtro1 = funcoesGLB.formataCampoSQL(filtroItem.NomeFitro, 1);
                                     // LIKE wildcards are added to the value, not the SQL: "abc"
@@ -195,17 +201,14 @@ namespace Modelos
                                     if (filtro1.Trim() != "")
                                     {
                                         param = cmd.CreateParameter();
-                                        // Numeric values are bound as integers, so a decimal
-                                        // filter value depends on how formataNumeroSQL converts
-                                        // it.
-                                        bdGenericoSW.adicionaParam(ref param, ":" + filtro1, funcoesGLB.formataNumeroSQL(valorFiltro), LibrarySW.tipoDadoBD.tpInteger, clienteWeb.conexao.tipoSGBD);
+                                        bdGenericoSW.adicionaParam(ref param, ":" + filtro1, funcoesGLB.formataNumeroSQL(valorFiltro), LibrarySW.tipoDadoBD.tpDecimal, clienteWeb.conexao.tipoSGBD);
                                         int result = cmd.Parameters.Add(param);
                                     }
 
                                     if (filtro2.Trim() != "")
                                     {
                                         param = cmd.CreateParameter();
-                                        bdGenericoSW.adicionaParam(ref param, ":" + filtro2, funcoesGLB.formataNumeroSQL(valorFiltroEntreValores), LibrarySW.tipoDadoBD.tpInteger, clienteWeb.conexao.tipoSGBD);
+                                        bdGenericoSW.adicionaParam(ref param, ":" + filtro2, funcoesGLB.formataNumeroSQL(valorFiltroEntreValores), LibrarySW.tipoDadoBD.tpDecimal, clienteWeb.conexao.tipoSGBD);
                                         int result = cmd.Parameters.Add(param);
                                     }
                                     break;
