@@ -32,7 +32,7 @@ namespace ValdeLix.Modelos.Tests
             Assert.Equal(versaoNFeSEFAZ.versaoPL_005, ModelosGenerico.getVersaoNFeByVersaoSchema("versaoPL_005d"));
             Assert.Equal(versaoNFeSEFAZ.versaoPL_006, ModelosGenerico.getVersaoNFeByVersaoSchema("versaoPL_006s"));
             Assert.Equal(versaoNFeSEFAZ.versaoPL_008, ModelosGenerico.getVersaoNFeByVersaoSchema("versaopl_008b"));
-            Assert.Equal(versaoSchemaSEFAZ.versaoPL_008d, ModelosGenerico.getVersaoSchemaByVersaoNFe("versaoPL_008d"));
+            Assert.Equal(versaoSchemaSEFAZ.versaoPL_006s, ModelosGenerico.getVersaoSchemaByVersaoNFe("versaoPL_006"));
         }
 
         [Fact]
@@ -44,8 +44,7 @@ namespace ValdeLix.Modelos.Tests
                 Assert.Throws<Exception>(() => ModelosGenerico.getVersaoNFe("versaoPL_007")).Message);
             Assert.Equal("Versão de conversão do schema: 'versaoPL_007a', para versão da NFe: 'versaoPL_007', não encontrada!",
                 Assert.Throws<Exception>(() => ModelosGenerico.getVersaoNFeByVersaoSchema("versaoPL_007a")).Message);
-            // This one compares the member names exactly.
-            Assert.Throws<InvalidOperationException>(() => ModelosGenerico.getVersaoSchemaByVersaoNFe("versaopl_008d"));
+            Assert.Throws<InvalidOperationException>(() => ModelosGenerico.getVersaoSchemaByVersaoNFe("versaoPL_007"));
         }
 
         [Fact]

@@ -30,10 +30,10 @@ namespace ValdeLix.Modelos.Tests
             return cliente;
         }
 
-        static NFeSW Nota(string dhEmi)
+        static NFeSW Nota(string dhEmi, string nNF = "1234")
         {
             NFeSW nfe = new NFeSW("versaoPL_008d");
-            ((PL_008d.TNFe)nfe.NFe).infNFe = new PL_008d.TNFeInfNFe { Id = Id, ide = new PL_008d.TNFeInfNFeIde { dhEmi = dhEmi } };
+            ((PL_008d.TNFe)nfe.NFe).infNFe = new PL_008d.TNFeInfNFe { Id = Id, ide = new PL_008d.TNFeInfNFeIde { nNF = nNF, dhEmi = dhEmi } };
             return nfe;
         }
 
@@ -102,6 +102,7 @@ namespace ValdeLix.Modelos.Tests
 
             ExceptionSW erro = Assert.Throws<ExceptionSW>(() => Nota("10/03/2015 10:00").validar(cliente));
             Assert.Equal("NFeFalhaValidacao", AtributosTCodExcecoesSW.AtributoDoEnum_TypeString(erro.Tipo));
+            Assert.Throws<ExceptionSW>(() => Nota(Emissao, "12A").validar(cliente));
 
             // The precheck of the version: PL_008 reads ide.dhEmi, PL_006 ide.dEmi.
             Assert.Equal("Não foi possível localizar a identificação da NFe.",
@@ -151,24 +152,6 @@ namespace ValdeLix.Modelos.Tests
             return documento.OuterXml;
         }
 
-        // RSA-SHA1 over SignedInfo as the invoice serializes, canonicalized (C14N) with the namespaces
-        // declared above it, as SignedXml checks it.
-        static void AssinarSignedInfoSerializado(PL_008d.TNFe nfe)
-        {
-            XmlDocument documento = new XmlDocument { PreserveWhitespace = true };
-            documento.LoadXml(SerializacaoXml.Serializar(nfe));
-            XmlDocument signedInfo = new XmlDocument { PreserveWhitespace = true };
-            signedInfo.LoadXml(documento.GetElementsByTagName("SignedInfo", SignedXml.XmlDsigNamespaceUrl)[0].OuterXml);
-            foreach (XmlAttribute atributo in documento.DocumentElement.Attributes)
-                if (atributo.Prefix == "xmlns")
-                    signedInfo.DocumentElement.SetAttribute(atributo.Name, atributo.Value);
-            XmlDsigC14NTransform c14n = new XmlDsigC14NTransform();
-            c14n.LoadInput(signedInfo);
-            RSAPKCS1SignatureFormatter formatador = new RSAPKCS1SignatureFormatter(ChaveRsa);
-            formatador.SetHashAlgorithm("SHA1");
-            nfe.Signature.SignatureValue.Value = formatador.CreateSignature(c14n.GetDigestedOutput(SHA1.Create()));
-        }
-
         [Fact]
         public void ValidaAAssinaturaDaNota()
         {
@@ -178,10 +161,8 @@ namespace ValdeLix.Modelos.Tests
             Assert.True(nfe.validarAssinatura(xml));
             Assert.False(nfe.validarAssinatura(xml.Replace(Emissao, "2015-03-11T10:00:00-03:00")));
 
-            // The invoice NFeSW holds, read back from the signed XML. validarAssinatura() serializes it
-            // again, indented, SignedInfo too: the signature value is made anew over that SignedInfo.
+            // The invoice NFeSW holds, read back from the signed XML and serialized again to be checked.
             nfe.NFe = SerializacaoXml.XmlDesserializa(xml, typeof(PL_008d.TNFe));
-            AssinarSignedInfoSerializado((PL_008d.TNFe)nfe.NFe);
             Assert.True(nfe.validarAssinatura());
             ((PL_008d.TNFe)nfe.NFe).infNFe.ide.dhEmi = "2015-03-11T10:00:00-03:00";
             Assert.False(nfe.validarAssinatura());

@@ -52,17 +52,17 @@ namespace ValdeLix.Modelos
         }
 
         /// <summary>
-        /// Returns the schema version member whose name equals versaoNFe exactly. Unlike
-        /// getVersaoSchema, differences in case or surrounding spaces make the lookup fail.
+        /// Returns the latest schema version of the invoice version versaoNFe: the last member whose
+        /// name without its last letter equals versaoNFe exactly (versaoPL_006 gives versaoPL_006s).
+        /// Unlike getVersaoNFe, differences in case or surrounding spaces make the lookup fail.
         /// </summary>
         public static versaoSchemaSEFAZ getVersaoSchemaByVersaoNFe(string versaoNFe)
         {
             List<versaoSchemaSEFAZ> listaVersoes = Enum.GetValues(typeof(versaoSchemaSEFAZ)).Cast<versaoSchemaSEFAZ>().ToList();
 
             // The comparison here is exact, with no ToUpper or Trim. Last throws
-            // InvalidOperationException when no member name matches. Because enum names are
-            // unique, at most one member can match.
-            return listaVersoes.Last(a => a.ToString().CompareTo(versaoNFe) == 0);
+            // InvalidOperationException when no member name matches.
+            return listaVersoes.Last(a => a.ToString().Remove(a.ToString().Length - 1).CompareTo(versaoNFe) == 0);
         }
 
         public static versaoNFeSEFAZ getVersaoNFe(string versaoNFe)
