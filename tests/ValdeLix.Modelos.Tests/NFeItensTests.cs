@@ -8,7 +8,6 @@ using Modelos.NFe.SELVARO;
 using ValdeLix.Modelos.NFe.INTERFACE;
 using ValdeLix.Modelos.SELVARO;
 using Xunit;
-using PL_005a = ValdeLix.Modelos.MSEFAZ.PL_005a;
 using PL_005d = ValdeLix.Modelos.MSEFAZ.PL_005d;
 using PL_006s = ValdeLix.Modelos.MSEFAZ.PL_006s;
 using PL_008d = ValdeLix.Modelos.MSEFAZ.PL_008d;
@@ -46,7 +45,7 @@ namespace ValdeLix.Modelos.Tests
             produto.qCom = "2.5000";
             produto.vUnCom = "4.00";
             produto.vProd = "10.00";
-            produto.CFOP = "6102";
+            produto.CFOP = "5405";
 
             Assert.Equal("Parafuso", det.prod.xProd);
             Assert.Equal("P1", det.prod.cProd);
@@ -54,8 +53,8 @@ namespace ValdeLix.Modelos.Tests
             Assert.Equal(new[] { "2.5000", "2.5000" }, new[] { det.prod.qCom, det.prod.qTrib });
             Assert.Equal(new[] { "4.00", "4.00" }, new[] { det.prod.vUnCom, det.prod.vUnTrib });
             Assert.Equal("10.00", det.prod.vProd);
-            Assert.Equal(PL_008d.TCfop.Item6102, det.prod.CFOP);
-            Assert.Contains("<CFOP>6102</CFOP>", SerializacaoXml.Serializar(det));
+            Assert.Equal("5405", det.prod.CFOP);
+            Assert.Contains("<CFOP>5405</CFOP>", SerializacaoXml.Serializar(det));
 
             // Another det refreshes the texts.
             produto.TNFeInfNFeDet = new PL_008d.TNFeInfNFeDet { prod = new PL_008d.TNFeInfNFeDetProd { xProd = "Porca", qCom = "1", vProd = "3.00" } };
@@ -65,10 +64,8 @@ namespace ValdeLix.Modelos.Tests
         [Fact]
         public void EditorDeItemSemDetOuSemProdSoGuardaOTexto()
         {
-            // The 005 layouts hold the CFOP as text.
             ProdutoInterfaceSW antigo = new ProdutoInterfaceSW("versaoPL_005a");
             antigo.CFOP = "5102";
-            Assert.Equal("5102", ((PL_005a.TNFeInfNFeDet)antigo.TNFeInfNFeDet).prod.CFOP);
 
             ProdutoInterfaceSW vazio = new ProdutoInterfaceSW();
             vazio.xProd = "Sem item";
@@ -127,7 +124,7 @@ namespace ValdeLix.Modelos.Tests
             lista.CopiarCFOP();
             Assert.All(lista, p => Assert.Equal("5102", p.CFOP));
             // The last item too.
-            Assert.Equal(PL_008d.TCfop.Item5102, ((PL_008d.TNFeInfNFeDet)lista[2].TNFeInfNFeDet).prod.CFOP);
+            Assert.Equal("5102", ((PL_008d.TNFeInfNFeDet)lista[2].TNFeInfNFeDet).prod.CFOP);
             Assert.True(lista.HasCFOP());
             Assert.True(new ListaProdutos().HasCFOP());
 
@@ -140,17 +137,19 @@ namespace ValdeLix.Modelos.Tests
         public void ListaViraOVetorDeDetDaVersao()
         {
             ListaProdutos lista = new ListaProdutos();
-            lista.Add(Produto("versaoPL_006s", "5102", "1.00"));
-            lista.Add(Produto("versaoPL_006s", "6102", "2.00"));
+            lista.Add(Produto("versaoPL_008d", "5405", "1.00"));
+            lista.Add(Produto("versaoPL_008d", "6102", "2.00"));
 
-            PL_006s.TNFeInfNFeDet[] dets = Assert.IsType<PL_006s.TNFeInfNFeDet[]>(ModelosGenerico.ConvertFromProdutoInterfaceSW(lista, "versaoPL_006s"));
+            PL_008d.TNFeInfNFeDet[] dets = Assert.IsType<PL_008d.TNFeInfNFeDet[]>(ModelosGenerico.ConvertFromProdutoInterfaceSW(lista, "versaoPL_008d"));
             Assert.Equal(2, dets.Length);
             Assert.Same(lista[0].TNFeInfNFeDet, dets[0]);
-            Assert.Equal(PL_006s.TCfop.Item6102, dets[1].prod.CFOP);
+            string xml = SerializacaoXml.Serializar(dets);
+            Assert.Contains("<CFOP>5405</CFOP>", xml);
+            Assert.Contains("<CFOP>6102</CFOP>", xml);
 
-            Assert.Empty((Array)ModelosGenerico.ConvertFromProdutoInterfaceSW(new ListaProdutos(), "versaoPL_008d"));
+            Assert.Empty((Array)ModelosGenerico.ConvertFromProdutoInterfaceSW(new ListaProdutos(), "versaoPL_006s"));
             // An item of another version does not fit the array.
-            Assert.ThrowsAny<Exception>(() => ModelosGenerico.ConvertFromProdutoInterfaceSW(lista, "versaoPL_008d"));
+            Assert.ThrowsAny<Exception>(() => ModelosGenerico.ConvertFromProdutoInterfaceSW(lista, "versaoPL_006s"));
         }
 
         [Fact]

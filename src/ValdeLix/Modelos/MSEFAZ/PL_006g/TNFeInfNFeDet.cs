@@ -23,7 +23,7 @@ namespace ValdeLix.Modelos.MSEFAZ.PL_006g
     {
         private string cProdField;
         private string xProdField;
-        private TCfop CFOPField;
+        private string CFOPField;
         private string uComField;
         private string qComField;
         private string vUnComField;
@@ -34,7 +34,7 @@ namespace ValdeLix.Modelos.MSEFAZ.PL_006g
 
         public string cProd { get { return this.cProdField; } set { this.cProdField = value; } }
         public string xProd { get { return this.xProdField; } set { this.xProdField = value; } }
-        public TCfop CFOP { get { return this.CFOPField; } set { this.CFOPField = value; } }
+        public string CFOP { get { return this.CFOPField; } set { this.CFOPField = value; } }
         public string uCom { get { return this.uComField; } set { this.uComField = value; } }
         public string qCom { get { return this.qComField; } set { this.qComField = value; } }
         public string vUnCom { get { return this.vUnComField; } set { this.vUnComField = value; } }
@@ -171,22 +171,5 @@ namespace ValdeLix.Modelos.MSEFAZ.PL_006g
         public string vBC { get { return this.vBCField; } set { this.vBCField = value; } }
         public string pCOFINS { get { return this.pCOFINSField; } set { this.pCOFINSField = value; } }
         public string vCOFINS { get { return this.vCOFINSField; } set { this.vCOFINSField = value; } }
-    }
-
-    /// <summary>
-    /// The CFOP of the item; only the codes the models use so far.
-    /// </summary>
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.portalfiscal.inf.br/nfe")]
-    public enum TCfop
-    {
-
-        /// <remarks/>
-        [System.Xml.Serialization.XmlEnumAttribute("5102")]
-        Item5102,
-
-        /// <remarks/>
-        [System.Xml.Serialization.XmlEnumAttribute("6102")]
-        Item6102
     }
 }
