@@ -34,13 +34,11 @@ namespace LibrarySW
         }
 
         /// <summary>
-        /// A schema date-time (text with or without its time-zone offset, or a DateTime) as a
-        /// DateTime holding the clock time as written.
+        /// A schema date-time (text with or without its time-zone offset) as a DateTime holding the
+        /// clock time as written.
         /// </summary>
         public static DateTime getSchemaFromDateTimeFuso(object valor)
         {
-            if (valor is DateTime)
-                return (DateTime)valor;
             return DateTimeOffset.Parse(Convert.ToString(valor, CultureInfo.InvariantCulture), CultureInfo.InvariantCulture).DateTime;
         }
 

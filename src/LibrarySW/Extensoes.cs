@@ -5,7 +5,7 @@ namespace LibrarySW.Extensoes
 {
     /// <summary>
     /// Reads the labels of an enum member. The labels are kept in its Description as
-    /// "part 0 ; part 1 ; part 2"; a member without a Description has its name as its only label.
+    /// "part 0 ; part 1 ; part 2".
     /// </summary>
     public static class EnumExtensoes
     {
@@ -13,7 +13,7 @@ namespace LibrarySW.Extensoes
         {
             DescriptionAttribute[] descricao = (DescriptionAttribute[])valor.GetType().GetField(valor.ToString())
                 .GetCustomAttributes(typeof(DescriptionAttribute), false);
-            string[] partes = (descricao.Length > 0 ? descricao[0].Description : valor.ToString()).Split(';');
+            string[] partes = descricao[0].Description.Split(';');
             return partes[indice].Trim();
         }
 

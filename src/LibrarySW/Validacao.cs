@@ -6,13 +6,12 @@ namespace LibrarySW
     public static class Validacao
     {
         /// <summary>
-        /// True when valor is a DateTime or a text that reads as a date-time, with or without its
-        /// time-zone offset.
+        /// True when valor is a text that reads as a date-time, with or without its time-zone offset.
         /// </summary>
         public static bool tryParseDateTime(object valor)
         {
             DateTimeOffset data;
-            return valor is DateTime || DateTimeOffset.TryParse(Convert.ToString(valor, CultureInfo.InvariantCulture),
+            return DateTimeOffset.TryParse(Convert.ToString(valor, CultureInfo.InvariantCulture),
                 CultureInfo.InvariantCulture, DateTimeStyles.None, out data);
         }
 

@@ -11,8 +11,7 @@ namespace LibrarySW
     {
         /// <summary>
         /// Validates the document against the XSD file. A violation throws ExceptionSW of Tipo
-        /// NFeFalhaValidacao with every message, unless retornarErros asks for the messages back;
-        /// a valid document gives an empty array.
+        /// NFeFalhaValidacao with every message; a valid document gives an empty array.
         /// </summary>
         public static string[] Validar(XmlDocument documento, string caminhoXsd, bool retornarErros)
         {
@@ -23,7 +22,7 @@ namespace LibrarySW
                 schemas.Add(null, leitor);
             documento.Schemas = schemas;
             documento.Validate((origem, e) => erros.Add(e.Message));
-            if (erros.Count > 0 && !retornarErros)
+            if (erros.Count > 0)
                 throw new ExceptionSW("Falha na validação do XML pelo schema " + Path.GetFileName(caminhoXsd) + ": "
                     + string.Join(Environment.NewLine, erros)) { Tipo = TCodExcecoesSW.NFeFalhaValidacao };
             return erros.ToArray();

@@ -18,9 +18,7 @@ namespace LibrarySW.enumeracoes
     /// </summary>
     public enum tipoSGBD
     {
-        PostgreSQL,
-        SQLServer,
-        Oracle
+        PostgreSQL
     }
 }
 

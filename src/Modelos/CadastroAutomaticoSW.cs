@@ -3,7 +3,7 @@ using System;
 namespace Modelos
 {
     /// <summary>
-    /// The automatic registration options of the NF-e settings (ConfiguracaoSW.CadastroAutomatico); no code reads its members yet.
+    /// The automatic registration options of the NF-e settings (ConfiguracaoSW.CadastroAutomatico).
     /// </summary>
     [Serializable]
     public class CadastroAutomaticoSW

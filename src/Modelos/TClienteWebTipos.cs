@@ -46,13 +46,23 @@ namespace Modelos
     [Serializable]
     public class TContexto
     {
-        public TSessao Sessao { get; set; } = new TSessao();
+        public TContexto()
+        {
+            this.Sessao = new TSessao();
+        }
+
+        public TSessao Sessao { get; set; }
     }
 
     [Serializable]
     public class TSessao
     {
-        public TSchemaArquivoTable Dados { get; set; } = new TSchemaArquivoTable();
+        public TSessao()
+        {
+            this.Dados = new TSchemaArquivoTable();
+        }
+
+        public TSchemaArquivoTable Dados { get; set; }
     }
 
     /// <summary>
@@ -62,13 +72,23 @@ namespace Modelos
     [Serializable]
     public class TConfiguracoes
     {
-        public TSchemas Schemas { get; set; } = new TSchemas();
+        public TConfiguracoes()
+        {
+            this.Schemas = new TSchemas();
+        }
+
+        public TSchemas Schemas { get; set; }
     }
 
     [Serializable]
     public class TSchemas
     {
-        public TSchemaArquivoTable Arquivos { get; set; } = new TSchemaArquivoTable();
+        public TSchemas()
+        {
+            this.Arquivos = new TSchemaArquivoTable();
+        }
+
+        public TSchemaArquivoTable Arquivos { get; set; }
     }
 
     [Serializable]
@@ -114,16 +134,6 @@ namespace Modelos
         public void Add(string chave, T item)
         {
             base.Dictionary.Add(chave, item);
-        }
-
-        public void Remove(string chave)
-        {
-            base.Dictionary.Remove(chave);
-        }
-
-        public bool Contains(string chave)
-        {
-            return base.Dictionary.Contains(chave);
         }
     }
 

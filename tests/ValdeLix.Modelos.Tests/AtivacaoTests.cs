@@ -78,22 +78,8 @@ namespace ValdeLix.Modelos.Tests
         }
 
         [Fact]
-        public void ClienteWebNasceComObjetosETabelaDeModulosGuardaPorId()
+        public void TabelaDeModulosGuardaPorId()
         {
-            TClienteWeb cliente = new TClienteWeb();
-            Assert.NotNull(cliente.CertificadoAcessoSefaz);
-            Assert.NotNull(cliente.UsuarioCliente);
-            Assert.NotNull(cliente.Aplicacao);
-            Assert.IsType<TListaAplicacoesTable>(cliente.ListaAplicacoes);
-            Assert.NotNull(cliente.BancoCliente);
-            Assert.NotNull(cliente.Certificado);
-            Assert.NotNull(cliente.NFe);
-            Assert.NotNull(cliente.NFSe);
-            Assert.NotNull(cliente.CTe);
-            Assert.NotNull(cliente.MDFe);
-            Assert.NotNull(cliente.NFCe);
-            Assert.NotNull(cliente.conexao);
-
             TModuloTable modulos = new TModuloTable();
             modulos.Add("1", new TModulo { NomeModulo = "NFe" });
             modulos["1"] = new TModulo { NomeModulo = "CTe" };

@@ -140,11 +140,14 @@ namespace ValdeLix.Modelos.Tests
         [Fact]
         public void ModalDeCadaTipoEVersaoSerializa()
         {
+            string[] raizes = { "aereo", "aquav", "duto", "ferrov", "rodo", "multimodal" };
             foreach (string versao in new[] { "PL_CTe_104c", "PL_CTe_200a" })
             {
                 string ns = "FenmeRix.Modelos.MSEFAZ." + versao + ".Modal.";
+                int i = 0;
                 foreach (CTeModalTipo tipo in Enum.GetValues(typeof(CTeModalTipo)))
                 {
+                    string esperada = raizes[i++];
                     CTeModalSW modal = new CTeModalSW(tipo, versao);
                     if (tipo == CTeModalTipo.Multimodal && versao == "PL_CTe_104c")
                     {
@@ -154,7 +157,7 @@ namespace ValdeLix.Modelos.Tests
                     string raiz = modal.CTeModal.GetType().Name;
                     Assert.Equal(ns, modal.CTeModal.GetType().FullName.Substring(0, ns.Length));
                     XmlDocument xml = Xml(modal.CTeModal);
-                    Assert.Equal(raiz, xml.DocumentElement.LocalName);
+                    Assert.Equal(new[] { esperada, esperada }, new[] { raiz, xml.DocumentElement.LocalName });
                     if (raiz == "aereo")
                     {
                         Assert.NotNull(xml.SelectSingleNode("/c:aereo/c:natCarga", Ns(xml)));
@@ -164,8 +167,6 @@ namespace ValdeLix.Modelos.Tests
                         Assert.NotNull(xml.SelectSingleNode("/c:ferrov/c:trafMut", Ns(xml)));
                 }
             }
-            Assert.Equal(new[] { "aereo", "aquav", "duto", "ferrov", "rodo", "multimodal" },
-                Enum.GetValues(typeof(CTeModalTipo)).Cast<CTeModalTipo>().Select(t => new CTeModalSW(t, "PL_CTe_200a").CTeModal.GetType().Name));
 
             // The vehicle owner's CNPJ/CPF choice.
             PL200.Modal.rodo rodo = (PL200.Modal.rodo)new CTeModalSW(CTeModalTipo.Rodoviário, "PL_CTe_200a").CTeModal;

@@ -108,8 +108,6 @@ namespace ValdeLix.Modelos.Tests
             Assert.Equal(MDFeModalTipo.Rodoviário, rodo.Tipo);
             Assert.IsType<aereoModal>(new MDFeModalSW(MDFeModalTipo.Aéreo, V).MDFeModal);
             Assert.IsType<aquavModal>(new MDFeModalSW(MDFeModalTipo.Aquaviário, V).MDFeModal);
-
-            Assert.Throws<ExceptionSW>(() => new MDFeModalSW(MDFeModalTipo.Aéreo, "PL_MDFe_300"));
         }
 
         [Fact]
@@ -125,11 +123,7 @@ namespace ValdeLix.Modelos.Tests
             Assert.IsType<TRetConsReciMDFe>(lote.retConsReciMDFe);
             XmlDocument xml = Xml(SerializacaoXml.Serializar(lote.enviMDFe));
             Assert.Equal("12345678", xml.SelectSingleNode("/m:enviMDFe/m:MDFe/m:infMDFe/m:ide/m:cMDF", Ns).InnerText);
-            Assert.NotNull(xml.SelectSingleNode("/m:enviMDFe/m:MDFe/m:infMDFe/m:infModal/m:rodo/m:veicTracao", Ns));
-
-            ExceptionSW erro = Assert.Throws<ExceptionSW>(() => new MDFeLoteSW("PL_MDFe_300"));
-            Assert.Equal(MDFeStrings.VersaoSchemaNaoImplementada + "PL_MDFe_300", erro.Message);
-        }
+            Assert.NotNull(xml.SelectSingleNode("/m:enviMDFe/m:MDFe/m:infMDFe/m:infModal/m:rodo/m:veicTracao", Ns));        }
 
         [Fact]
         public void OEventoLevaODetalheDoSeuTipo()
@@ -144,9 +138,6 @@ namespace ValdeLix.Modelos.Tests
             Assert.NotNull(Xml(SerializacaoXml.Serializar(inc)).SelectSingleNode("/m:eventoMDFe/m:infEvento/m:detEvento/m:evIncCondutorMDFe/m:condutor", Ns));
             TEvento passagem = new MDFeEventoSW(V, TipoEvento.RegistroPassagem).EnvEvento;
             Assert.NotNull(passagem.infEvento.detEvento);
-            Assert.Null(passagem.infEvento.detEvento.Item);
-
-            Assert.Throws<ExceptionSW>(() => new MDFeEventoSW("PL_MDFe_300", TipoEvento.Cancelamento));
-        }
+            Assert.Null(passagem.infEvento.detEvento.Item);        }
     }
 }

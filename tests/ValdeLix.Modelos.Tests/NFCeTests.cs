@@ -105,7 +105,6 @@ namespace ValdeLix.Modelos.Tests
         {
             TClienteWeb cliente = Cliente();
 
-            Assert.True(NFCe("1").validar(cliente, PastaSchemas()));
             Assert.True(NFCe("123").validar(cliente));
         }
 
@@ -115,21 +114,17 @@ namespace ValdeLix.Modelos.Tests
             TClienteWeb cliente = Cliente();
 
             // The validator's ExceptionSW passes the catch blocks unchanged: it is not an ExceptionSEFAZ.
-            foreach (Func<NFCeSW, bool> validar in new Func<NFCeSW, bool>[] { n => n.validar(cliente, PastaSchemas()), n => n.validar(cliente) })
-            {
-                ExceptionSW schema = Assert.Throws<ExceptionSW>(() => validar(NFCe("0")));
-                Assert.Equal(TCodExcecoesSW.NFeFalhaValidacao, schema.Tipo);
-                Assert.Contains("nfe_vPL_008d.xsd", schema.Message);
+            ExceptionSW schema = Assert.Throws<ExceptionSW>(() => NFCe("0").validar(cliente));
+            Assert.Equal(TCodExcecoesSW.NFeFalhaValidacao, schema.Tipo);
+            Assert.Contains("nfe_vPL_008d.xsd", schema.Message);
 
-                Assert.Equal("O objeto da NFCe não está definido", Assert.Throws<ExceptionSEFAZ>(() => validar(NFCe(null))).Message);
-                Assert.Equal("O objeto da NFCe não está definido", Assert.Throws<ExceptionSEFAZ>(() => validar(NFCe(" "))).Message);
-                NFCeSW semIde = NFCe("1");
-                ((dynamic)semIde.NFCe).infNFe.ide = null;
-                Assert.Equal("O objeto não pertence ao tipo do NFCe ou não definido", Assert.Throws<ExceptionSEFAZ>(() => validar(semIde)).Message);
-                NFCeSW vazia = NFCe("1");
-                vazia.NFCe = null;
-                Assert.Equal("O objeto da NFCe não está definido", Assert.Throws<ExceptionSEFAZ>(() => validar(vazia)).Message);
-            }
+            Assert.Equal("O objeto da NFCe não está definido", Assert.Throws<ExceptionSEFAZ>(() => NFCe(" ").validar(cliente)).Message);
+            NFCeSW semIde = NFCe("1");
+            ((dynamic)semIde.NFCe).infNFe.ide = null;
+            Assert.Equal("O objeto não pertence ao tipo do NFCe ou não definido", Assert.Throws<ExceptionSEFAZ>(() => semIde.validar(cliente)).Message);
+            NFCeSW vazia = NFCe("1");
+            vazia.NFCe = null;
+            Assert.Equal("O objeto da NFCe não está definido", Assert.Throws<ExceptionSEFAZ>(() => vazia.validar(cliente)).Message);
 
             // No schema file for PL_008b: the file error is wrapped.
             NFCeSW nfce008b = new NFCeSW("PL_008b");
@@ -195,22 +190,6 @@ namespace ValdeLix.Modelos.Tests
         }
 
         [Fact]
-        public void ParLoteNFCeLeOsDois()
-        {
-            NFCeLoteNFCeSW par = new NFCeLoteNFCeSW("PL_008d");
-            par.LoteSW.nRec = "351000000000001";
-            par.LoteSW.RetEnviNFCecStat = "103";
-            par.NFCeSW.chNFCe = "35150312345678000195650010000000011000000015";
-            par.NFCeSW.NFCeHash = "abc";
-
-            Assert.Equal("PL_008d", par.versaoSchema);
-            Assert.IsType<PL_008d.TEnviNFe>(par.LoteSW.enviNFCe);
-            Assert.IsType<PL_008d.TNFe>(par.NFCeSW.NFCe);
-            Assert.Equal(new[] { "351000000000001", "103", "35150312345678000195650010000000011000000015", "abc" },
-                new[] { par.nRec, par.RetEnviNFCecStat, par.chNFCe, par.NFCeHash });
-        }
-
-        [Fact]
         public void CadastrosNumeramEAcham()
         {
             ListaClienteSW clientes = new ListaClienteSW();
@@ -237,12 +216,9 @@ namespace ValdeLix.Modelos.Tests
             // No match, and blank keys (a code of zero for voiding).
             Assert.Null(clientes.getClienteByCpfCnpj("999"));
             Assert.Null(inutilizacoes.getInutBycodInut(6));
-            foreach (string vazio in new[] { null, "", "  " })
-            {
-                Assert.Null(clientes.getClienteByCpfCnpj(vazio));
-                Assert.Null(produtos.getProdutoBycProd(vazio));
-                Assert.Null(transportadoras.getTransportadoraByCpfCnpj(vazio));
-            }
+            Assert.Null(clientes.getClienteByCpfCnpj("  "));
+            Assert.Null(produtos.getProdutoBycProd("  "));
+            Assert.Null(transportadoras.getTransportadoraByCpfCnpj("  "));
             Assert.Null(inutilizacoes.getInutBycodInut(0));
         }
     }

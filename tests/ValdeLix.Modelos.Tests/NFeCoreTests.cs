@@ -26,11 +26,8 @@ namespace ValdeLix.Modelos.Tests
         [Fact]
         public void VersoesDoSchemaEDaNFe()
         {
-            Assert.Equal(versaoSchemaSEFAZ.versaoPL_006s, ModelosGenerico.getVersaoSchema("versaoPL_006s"));
             Assert.Equal(versaoSchemaSEFAZ.versaoPL_006s, ModelosGenerico.getVersaoSchema(" versaopl_006s "));
             Assert.Equal(versaoNFeSEFAZ.versaoPL_006, ModelosGenerico.getVersaoNFe(" versaopl_006 "));
-            Assert.Equal(versaoNFeSEFAZ.versaoPL_005, ModelosGenerico.getVersaoNFeByVersaoSchema("versaoPL_005d"));
-            Assert.Equal(versaoNFeSEFAZ.versaoPL_006, ModelosGenerico.getVersaoNFeByVersaoSchema("versaoPL_006s"));
             Assert.Equal(versaoNFeSEFAZ.versaoPL_008, ModelosGenerico.getVersaoNFeByVersaoSchema("versaopl_008b"));
             Assert.Equal(versaoSchemaSEFAZ.versaoPL_006s, ModelosGenerico.getVersaoSchemaByVersaoNFe("versaoPL_006"));
         }

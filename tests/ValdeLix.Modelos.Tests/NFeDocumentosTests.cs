@@ -92,7 +92,6 @@ namespace ValdeLix.Modelos.Tests
             TClienteWeb cliente = Cliente();
 
             Assert.True(Nota(Emissao).validar(cliente));
-            Assert.True(Nota(Emissao).validar(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Schemas") + "/", cliente));
         }
 
         [Fact]

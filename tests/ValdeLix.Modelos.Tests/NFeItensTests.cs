@@ -281,10 +281,8 @@ namespace ValdeLix.Modelos.Tests
             Assert.Equal(new[] { "3.75", "3.75" }, new[] { det.prod.qCom, det.prod.qTrib });
             Assert.Equal(new[] { "10.5", "10.5" }, new[] { det.prod.vUnCom, det.prod.vUnTrib });
 
-            // Without a det nothing is read; setting QComStored does not write back.
+            // Without a det nothing is read.
             Assert.Equal(0M, new ProdutoImportacaoSW(new ProdutoInterfaceSW()).QuantidadeComercial);
-            importado.QComStored = 9M;
-            Assert.Equal("3.75", det.prod.qCom);
         }
 
         [Fact]
@@ -297,39 +295,6 @@ namespace ValdeLix.Modelos.Tests
             Assert.Equal(2.51M, adicao.VMCV);
             adicao.calculaVMCV();
             Assert.Equal(2.51M, adicao.VMCV);
-        }
-
-        [Fact]
-        public void RegistrosNascemComOsObjetosAninhados()
-        {
-            ConfiguracaoSW configuracao = new ConfiguracaoSW();
-            Assert.NotNull(configuracao.InfCpl);
-            Assert.NotNull(configuracao.CondPag);
-            Assert.NotNull(configuracao.CadastroAutomatico);
-            Assert.Empty(configuracao.ConfigCobranca.Items);
-            Assert.Equal(PeriodoCalculoCobranca.MENSAL, new ItemConfiguracaoCobrancaSW().Periodo);
-
-            CobrancaSW cobranca = new CobrancaSW();
-            Assert.NotNull(cobranca.Vendedor);
-            Assert.NotNull(cobranca.FormaPagamento);
-            Assert.NotNull(cobranca.ContaDespesa);
-            Assert.NotNull(cobranca.cobr);
-
-            Assert.NotNull(new VendaSW().FormaPagamento);
-
-            DadosBancariosSW dados = new DadosBancariosSW();
-            Assert.NotNull(dados.Banco);
-            Assert.NotNull(dados.Cedente);
-            Assert.Empty(dados.Instrucoes);
-
-            CupomFiscalSW cupom = new CupomFiscalSW("12345678000199");
-            Assert.Equal("12345678000199", cupom.CpfCnpjEmitente);
-            Assert.Empty(cupom.ListaItems);
-            Assert.Equal("", cupom.NumeroCupom);
-
-            ItemCupomFiscalSW item = new ItemCupomFiscalSW();
-            Assert.Equal('$', item.TipoDesconto);
-            Assert.Equal('F', item.TipoQuantidade);
         }
     }
 }

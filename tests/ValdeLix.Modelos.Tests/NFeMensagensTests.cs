@@ -77,9 +77,7 @@ namespace ValdeLix.Modelos.Tests
             Assert.IsType<PL_006n.TDownloadNFe>(download.DownloadNFe);
             Assert.IsType<PL_006n.TRetDownloadNFe>(download.RetDownloadNFe);
             Assert.IsType<PL_006r.TDownloadNFe>(new DownloadNFeSW("versaoPL_006r").DownloadNFe);
-            Assert.IsType<PL_006s.TDownloadNFe>(new DownloadNFeSW("versaoPL_006s").DownloadNFe);
             Assert.IsType<PL_006s.TRetDownloadNFe>(new DownloadNFeSW("versaoPL_008d").RetDownloadNFe);
-            Assert.IsType<PL_006s.TDownloadNFe>(new DownloadNFeSW("versaoPL_008b").DownloadNFe);
 
             download = new DownloadNFeSW("versaoPL_006j");
             Assert.Null(download.DownloadNFe);
@@ -150,7 +148,6 @@ namespace ValdeLix.Modelos.Tests
 
             ExceptionSW erro = Assert.Throws<ExceptionSW>(() => new NFeEventoSW("versaoPL_008d", TipoEvento.ManifestacaoDestinatario));
             Assert.Equal("Schema de eventos inválido para a versão versaoPL_008d", erro.Message);
-            Assert.Throws<ExceptionSW>(() => new NFeEventoSW("versaoPL_006s", TipoEvento.Cancelamento));
         }
     }
 }

@@ -3,7 +3,7 @@ using System;
 namespace ValdeLix.Modelos.SELVARO
 {
     /// <summary>
-    /// The billing group of the invoice (CobrancaSW.cobr); no code reads its members yet.
+    /// The billing group of the invoice (CobrancaSW.cobr).
     /// </summary>
     [Serializable]
     public class CobrSW

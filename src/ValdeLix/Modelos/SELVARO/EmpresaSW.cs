@@ -3,7 +3,7 @@ using System;
 namespace ValdeLix.Modelos.SELVARO
 {
     /// <summary>
-    /// The company of the settings (ConfiguracaoSW.Empresa); no code reads its members yet.
+    /// The company of the settings (ConfiguracaoSW.Empresa).
     /// </summary>
     [Serializable]
     public class EmpresaSW

@@ -472,8 +472,7 @@ namespace ValdeLix.Modelos.SELVARO {
     }
 
     /// <summary>
-    /// The period of interest and fine (ItemConfiguracaoCobrancaSW.Periodo); only the member the
-    /// models use so far.
+    /// The period of interest and fine (ItemConfiguracaoCobrancaSW.Periodo).
     /// </summary>
     public enum PeriodoCalculoCobranca
     {
@@ -481,15 +480,14 @@ namespace ValdeLix.Modelos.SELVARO {
     }
 
     /// <summary>
-    /// The state of a receipt (CupomFiscalSW.StatusCupom); no code names a member yet.
+    /// The state of a receipt (CupomFiscalSW.StatusCupom).
     /// </summary>
     public enum StatusCupom
     {
     }
 
     /// <summary>
-    /// What a receipt's surcharge or discount is (CupomFiscalSW.DescricaoAcrescimoDesconto); no
-    /// code names a member yet.
+    /// What a receipt's surcharge or discount is (CupomFiscalSW.DescricaoAcrescimoDesconto).
     /// </summary>
     public enum DescricaoAcrescimoDesconto
     {

@@ -3,7 +3,7 @@ using System;
 namespace ValdeLix.Modelos.SELVARO
 {
     /// <summary>
-    /// The payment form of a charge or sale (CobrancaSW, VendaSW); no code reads its members yet.
+    /// The payment form of a charge or sale (CobrancaSW, VendaSW).
     /// </summary>
     [Serializable]
     public class FormaPagamentoSW

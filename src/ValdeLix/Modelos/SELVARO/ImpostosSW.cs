@@ -3,7 +3,7 @@ using System;
 namespace ValdeLix.Modelos.SELVARO
 {
     /// <summary>
-    /// One tax of the settings (ConfiguracaoSW.Impostos); no code reads its members yet.
+    /// One tax of the settings (ConfiguracaoSW.Impostos).
     /// </summary>
     [Serializable]
     public class ImpostosSW

@@ -3,7 +3,7 @@ using System;
 namespace ValdeLix.Modelos.SELVARO
 {
     /// <summary>
-    /// The additional information of the settings (ConfiguracaoSW.InfCpl); no code reads its members yet.
+    /// The additional information of the settings (ConfiguracaoSW.InfCpl).
     /// </summary>
     [Serializable]
     public class InformacoesAdicionaisSW

@@ -3,7 +3,7 @@ using System;
 namespace ValdeLix.Modelos.SELVARO
 {
     /// <summary>
-    /// One instruction of the bank slip (DadosBancariosSW.Instrucoes); no code reads its members yet.
+    /// One instruction of the bank slip (DadosBancariosSW.Instrucoes).
     /// </summary>
     [Serializable]
     public class InstrucoesBoletoSW

@@ -100,7 +100,7 @@ namespace ValdeLix.Modelos.MSEFAZ.PL_006r
     }
 
     /// <summary>
-    /// The ANP product code (cProdANP); only the codes the models use so far.
+    /// The ANP product code (cProdANP).
     /// </summary>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.portalfiscal.inf.br/nfe")]

@@ -122,7 +122,7 @@ namespace ValdeLix.Modelos.MSEFAZ.PL_008b
         }
     }
 
-    // The NFC-e tree (NFCeSW.instanciarObjetos) below infNFe; the leaves hold nothing the models set yet.
+    // The NFC-e tree (NFCeSW.instanciarObjetos) below infNFe.
     /// <remarks/>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.portalfiscal.inf.br/nfe")]
@@ -259,7 +259,7 @@ namespace ValdeLix.Modelos.MSEFAZ.PL_008b
     }
 
     /// <summary>
-    /// The ANP product code (cProdANP); only the codes the models use so far.
+    /// The ANP product code (cProdANP).
     /// </summary>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.portalfiscal.inf.br/nfe")]
