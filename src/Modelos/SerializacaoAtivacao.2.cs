@@ -30,9 +30,9 @@ namespace Modelos
                 {
                     List<Tupla<string, TAplicacao>> listaApps = new List<Tupla<string, TAplicacao>>();
                     // The type check makes a second call harmless. If the field already holds a
-                    // List<Tupla<string, TAplicacao>> from an earlier pass, it is left as is and
-                    // not iterated as a dictionary again.
-                    if (listaApps.GetType() != ativacao.navegacaoTarget.appsDeAtivacao.GetType())
+                    // List<Tupla<string, TAplicacao>>, or the text an earlier pass left, it is left
+                    // as is and not iterated as a dictionary again.
+                    if (listaApps.GetType() != ativacao.navegacaoTarget.appsDeAtivacao.GetType() && !(ativacao.navegacaoTarget.appsDeAtivacao is string))
                     {
                         // The field must enumerate DictionaryEntry items and every value must be a
                         // TAplicacao, or the cast throws. The dictionary key is ignored; the pair
@@ -56,7 +56,7 @@ namespace Modelos
                         List<Tupla<string, TModulo>> listaModulosAtivados = new List<Tupla<string, TModulo>>();
                         // This follows the same rule as the applications: an already converted
                         // list is left alone.
-                        if (listaModulosAtivados.GetType() != ativacao.navegacaoTarget.modulos.modulosParaAtivar.GetType())
+                        if (listaModulosAtivados.GetType() != ativacao.navegacaoTarget.modulos.modulosParaAtivar.GetType() && !(ativacao.navegacaoTarget.modulos.modulosParaAtivar is string))
                         {
                             foreach (DictionaryEntry item in ativacao.navegacaoTarget.modulos.modulosParaAtivar)
                                 listaModulosAtivados.Add(new Tupla<string, TModulo>(((TModulo)item.Value).NomeModulo, (TModulo)item.Value));
@@ -74,9 +74,8 @@ namespace Modelos
                         if (ativacao.navegacaoTarget.validacao.schemaTO.arquivos != null)
                         {
                             List<Tupla<string, TSchemaArquivo>> listaSchemaTo = new List<Tupla<string, TSchemaArquivo>>();
-                            // A repeat call finds a List<Tupla<string, TSchemaArquivo>> here and
-                            // skips it.
-                            if (listaSchemaTo.GetType() != ativacao.navegacaoTarget.validacao.schemaTO.arquivos.GetType())
+                            // A repeat call finds the text of the earlier pass here and skips it.
+                            if (listaSchemaTo.GetType() != ativacao.navegacaoTarget.validacao.schemaTO.arquivos.GetType() && !(ativacao.navegacaoTarget.validacao.schemaTO.arquivos is string))
                             {
                                 // Each value must be a TSchemaArquivo, and its nome becomes the
                                 // pair's name.
@@ -97,9 +96,8 @@ namespace Modelos
                         if (ativacao.navegacaoTarget.validacao.schemaFrom.webServices != null)
                         {
                             List<Tupla<string, TWebservice>> listaWebservicesSchemaFrom = new List<Tupla<string, TWebservice>>();
-                            // Web services already turned into a List<Tupla<string, TWebservice>>
-                            // are skipped.
-                            if (listaWebservicesSchemaFrom.GetType() != ativacao.navegacaoTarget.validacao.schemaFrom.webServices.GetType())
+                            // Web services already turned into a list or its text are skipped.
+                            if (listaWebservicesSchemaFrom.GetType() != ativacao.navegacaoTarget.validacao.schemaFrom.webServices.GetType() && !(ativacao.navegacaoTarget.validacao.schemaFrom.webServices is string))
                             {
                                 // Each value must be a TWebservice, and its nome becomes the
                                 // pair's name.
@@ -121,7 +119,7 @@ namespace Modelos
                         if (ativacao.navegacaoTarget.validacao2.schemaTO.arquivos != null)
                         {
                             List<Tupla<string, TSchemaArquivo>> listaSchemaTo2 = new List<Tupla<string, TSchemaArquivo>>();
-                            if (listaSchemaTo2.GetType() != ativacao.navegacaoTarget.validacao2.schemaTO.arquivos.GetType())
+                            if (listaSchemaTo2.GetType() != ativacao.navegacaoTarget.validacao2.schemaTO.arquivos.GetType() && !(ativacao.navegacaoTarget.validacao2.schemaTO.arquivos is string))
                             {
                                 foreach (DictionaryEntry item in ativacao.navegacaoTarget.validacao2.schemaTO.arquivos)
                                     listaSchemaTo2.Add(new Tupla<string, TSchemaArquivo>(((TSchemaArquivo)item.Value).nome, (TSchemaArquivo)item.Value));
@@ -138,7 +136,7 @@ namespace Modelos
                         if (ativacao.navegacaoTarget.validacao2.schemaFrom.webServices != null)
                         {
                             List<Tupla<string, TWebservice>> listaWebservicesSchemaFrom2 = new List<Tupla<string, TWebservice>>();
-                            if (listaWebservicesSchemaFrom2.GetType() != ativacao.navegacaoTarget.validacao2.schemaFrom.webServices.GetType())
+                            if (listaWebservicesSchemaFrom2.GetType() != ativacao.navegacaoTarget.validacao2.schemaFrom.webServices.GetType() && !(ativacao.navegacaoTarget.validacao2.schemaFrom.webServices is string))
                             {
                                 foreach (DictionaryEntry item in ativacao.navegacaoTarget.validacao2.schemaFrom.webServices)
                                     listaWebservicesSchemaFrom2.Add(new Tupla<string, TWebservice>(((TWebservice)item.Value).nome, (TWebservice)item.Value));
@@ -156,7 +154,7 @@ namespace Modelos
                         if (ativacao.navegacaoTarget.validacao3.schemaTO.arquivos != null)
                         {
                             List<Tupla<string, TSchemaArquivo>> listaSchemaTo3 = new List<Tupla<string, TSchemaArquivo>>();
-                            if (listaSchemaTo3.GetType() != ativacao.navegacaoTarget.validacao3.schemaTO.arquivos.GetType())
+                            if (listaSchemaTo3.GetType() != ativacao.navegacaoTarget.validacao3.schemaTO.arquivos.GetType() && !(ativacao.navegacaoTarget.validacao3.schemaTO.arquivos is string))
                             {
                                 foreach (DictionaryEntry item in ativacao.navegacaoTarget.validacao3.schemaTO.arquivos)
                                     listaSchemaTo3.Add(new Tupla<string, TSchemaArquivo>(((TSchemaArquivo)item.Value).nome, (TSchemaArquivo)item.Value));
@@ -173,7 +171,7 @@ namespace Modelos
                         if (ativacao.navegacaoTarget.validacao3.schemaFrom.webServices != null)
                         {
                             List<Tupla<string, TWebservice>> listaWebservicesSchemaFrom3 = new List<Tupla<string, TWebservice>>();
-                            if (listaWebservicesSchemaFrom3.GetType() != ativacao.navegacaoTarget.validacao3.schemaFrom.webServices.GetType())
+                            if (listaWebservicesSchemaFrom3.GetType() != ativacao.navegacaoTarget.validacao3.schemaFrom.webServices.GetType() && !(ativacao.navegacaoTarget.validacao3.schemaFrom.webServices is string))
                             {
                                 foreach (DictionaryEntry item in ativacao.navegacaoTarget.validacao3.schemaFrom.webServices)
                                     listaWebservicesSchemaFrom3.Add(new Tupla<string, TWebservice>(((TWebservice)item.Value).nome, (TWebservice)item.Value));
@@ -191,7 +189,7 @@ namespace Modelos
                         if (ativacao.navegacaoTarget.validacao4.schemaTO.arquivos != null)
                         {
                             List<Tupla<string, TSchemaArquivo>> listaSchemaTo4 = new List<Tupla<string, TSchemaArquivo>>();
-                            if (listaSchemaTo4.GetType() != ativacao.navegacaoTarget.validacao4.schemaTO.arquivos.GetType())
+                            if (listaSchemaTo4.GetType() != ativacao.navegacaoTarget.validacao4.schemaTO.arquivos.GetType() && !(ativacao.navegacaoTarget.validacao4.schemaTO.arquivos is string))
                             {
                                 foreach (DictionaryEntry item in ativacao.navegacaoTarget.validacao4.schemaTO.arquivos)
                                     listaSchemaTo4.Add(new Tupla<string, TSchemaArquivo>(((TSchemaArquivo)item.Value).nome, (TSchemaArquivo)item.Value));
@@ -208,7 +206,7 @@ namespace Modelos
                         if (ativacao.navegacaoTarget.validacao4.schemaFrom.webServices != null)
                         {
                             List<Tupla<string, TWebservice>> listaWebservicesSchemaFrom4 = new List<Tupla<string, TWebservice>>();
-                            if (listaWebservicesSchemaFrom4.GetType() != ativacao.navegacaoTarget.validacao4.schemaFrom.webServices.GetType())
+                            if (listaWebservicesSchemaFrom4.GetType() != ativacao.navegacaoTarget.validacao4.schemaFrom.webServices.GetType() && !(ativacao.navegacaoTarget.validacao4.schemaFrom.webServices is string))
                             {
                                 foreach (DictionaryEntry item in ativacao.navegacaoTarget.validacao4.schemaFrom.webServices)
                                     listaWebservicesSchemaFrom4.Add(new Tupla<string, TWebservice>(((TWebservice)item.Value).nome, (TWebservice)item.Value));
@@ -226,7 +224,7 @@ namespace Modelos
                         if (ativacao.navegacaoTarget.validacao5.schemaTO.arquivos != null)
                         {
                             List<Tupla<string, TSchemaArquivo>> listaSchemaTo5 = new List<Tupla<string, TSchemaArquivo>>();
-                            if (listaSchemaTo5.GetType() != ativacao.navegacaoTarget.validacao5.schemaTO.arquivos.GetType())
+                            if (listaSchemaTo5.GetType() != ativacao.navegacaoTarget.validacao5.schemaTO.arquivos.GetType() && !(ativacao.navegacaoTarget.validacao5.schemaTO.arquivos is string))
                             {
                                 foreach (DictionaryEntry item in ativacao.navegacaoTarget.validacao5.schemaTO.arquivos)
                                     listaSchemaTo5.Add(new Tupla<string, TSchemaArquivo>(((TSchemaArquivo)item.Value).nome, (TSchemaArquivo)item.Value));
@@ -243,7 +241,7 @@ namespace Modelos
                         if (ativacao.navegacaoTarget.validacao5.schemaFrom.webServices != null)
                         {
                             List<Tupla<string, TWebservice>> listaWebservicesSchemaFrom5 = new List<Tupla<string, TWebservice>>();
-                            if (listaWebservicesSchemaFrom5.GetType() != ativacao.navegacaoTarget.validacao5.schemaFrom.webServices.GetType())
+                            if (listaWebservicesSchemaFrom5.GetType() != ativacao.navegacaoTarget.validacao5.schemaFrom.webServices.GetType() && !(ativacao.navegacaoTarget.validacao5.schemaFrom.webServices is string))
                             {
                                 foreach (DictionaryEntry item in ativacao.navegacaoTarget.validacao5.schemaFrom.webServices)
                                     listaWebservicesSchemaFrom5.Add(new Tupla<string, TWebservice>(((TWebservice)item.Value).nome, (TWebservice)item.Value));

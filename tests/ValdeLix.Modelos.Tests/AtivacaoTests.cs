@@ -24,6 +24,8 @@ namespace ValdeLix.Modelos.Tests
                 validacao4 = new TValidacaoAtivacao { schemaFrom = new TSchemaAtivacao { webServices = Tabela("w", new TWebservice { nome = "NfeAutorizacao" }) } } } };
 
             string xml = SerializacaoAtivacao.Serializa(ativacao);
+            // A second call finds the text of the first and leaves it.
+            Assert.Equal(xml, SerializacaoAtivacao.Serializa(ativacao));
 
             var apps = (List<Tupla<string, TAplicacao>>)SerializacaoXml.XmlDesserializa(ativacao.navegacaoTarget.appsDeAtivacao, typeof(List<Tupla<string, TAplicacao>>));
             Assert.Equal("Emissor", apps[0].Chave);

@@ -157,14 +157,28 @@ namespace ValdeLix.Modelos.Tests
             NFeSW nfe = Nota(Emissao);
             string xml = Assinar(SerializacaoXml.Serializar(nfe.NFe));
 
-            Assert.True(nfe.validarAssinatura(xml));
-            Assert.False(nfe.validarAssinatura(xml.Replace(Emissao, "2015-03-11T10:00:00-03:00")));
+            // A certificate that no trusted authority issued is refused.
+            Assert.False(nfe.validarAssinatura(xml));
 
-            // The invoice NFeSW holds, read back from the signed XML and serialized again to be checked.
-            nfe.NFe = SerializacaoXml.XmlDesserializa(xml, typeof(PL_008d.TNFe));
-            Assert.True(nfe.validarAssinatura());
-            ((PL_008d.TNFe)nfe.NFe).infNFe.ide.dhEmi = "2015-03-11T10:00:00-03:00";
-            Assert.False(nfe.validarAssinatura());
+            // The certificate trusted, as an ICP-Brasil one is on the host.
+            Mono.Security.X509.X509Store raizes = X509StoreManager.CurrentUser.TrustedRoot;
+            Mono.Security.X509.X509Certificate raiz = new Mono.Security.X509.X509Certificate(Certificado.RawData);
+            raizes.Import(raiz);
+            try
+            {
+                Assert.True(nfe.validarAssinatura(xml));
+                Assert.False(nfe.validarAssinatura(xml.Replace(Emissao, "2015-03-11T10:00:00-03:00")));
+
+                // The invoice NFeSW holds, read back from the signed XML and serialized again to be checked.
+                nfe.NFe = SerializacaoXml.XmlDesserializa(xml, typeof(PL_008d.TNFe));
+                Assert.True(nfe.validarAssinatura());
+                ((PL_008d.TNFe)nfe.NFe).infNFe.ide.dhEmi = "2015-03-11T10:00:00-03:00";
+                Assert.False(nfe.validarAssinatura());
+            }
+            finally
+            {
+                raizes.Remove(raiz);
+            }
         }
 
         [Fact]
@@ -193,6 +207,7 @@ namespace ValdeLix.Modelos.Tests
             Assert.True(nfe.isSameDigestValue());
             Assert.True(nfe.isSameDigestValue(nfe.ProtNFe));
             Assert.False(nfe.isSameDigestValue(outroProtocolo));
+            Assert.False(nfe.isSameDigestValue(new PL_008d.TProtNFe { infProt = new PL_008d.TProtNFeInfProt() }));
             ((PL_008d.TProtNFe)nfe.ProtNFe).infProt.digVal = outro;
             Assert.False(nfe.isSameDigestValue());
 

@@ -57,8 +57,8 @@ namespace ValdeLix.Modelos.Tests
             Assert.Contains("<CFOP>5405</CFOP>", SerializacaoXml.Serializar(det));
 
             // Another det refreshes the texts.
-            produto.TNFeInfNFeDet = new PL_008d.TNFeInfNFeDet { prod = new PL_008d.TNFeInfNFeDetProd { xProd = "Porca", qCom = "1", vProd = "3.00" } };
-            Assert.Equal(new[] { "Porca", "1", "3.00" }, new[] { produto.xProd, produto.qCom, produto.vProd });
+            produto.TNFeInfNFeDet = new PL_008d.TNFeInfNFeDet { prod = new PL_008d.TNFeInfNFeDetProd { xProd = "Porca", qCom = "1", vProd = "3.00", CFOP = "6102" } };
+            Assert.Equal(new[] { "Porca", "1", "3.00", "6102" }, new[] { produto.xProd, produto.qCom, produto.vProd, produto.CFOP });
         }
 
         [Fact]
@@ -230,7 +230,7 @@ namespace ValdeLix.Modelos.Tests
         }
 
         [Fact]
-        public void RateiosDasAdicoesSoComTotaisPositivos()
+        public void RateiosDasAdicoesPeloTotalDoII()
         {
             NFeImportacaoSW di = new NFeImportacaoSW { ValorTotalCofinsImportador = 200M, ValorTotalPIS = 100M };
             di.AddNovaAdicao();
@@ -253,14 +253,16 @@ namespace ValdeLix.Modelos.Tests
             Assert.Equal(40M, a.valorDespesasNacionalizacao);
             Assert.Equal(40M, a.AliquotaAmortizacaoI);
 
-            // With no AFRMM the shares are only cleared.
+            // With no AFRMM the other shares are still computed, and the AFRMM share is zero.
             NFeImportacaoSW semAfrmm = new NFeImportacaoSW();
             semAfrmm.AddNovaAdicao();
             semAfrmm.Adicoes[0].ValorTotalII = 100M;
+            semAfrmm.Adicoes[0].afrmm = 5M;
             semAfrmm.Adicoes[0].Rateios.Add(2M);
             semAfrmm.CalcularRateiosAdicaoDI();
             Assert.Empty(semAfrmm.Adicoes[0].Rateios);
-            Assert.Equal(0M, semAfrmm.Adicoes[0].II);
+            Assert.Equal(1M, semAfrmm.Adicoes[0].II);
+            Assert.Equal(0M, semAfrmm.Adicoes[0].afrmm);
         }
 
         [Fact]
@@ -281,8 +283,12 @@ namespace ValdeLix.Modelos.Tests
             Assert.Equal(new[] { "3.75", "3.75" }, new[] { det.prod.qCom, det.prod.qTrib });
             Assert.Equal(new[] { "10.5", "10.5" }, new[] { det.prod.vUnCom, det.prod.vUnTrib });
 
-            // Without a det nothing is read.
-            Assert.Equal(0M, new ProdutoImportacaoSW(new ProdutoInterfaceSW()).QuantidadeComercial);
+            // Without a det nothing is read, and the values are only kept.
+            ProdutoImportacaoSW semDet = new ProdutoImportacaoSW(new ProdutoInterfaceSW());
+            Assert.Equal(0M, semDet.QuantidadeComercial);
+            semDet.QuantidadeComercial = 2M;
+            semDet.vUndi = 1.5M;
+            Assert.Equal(new[] { 2M, 1.5M }, new[] { semDet.QuantidadeComercial, semDet.vUndi });
         }
 
         [Fact]

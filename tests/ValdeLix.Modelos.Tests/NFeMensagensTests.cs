@@ -56,7 +56,7 @@ namespace ValdeLix.Modelos.Tests
 
             Assert.IsType<PL_008b.TProcEvento>(new ConsultasSW("versaoPL_008b").ProcEvento);
             Assert.IsType<PL_006s.EventoCancelamento_v100.TProcEvento>(new ConsultasSW("versaoPL_008b", TipoEvento.Cancelamento).ProcEvento);
-            Assert.Null(new ConsultasSW("versaoPL_008b", TipoEvento.ManifestacaoDestinatario).ProcEvento);
+            Assert.IsType<PL_006s.EventoManifestaDestinat_v100.TProcEvento>(new ConsultasSW("versaoPL_008b", TipoEvento.ManifestacaoDestinatario).ProcEvento);
             Assert.IsType<PL_006s.EventoManifestaDestinat_v100.TProcEvento>(new ConsultasSW("versaoPL_008d", TipoEvento.ManifestacaoDestinatario).ProcEvento);
             Assert.IsType<PL_006s.TProcEvento>(new ConsultasSW("versaoPL_008d").ProcEvento);
         }

@@ -59,6 +59,7 @@ namespace Modelos.NFe.SELVARO
                         _xProd = TNFeInfNFeDet.prod.xProd;
                         _cProd = TNFeInfNFeDet.prod.cProd;
                         _uCom = TNFeInfNFeDet.prod.uCom;
+                        _CFOP = TNFeInfNFeDet.prod.CFOP;
                         _qCom = TNFeInfNFeDet.prod.qCom;
                         _vUnCom = TNFeInfNFeDet.prod.vUnCom;
                         _vProd = TNFeInfNFeDet.prod.vProd;

@@ -223,8 +223,7 @@ namespace ValdeLix.Modelos.SELVARO
                         break;
 
                     // PL_008b builds no registry query, cancellation record or recipient query, so
-                    // those fields stay null. Its event switch has no ManifestacaoDestinatario
-                    // case, so that event type leaves oProcEvento null here.
+                    // those fields stay null.
                     case versaoSchemaSEFAZ.versaoPL_008b:
                         this.oConsSitNFe = new ValdeLix.Modelos.MSEFAZ.PL_008b.TConsSitNFe();
                         this.oRetConsSitNFe = new ValdeLix.Modelos.MSEFAZ.PL_008b.TRetConsSitNFe();
@@ -239,10 +238,14 @@ namespace ValdeLix.Modelos.SELVARO
                                 this.oProcEvento = new ValdeLix.Modelos.MSEFAZ.PL_008b.TProcEvento();
                                 break;
 
+                            case TipoEvento.ManifestacaoDestinatario:
+                                this.oProcEvento = new ValdeLix.Modelos.MSEFAZ.PL_006s.EventoManifestaDestinat_v100.TProcEvento();
+                                break;
+
                             case TipoEvento.Cancelamento:
-                                // The cancellation event record under PL_008b is created from the
-                                // PL_006s namespace, not from PL_008b. Serialized output follows
-                                // that class.
+                                // The cancellation and recipient event records under PL_008b are
+                                // created from the PL_006s namespace, not from PL_008b. Serialized
+                                // output follows that class.
                                 this.oProcEvento = new ValdeLix.Modelos.MSEFAZ.PL_006s.EventoCancelamento_v100.TProcEvento();
                                 break;
                         }

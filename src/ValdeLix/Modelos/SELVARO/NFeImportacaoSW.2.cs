@@ -18,23 +18,23 @@ namespace ValdeLix.Modelos.SELVARO
 
         public void CalcularRateiosAdicaoDI()
         {
-            // Clears earlier shares first, so if the totals below are not both positive, every
+            // Clears earlier shares first, so if the duty total below is not positive, every
             // item is left with no share rather than a stale one.
             this.Adicoes.ForEach(a => { a.Rateio = null; a.Rateios.Clear(); });
 
             decimal ValorTotalII = this.Adicoes.Sum(two => two.ValorTotalII);
             decimal ValorTotalAFRMM = this.Adicoes.Sum(three => three.AFRMM);
 
-            // Both totals must be positive, because they are used as divisors below; otherwise no
-            // shares are computed.
-            if ((ValorTotalII > 0) && (ValorTotalAFRMM > 0))
+            // The duty total must be positive, because it is a divisor below; otherwise no shares
+            // are computed. With no AFRMM the AFRMM share is zero.
+            if (ValorTotalII > 0)
             {
                 foreach (AdicaoSW ad in this.Adicoes)
                 {
                     // Share of the total duty, e.g. 300 of 1200 gives 0.25.
                     ad.II = ad.ValorTotalII / ValorTotalII;
                     ad.cofins = ad.COFINS * this.ValorTotalCofinsImportador;
-                    ad.afrmm = ad.AFRMM / ValorTotalAFRMM;
+                    ad.afrmm = ValorTotalAFRMM > 0 ? ad.AFRMM / ValorTotalAFRMM : 0;
                     ad.pis = ad.PIS * this.ValorTotalPIS;
                     ad.ValorSomaTotalRateio = ad.ValorTotalII + ad.ValorTotalExclusoesBC + ad.ValorDespesasAduaneiras;
                     ad.valorDespesasNacionalizacao = (((decimal)0.01) * ad.cofins) * ad.valorIcmsRateio;

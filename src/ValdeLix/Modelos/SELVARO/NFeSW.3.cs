@@ -60,7 +60,7 @@ namespace ValdeLix.Modelos.SELVARO
                 /*Verifica a Assinatura*/
                 X509Certificate2 oCert = new X509Certificate2(Convert.FromBase64String(oDoc.GetElementsByTagName("X509Certificate", SignedXml.XmlDsigNamespaceUrl)[0].InnerText));
 
-                return signedXml.CheckSignature(oCert, true);
+                return signedXml.CheckSignature(oCert, false);
             }
             catch (ExceptionSW ex)
             {

@@ -17,14 +17,12 @@ namespace ValdeLix.Modelos.SELVARO
                 && oNFe.Signature.SignedInfo != null
                 && oNFe.Signature.SignedInfo.Reference != null
                 && oNFe.Signature.SignedInfo.Reference.DigestValue != null
-                && oNFe.Signature.SignedInfo.Reference.DigestValue.Length > 0
-                && protNFe.infProt != null
+                && oNFe.Signature.SignedInfo.Reference.DigestValue.Length > 0)
+                ds1 = Conversao.ConverterByteArrayParaBase64(oNFe.Signature.SignedInfo.Reference.DigestValue);
+            if (protNFe.infProt != null
                 && protNFe.infProt.digVal != null
                 && protNFe.infProt.digVal.Length > 0)
-            {
-                ds1 = Conversao.ConverterByteArrayParaBase64(oNFe.Signature.SignedInfo.Reference.DigestValue);
                 ds2 = Conversao.ConverterByteArrayParaBase64(protNFe.infProt.digVal);
-            }
             return (ds1 == ds2);
         }
 
