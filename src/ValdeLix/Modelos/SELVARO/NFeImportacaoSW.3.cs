@@ -1,8 +1,0 @@
-namespace ValdeLix.Modelos.SELVARO
-{
-    public partial class NFeImportacaoSW
-    {
-    }
-
-
-}
