@@ -9,7 +9,7 @@ namespace LibrarySW
         /// The value to store in place of atual: novo as a member of atual's enum type when atual
         /// is an enum member (NFeImportacaoSW.getEnumByItemValue), else novo itself.
         /// </summary>
-        public static object Truncate(object atual, string novo)
+        public static object SubstituirValor(object atual, string novo)
         {
             return atual is Enum ? ValdeLix.Modelos.SELVARO.NFeImportacaoSW.getEnumByItemValue(atual, novo) : novo;
         }

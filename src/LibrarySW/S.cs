@@ -8,7 +8,7 @@ namespace LibrarySW
         public static class msg
         {
             public const string desconhecido = "Versão do schema '{0}' desconhecida.";
-            public const string erroExperado = "Erro inesperado: {0}";
+            public const string erroInesperado = "Erro inesperado: {0}";
             public const string versaoInvalida = "Versão do schema inválida em {0}.";
         }
     }

@@ -9,7 +9,7 @@ namespace LibrarySW
         /// The default folder of the SEFAZ schema files: Schemas under the application path of the
         /// ASP.NET host.
         /// </summary>
-        public static string QdsESquemasSEFAZ()
+        public static string PastaSchemasSEFAZ()
         {
             return Path.Combine(HttpRuntime.AppDomainAppPath, "Schemas");
         }

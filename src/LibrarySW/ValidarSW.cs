@@ -4,11 +4,11 @@ namespace LibrarySW.Validar
     {
         /// <summary>
         /// Validates the document against the schema of its version in the default schema folder
-        /// (TSchemasSEFAZ.QdsESquemasSEFAZ) through the document's own validar(clienteWeb, pasta).
+        /// (TSchemasSEFAZ.PastaSchemasSEFAZ) through the document's own validar(clienteWeb, pasta).
         /// </summary>
         public static bool validarSchemaEmmiter(dynamic documento, global::Modelos.TClienteWeb clienteWeb)
         {
-            return documento.validar(clienteWeb, TSchemasSEFAZ.QdsESquemasSEFAZ());
+            return documento.validar(clienteWeb, TSchemasSEFAZ.PastaSchemasSEFAZ());
         }
     }
 }

@@ -10,7 +10,7 @@ namespace LibrarySW.funcoes
     public static class funcoesGLB
     {
         /// <summary>
-        /// Part i of the member's Description ("table ; column ; label").
+        /// The given part of the member's Description ("table ; column ; label").
         /// </summary>
         public static string formataCampoSQL(Enum campo, int parte)
         {

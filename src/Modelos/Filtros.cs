@@ -19,7 +19,7 @@ namespace Modelos
         private string valorCampoPrincipal;
         private string valorCampoAlternativo;
         /// <summary>
-        /// Decides how executeFiltroSQL binds the value: as a string, a date or an integer.
+        /// Decides how executeFiltroSQL binds the value: as a string, a date or a number.
         /// </summary>
         private TipoDadoFiltro tipoDado;
 

@@ -169,14 +169,14 @@ namespace Modelos
                                     {
                                         param = cmd.CreateParameter();
                                         bdGenericoSW.adicionaParam(ref param, ":" + filtro1, funcoesGLB.formataCampoSQL(valorFiltro), LibrarySW.tipoDadoBD.tpString, clienteWeb.conexao.tipoSGBD);
-                                        int result = cmd.Parameters.Add(param);
+                                        cmd.Parameters.Add(param);
                                     }
 
                                     if (filtro2.Trim() != "")
                                     {
                                         param = cmd.CreateParameter();
                                         bdGenericoSW.adicionaParam(ref param, ":" + filtro2, funcoesGLB.formataCampoSQL(valorFiltroEntreValores), LibrarySW.tipoDadoBD.tpString, clienteWeb.conexao.tipoSGBD);
-                                        int result = cmd.Parameters.Add(param);
+                                        cmd.Parameters.Add(param);
                                     }
                                     break;
                                 case TipoDadoFiltro.Data:
@@ -187,14 +187,14 @@ namespace Modelos
                                         // FormatException on text it cannot parse. For a range, an
                                         // empty ValorCampoAlternativo also fails here.
                                         bdGenericoSW.adicionaParam(ref param, ":" + filtro1, funcoesGLB.formataDataSQL(Convert.ToDateTime(valorFiltro)), LibrarySW.tipoDadoBD.tpDateTime, clienteWeb.conexao.tipoSGBD);
-                                        int result = cmd.Parameters.Add(param);
+                                        cmd.Parameters.Add(param);
                                     }
 
                                     if (filtro2.Trim() != "")
                                     {
                                         param = cmd.CreateParameter();
                                         bdGenericoSW.adicionaParam(ref param, ":" + filtro2, funcoesGLB.formataDataSQL(Convert.ToDateTime(valorFiltroEntreValores)), LibrarySW.tipoDadoBD.tpDateTime, clienteWeb.conexao.tipoSGBD);
-                                        int result = cmd.Parameters.Add(param);
+                                        cmd.Parameters.Add(param);
                                     }
                                     break;
                                 case TipoDadoFiltro.Número:
@@ -202,14 +202,14 @@ namespace Modelos
                                     {
                                         param = cmd.CreateParameter();
                                         bdGenericoSW.adicionaParam(ref param, ":" + filtro1, funcoesGLB.formataNumeroSQL(valorFiltro), LibrarySW.tipoDadoBD.tpDecimal, clienteWeb.conexao.tipoSGBD);
-                                        int result = cmd.Parameters.Add(param);
+                                        cmd.Parameters.Add(param);
                                     }
 
                                     if (filtro2.Trim() != "")
                                     {
                                         param = cmd.CreateParameter();
                                         bdGenericoSW.adicionaParam(ref param, ":" + filtro2, funcoesGLB.formataNumeroSQL(valorFiltroEntreValores), LibrarySW.tipoDadoBD.tpDecimal, clienteWeb.conexao.tipoSGBD);
-                                        int result = cmd.Parameters.Add(param);
+                                        cmd.Parameters.Add(param);
                                     }
                                     break;
                             }

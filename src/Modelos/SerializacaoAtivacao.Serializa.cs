@@ -256,12 +256,12 @@ namespace Modelos
                 // dictionaries in their original form.
                 return SerializacaoXml.Serializar(ativacao);
             }
-            catch (Exception fat)
+            catch (Exception ex)
             {
                 // Any failure during conversion or serialization reaches the caller as an
                 // exception. By then, collections converted before the failure have already been
                 // replaced on the package.
-                throw fat;
+                throw ex;
             }
         }
     }

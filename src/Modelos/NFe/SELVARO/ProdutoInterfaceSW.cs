@@ -30,14 +30,14 @@ namespace Modelos.NFe.SELVARO
         {
             // The item is created by type name for the given schema version, so its members are
             // only checked at run time.
-            dynamic tpNFe = global::ValdeLix.Modelos.ModelosGenerico.getNewObject("TNFeInfNFeDet", versaoSchema);
+            dynamic det = global::ValdeLix.Modelos.ModelosGenerico.getNewObject("TNFeInfNFeDet", versaoSchema);
 
-            ////Classes do Tipo TNFe
-            tpNFe.prod = (dynamic)global::ValdeLix.Modelos.ModelosGenerico.getNewObject("TNFeInfNFeDetProd", versaoSchema);
+            ////Classes do Tipo TNFeInfNFeDet
+            det.prod = (dynamic)global::ValdeLix.Modelos.ModelosGenerico.getNewObject("TNFeInfNFeDetProd", versaoSchema);
 
             // Assigning through the property, not the field, runs the setter so the cached texts
             // are filled from the new item.
-            TNFeInfNFeDet = tpNFe;
+            TNFeInfNFeDet = det;
         }
 
         public object produtoSW { get; set; }
@@ -163,7 +163,7 @@ namespace Modelos.NFe.SELVARO
                     if (TNFeInfNFeDet != null && TNFeInfNFeDet.GetType() != typeof(string))
                     {
                         if (TNFeInfNFeDet.prod != null)
-                            TNFeInfNFeDet.prod.CFOP = Geral.Truncate(TNFeInfNFeDet.prod.CFOP, value);
+                            TNFeInfNFeDet.prod.CFOP = Geral.SubstituirValor(TNFeInfNFeDet.prod.CFOP, value);
                     }
                 }
             }
