@@ -100,9 +100,9 @@ namespace ValdeLix.Modelos.Tests
         [Fact]
         public void LeHoraENumeroDoRecibo()
         {
-            var ret005 = new PL_005a.TRetEnviNFe { infRec = new PL_005a.TRetEnviNFeInfRec { Valor = "351000000000001", Schema = Recebido } };
-            var ret006 = new PL_006s.TRetEnviNFe { Schema = Recebido, infRec = new PL_006s.TRetEnviNFeInfRec { Valor = "351000000000002" } };
-            var ret008 = new PL_008d.TRetEnviNFe { Schema = "2014-05-03T14:07:00-03:00", Item = new PL_008d.TRetEnviNFeInfRec { Valor = "351000000000003" } };
+            var ret005 = new PL_005a.TRetEnviNFe { infRec = new PL_005a.TRetEnviNFeInfRec { nRec = "351000000000001", dhRecbto = Recebido } };
+            var ret006 = new PL_006s.TRetEnviNFe { dhRecbto = Recebido, infRec = new PL_006s.TRetEnviNFeInfRec { nRec = "351000000000002" } };
+            var ret008 = new PL_008d.TRetEnviNFe { dhRecbto = "2014-05-03T14:07:00-03:00", Item = new PL_008d.TRetEnviNFeInfRec { nRec = "351000000000003" } };
             Assert.Equal(Recebido, Dif(ret005, webserviceDiferenca.retEnviNFe_dhRecbto, "versaoPL_005a"));
             Assert.Equal(Recebido, Dif(ret006, webserviceDiferenca.retEnviNFe_dhRecbto, "versaoPL_006s"));
             Assert.Equal(Recebido, Dif(ret008, webserviceDiferenca.retEnviNFe_dhRecbto, "versaoPL_008d"));
@@ -110,13 +110,13 @@ namespace ValdeLix.Modelos.Tests
             Assert.Equal("351000000000002", Dif(ret006, webserviceDiferenca.retEnviNFe_nRec, "versaoPL_006s"));
             Assert.Equal("351000000000003", Dif(ret008, webserviceDiferenca.retEnviNFe_nRec, "versaoPL_008d"));
 
-            var prot005 = new PL_005a.TProtNFe { infProt = new PL_005a.TProtNFe.TInfProt { Schema = Recebido } };
-            var prot008 = new PL_008b.TProtNFe { infProt = new PL_008b.TProtNFeInfProt { Schema = "2014-05-03T14:07:00-02:00" } };
+            var prot005 = new PL_005a.TProtNFe { infProt = new PL_005a.TProtNFe.TInfProt { dhRecbto = Recebido } };
+            var prot008 = new PL_008b.TProtNFe { infProt = new PL_008b.TProtNFeInfProt { dhRecbto = "2014-05-03T14:07:00-02:00" } };
             Assert.Equal(Recebido, Dif(prot005, webserviceDiferenca.retConsReciNFe_infProt_dhRecbto, "versaoPL_005a"));
             Assert.Equal(Recebido, Dif(prot008, webserviceDiferenca.retConsReciNFe_infProt_dhRecbto, "versaoPL_008b"));
 
-            Assert.Equal(Recebido, Dif(new PL_006j.TRetInutNFeInfInut { Schema = Recebido }, webserviceDiferenca.retInutNFe_dhRecbto, "versaoPL_006j"));
-            Assert.Equal(Recebido, Dif(new PL_008d.TRetInutNFeInfInut { Schema = "2014-05-03T14:07:00-03:00" }, webserviceDiferenca.retInutNFe_dhRecbto, "versaoPL_008d"));
+            Assert.Equal(Recebido, Dif(new PL_006j.TRetInutNFeInfInut { dhRecbto = Recebido }, webserviceDiferenca.retInutNFe_dhRecbto, "versaoPL_006j"));
+            Assert.Equal(Recebido, Dif(new PL_008d.TRetInutNFeInfInut { dhRecbto = "2014-05-03T14:07:00-03:00" }, webserviceDiferenca.retInutNFe_dhRecbto, "versaoPL_008d"));
 
             var sit005 = new PL_005d.TRetConsSitNFe { infProt = new PL_005d.TRetConsSitNFeInfProt() };
             Assert.Same(sit005.infProt, Dif(sit005, webserviceDiferenca.retConsSitNFe_infProt, "versaoPL_005d"));

@@ -16,16 +16,16 @@ namespace ValdeLix.Modelos
                 // The array has the element type TNFeInfNFeDet from the given schema, and its length
                 // matches the list. Each element is then replaced by the list item's det through a
                 // dynamic assignment.
-                dynamic listaProdutoNFCeWSbase = ModelosGenerico.getNewObject("TNFeInfNFeDet", lista.Count, versaoSchema);
+                dynamic arrayDet = ModelosGenerico.getNewObject("TNFeInfNFeDet", lista.Count, versaoSchema);
 
                 for (int i = 0; i < lista.Count; i++)
                 {
                     // The dynamic store into a typed array throws at run time when an item cannot
                     // be assigned to the schema class.
-                    listaProdutoNFCeWSbase[i] = lista[i].TNFeInfNFeDet;
+                    arrayDet[i] = lista[i].TNFeInfNFeDet;
                 }
 
-                return listaProdutoNFCeWSbase;
+                return arrayDet;
             }
             catch (Exception ex)
             {
@@ -102,7 +102,7 @@ namespace ValdeLix.Modelos
         /// </summary>
         public static object getNewObject(string classeOrigem, int tamArray, string versaoSchema)
         {
-            Assembly assembl = Assembly.Load("ValdeLix.Modelos");
+            Assembly assembly = Assembly.Load("ValdeLix.Modelos");
 
             // The class name is the namespace of the version plus classeOrigem. For example,
             // versaoSchema "versaoPL_006s" and classeOrigem "TInutNFe_mod" give
@@ -112,16 +112,16 @@ namespace ValdeLix.Modelos
             // Type.GetType with a bare namespace-qualified name searches only the calling assembly
             // and mscorlib, not the assembly loaded above. If the schema class is not found there
             // it returns null and Array.CreateInstance throws ArgumentNullException.
-            dynamic type = Array.CreateInstance(Type.GetType(classeCompleta), tamArray);
+            dynamic array = Array.CreateInstance(Type.GetType(classeCompleta), tamArray);
 
             // Every slot is filled with a new instance, so the caller gets an array of objects
             // rather than an array of nulls. A tamArray of zero returns an empty array.
             for (int i = 0; i < tamArray; i++)
             {
-                type[i] = (dynamic)ModelosGenerico.getNewObject(classeOrigem, versaoSchema);
+                array[i] = (dynamic)ModelosGenerico.getNewObject(classeOrigem, versaoSchema);
             }
 
-            return type;
+            return array;
         }
 
         /// <summary>
@@ -130,14 +130,14 @@ namespace ValdeLix.Modelos
         /// </summary>
         public static object getNewObject(string classeOrigem, string versaoSchema)
         {
-            Assembly assembl = Assembly.Load("ValdeLix.Modelos");
+            Assembly assembly = Assembly.Load("ValdeLix.Modelos");
 
             string classeCompleta = String.Format("{0}.{1}.{2}", prefixoNamespaceModelos, versaoSchema.Replace("versao", ""), classeOrigem);
 
             // CreateInstance is called with ignoreCase true, so the class name's casing does not
             // have to match. It returns null when no such type exists in the assembly, so callers
             // using dynamic fail later, at first member access.
-            return assembl.CreateInstance(classeCompleta, true);
+            return assembly.CreateInstance(classeCompleta, true);
         }
 
         public static Boolean isSameObject(object objOrigem, string classeOrigem, string versaoSchema)
@@ -180,8 +180,7 @@ namespace ValdeLix.Modelos
                                 // check gives an empty string.
                                 if (obj is DateTime)
                                 {
-                                    DateTime date = (DateTime)obj;
-                                    return date.ToString("s");
+                                    return ((DateTime)obj).ToString("s");
                                 }
 
                                 if (LibrarySW.Validacao.tryParseDateTime(obj))
@@ -265,17 +264,17 @@ namespace ValdeLix.Modelos
                                 // schemas it is under infRec, in the 006 schemas it is on the
                                 // object itself, and later schemas pass it through the time-zone
                                 // conversion.
-                                return obj.infRec.Schema;
+                                return obj.infRec.dhRecbto;
 
                             case versaoSchemaSEFAZ.versaoPL_006g:
                             case versaoSchemaSEFAZ.versaoPL_006j:
                             case versaoSchemaSEFAZ.versaoPL_006n:
                             case versaoSchemaSEFAZ.versaoPL_006r:
                             case versaoSchemaSEFAZ.versaoPL_006s:
-                                return obj.Schema;
+                                return obj.dhRecbto;
 
                             default:
-                                return LibrarySW.Conversao.getSchemaFromDateTimeFuso(obj.Schema);
+                                return LibrarySW.Conversao.getSchemaFromDateTimeFuso(obj.dhRecbto);
                         }
                     }
                 case webserviceDiferenca.retInutNFe_dhRecbto:
@@ -289,10 +288,10 @@ namespace ValdeLix.Modelos
                             case versaoSchemaSEFAZ.versaoPL_006n:
                             case versaoSchemaSEFAZ.versaoPL_006r:
                             case versaoSchemaSEFAZ.versaoPL_006s:
-                                return obj.Schema;
+                                return obj.dhRecbto;
 
                             default:
-                                return LibrarySW.Conversao.getSchemaFromDateTimeFuso(obj.Schema);
+                                return LibrarySW.Conversao.getSchemaFromDateTimeFuso(obj.dhRecbto);
                         }
                     }
                 case webserviceDiferenca.retEnviNFe_nRec:
@@ -308,10 +307,10 @@ namespace ValdeLix.Modelos
                             case versaoSchemaSEFAZ.versaoPL_006s:
                                 // In later schemas the receipt number sits under Item rather than
                                 // infRec.
-                                return obj.infRec.Valor;
+                                return obj.infRec.nRec;
 
                             default:
-                                return obj.Item.Valor;
+                                return obj.Item.nRec;
                         }
                     }
                 case webserviceDiferenca.retConsReciNFe_infProt_dhRecbto:
@@ -325,10 +324,10 @@ namespace ValdeLix.Modelos
                             case versaoSchemaSEFAZ.versaoPL_006n:
                             case versaoSchemaSEFAZ.versaoPL_006r:
                             case versaoSchemaSEFAZ.versaoPL_006s:
-                                return obj.infProt.Schema;
+                                return obj.infProt.dhRecbto;
 
                             default:
-                                return LibrarySW.Conversao.getSchemaFromDateTimeFuso(obj.infProt.Schema);
+                                return LibrarySW.Conversao.getSchemaFromDateTimeFuso(obj.infProt.dhRecbto);
                         }
                     }
                 case webserviceDiferenca.retConsSitNFe_infProt:
@@ -423,9 +422,7 @@ namespace ValdeLix.Modelos
                                 return obj.Trim();
 
                             default:
-                                // The second argument to removeSpecialChars is the enum value 1,
-                                // cast from an int.
-                                return LibrarySW.Conversao.removeSpecialChars(obj, (LibrarySW.Conversao.dropDownListTipoDado)1).Trim();
+                                return LibrarySW.Conversao.removeSpecialChars(obj, LibrarySW.Conversao.dropDownListTipoDado.Numerico).Trim();
                         }
                     }
                 case webserviceDiferenca.TNFe_TMod:
@@ -437,7 +434,7 @@ namespace ValdeLix.Modelos
                                 return obj.Trim();
 
                             default:
-                                return LibrarySW.Conversao.removeSpecialChars(obj, (LibrarySW.Conversao.dropDownListTipoDado)1).Trim();
+                                return LibrarySW.Conversao.removeSpecialChars(obj, LibrarySW.Conversao.dropDownListTipoDado.Numerico).Trim();
                         }
                     }
                 case webserviceDiferenca.inutNFe_mod:
@@ -465,7 +462,7 @@ namespace ValdeLix.Modelos
                                 return obj;
 
                             default:
-                                return LibrarySW.Conversao.removeSpecialChars(obj, (LibrarySW.Conversao.dropDownListTipoDado)1).Trim();
+                                return LibrarySW.Conversao.removeSpecialChars(obj, LibrarySW.Conversao.dropDownListTipoDado.Numerico).Trim();
                         }
                     }
                 case webserviceDiferenca.TNFe_infNFe_det_prod_comb_cProdANP_objeto:
@@ -479,9 +476,9 @@ namespace ValdeLix.Modelos
                                 return LibrarySW.Validacao.tryParseDouble(obj, true);
 
                             default:
-                                dynamic versaoSchemaObj = ModelosGenerico.getNewObject("TProdANP", versaoSchema);
+                                dynamic objProdANP = ModelosGenerico.getNewObject("TProdANP", versaoSchema);
 
-                                return SELVARO.NFeImportacaoSW.getEnumByItemValue(versaoSchemaObj, (string)obj);
+                                return SELVARO.NFeImportacaoSW.getEnumByItemValue(objProdANP, (string)obj);
                         }
                     }
                 case webserviceDiferenca.envEvento_versao_interface:
@@ -495,7 +492,7 @@ namespace ValdeLix.Modelos
                                 return obj;
 
                             default:
-                                return LibrarySW.Conversao.removeSpecialChars(obj, (LibrarySW.Conversao.dropDownListTipoDado)1).Trim();
+                                return LibrarySW.Conversao.removeSpecialChars(obj, LibrarySW.Conversao.dropDownListTipoDado.Numerico).Trim();
                         }
                     }
                 case webserviceDiferenca.envEvento_versao_objeto:
@@ -569,7 +566,7 @@ namespace ValdeLix.Modelos
                                 return obj;
 
                             default:
-                                return LibrarySW.Conversao.removeSpecialChars(obj, (LibrarySW.Conversao.dropDownListTipoDado)1).Trim();
+                                return LibrarySW.Conversao.removeSpecialChars(obj, LibrarySW.Conversao.dropDownListTipoDado.Numerico).Trim();
                         }
                     }
                 case webserviceDiferenca.retCancNFe_versao_objeto:

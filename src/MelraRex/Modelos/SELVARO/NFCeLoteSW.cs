@@ -79,7 +79,7 @@ namespace MelraRex.Modelos.SELVARO
             catch (Exception ex)
             {
                 // Any other failure is wrapped so callers only need to handle ExceptionSW.
-                throw new ExceptionSW(string.Format(S.msg.erroExperado, ex.Message));
+                throw new ExceptionSW(string.Format(S.msg.erroInesperado, ex.Message));
             }
         }
 

@@ -145,11 +145,11 @@ namespace ValdeLix.Modelos.SELVARO
                         this.oRetConsNFeDest = new ValdeLix.Modelos.MSEFAZ.PL_006n.TRetConsNFeDest();
                         this.oConsNFeDest = new ValdeLix.Modelos.MSEFAZ.PL_006n.TConsNFeDest();
                         // The recipient query is set up through dynamic with fixed choices:
-                        // Itemcontainer is set to Item101 and ItemElementName to CONSULTARNFEDEST.
+                        // versao is set to Item101 and xServ to CONSULTARNFEDEST.
                         // Only the remaining query fields are left for the caller to fill.
                         dynamic dConsNFeDest = this.oConsNFeDest;
-                        dConsNFeDest.Itemcontainer = ValdeLix.Modelos.MSEFAZ.PL_006n.TVeConsNFeDest.Item101;
-                        dConsNFeDest.ItemElementName = ValdeLix.Modelos.MSEFAZ.PL_006n.TConsNFeDestXServ.CONSULTARNFEDEST;
+                        dConsNFeDest.versao = ValdeLix.Modelos.MSEFAZ.PL_006n.TVeConsNFeDest.Item101;
+                        dConsNFeDest.xServ = ValdeLix.Modelos.MSEFAZ.PL_006n.TConsNFeDestXServ.CONSULTARNFEDEST;
                         break;
 
                     case versaoSchemaSEFAZ.versaoPL_006r:
@@ -183,8 +183,8 @@ namespace ValdeLix.Modelos.SELVARO
                         this.oRetConsNFeDest = new ValdeLix.Modelos.MSEFAZ.PL_006r.TRetConsNFeDest();
                         this.oConsNFeDest = new ValdeLix.Modelos.MSEFAZ.PL_006r.TConsNFeDest();
                         dynamic dConsNFeDest006r = this.oConsNFeDest;
-                        dConsNFeDest006r.Itemcontainer = ValdeLix.Modelos.MSEFAZ.PL_006r.TVeConsNFeDest.Item101;
-                        dConsNFeDest006r.ItemElementName = ValdeLix.Modelos.MSEFAZ.PL_006r.TConsNFeDestXServ.CONSULTARNFEDEST;
+                        dConsNFeDest006r.versao = ValdeLix.Modelos.MSEFAZ.PL_006r.TVeConsNFeDest.Item101;
+                        dConsNFeDest006r.xServ = ValdeLix.Modelos.MSEFAZ.PL_006r.TConsNFeDestXServ.CONSULTARNFEDEST;
                         break;
 
                     case versaoSchemaSEFAZ.versaoPL_006s:
@@ -218,8 +218,8 @@ namespace ValdeLix.Modelos.SELVARO
                         this.oRetConsNFeDest = new ValdeLix.Modelos.MSEFAZ.PL_006s.TRetConsNFeDest();
                         this.oConsNFeDest = new ValdeLix.Modelos.MSEFAZ.PL_006s.TConsNFeDest();
                         dynamic dConsNFeDest006s = this.oConsNFeDest;
-                        dConsNFeDest006s.Itemcontainer = ValdeLix.Modelos.MSEFAZ.PL_006s.TVeConsNFeDest.Item101;
-                        dConsNFeDest006s.ItemElementName = ValdeLix.Modelos.MSEFAZ.PL_006s.TConsNFeDestXServ.CONSULTARNFEDEST;
+                        dConsNFeDest006s.versao = ValdeLix.Modelos.MSEFAZ.PL_006s.TVeConsNFeDest.Item101;
+                        dConsNFeDest006s.xServ = ValdeLix.Modelos.MSEFAZ.PL_006s.TConsNFeDestXServ.CONSULTARNFEDEST;
                         break;
 
                     // PL_008b builds no registry query, cancellation record or recipient query, so

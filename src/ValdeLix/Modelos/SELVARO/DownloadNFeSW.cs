@@ -56,7 +56,7 @@ namespace ValdeLix.Modelos.SELVARO
                     default:
                         // Any version string outside the cases above ends here, so a new schema
                         // version must be added to this switch before it can be used.
-                        throw new libDLL.ExceptionSW(Tools.rm.GetString("SchemaIuspenso") + versaoSchema);
+                        throw new libDLL.ExceptionSW(Tools.rm.GetString("SchemaSuspenso") + versaoSchema);
                 }
             }
             catch (libDLL.ExceptionSW e)

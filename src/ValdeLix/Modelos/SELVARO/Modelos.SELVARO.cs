@@ -124,8 +124,8 @@ namespace ValdeLix.Modelos.SELVARO
          catch (Exception ex)
          {
             // Any other failure is wrapped in ExceptionSW, so callers only have to handle that
-            // type; (char)10 is a line feed placed between the context and the original message.
-            throw new ExceptionSW("NFeLoteSW.NFeLoteSW - Erro ao atribuir parâmetros." + (char)10 + ex.Message);
+            // type; a line feed is placed between the context and the original message.
+            throw new ExceptionSW("NFeLoteSW.NFeLoteSW - Erro ao atribuir parâmetros." + '\n' + ex.Message);
          }
       }
 

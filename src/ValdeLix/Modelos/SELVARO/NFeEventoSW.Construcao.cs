@@ -1,7 +1,6 @@
 using System;
 using Modelos = ValdeLix.Modelos;
 using ValdeLix.Modelos.MSEFAZ.PL_006s_Auxiliar;
-using Utils = LibrarySW;
 using LibrarySW;
 
 
@@ -20,11 +19,10 @@ namespace ValdeLix.Modelos.SELVARO
                 this.TpEvento = tpEvento;
                 sVersaoSchema = versaoSchema;
                 // PL_006_v_2_01 is checked before the event type, so that schema takes the
-                // converted path whatever tpEvento is.
-                if (versaoSchema.Equals(Utils.Schemas.PL_006_v_2_01))
+                // EventoNFeV200 path whatever tpEvento is.
+                if (versaoSchema.Equals(Schemas.PL_006_v_2_01))
                 {
-                    var jsonConvertido = versaoSchemaSEFAZ.versaoPL_006s;
-                    EventoNFeV200(jsonConvertido);
+                    EventoNFeV200(versaoSchemaSEFAZ.versaoPL_006s);
                 }
                 else if (this.TpEvento == TipoEvento.CartaCorrecao)
                 {

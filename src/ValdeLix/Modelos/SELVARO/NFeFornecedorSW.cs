@@ -353,10 +353,10 @@ namespace ValdeLix.Modelos.SELVARO
                 && ((dynamic)this.oProtNFe).infProt.digVal != null
                 && ((dynamic)this.oProtNFe).infProt.digVal.Length > 0)
             {
-                digestValueNfe = (string)Conversao.ConverterByteArrayParaBase64(
+                digestValueNfe = Conversao.ConverterByteArrayParaBase64(
                     ((dynamic)this.oNFe).Signature.SignedInfo.Reference.DigestValue);
 
-                digestValueProt = (string)Conversao.ConverterByteArrayParaBase64(
+                digestValueProt = Conversao.ConverterByteArrayParaBase64(
                     ((dynamic)this.oProtNFe).infProt.digVal);
             }
 
@@ -385,10 +385,10 @@ namespace ValdeLix.Modelos.SELVARO
                 && ((dynamic)protNFe).infProt.digVal != null
                 && ((dynamic)protNFe).infProt.digVal.Length > 0)
             {
-                digestValueNfe = (string)Conversao.ConverterByteArrayParaBase64(
+                digestValueNfe = Conversao.ConverterByteArrayParaBase64(
                     ((dynamic)this.oNFe).Signature.SignedInfo.Reference.DigestValue);
 
-                digestValueProt = (string)Conversao.ConverterByteArrayParaBase64(
+                digestValueProt = Conversao.ConverterByteArrayParaBase64(
                     ((dynamic)protNFe).infProt.digVal);
             }
 

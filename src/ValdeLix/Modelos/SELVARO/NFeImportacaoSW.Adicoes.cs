@@ -12,8 +12,7 @@ namespace ValdeLix.Modelos.SELVARO
         {
             // Returns null when no item has this number; with duplicate numbers the first one
             // wins.
-            AdicaoSW rt = this.Adicoes.Where(a => a.NumeroAdicao == NumeroAdicao).FirstOrDefault();
-            return rt;
+            return this.Adicoes.Where(a => a.NumeroAdicao == NumeroAdicao).FirstOrDefault();
         }
 
         public void CalcularRateiosAdicaoDI()
@@ -22,8 +21,8 @@ namespace ValdeLix.Modelos.SELVARO
             // item is left with no share rather than a stale one.
             this.Adicoes.ForEach(a => { a.Rateio = null; a.Rateios.Clear(); });
 
-            decimal ValorTotalII = this.Adicoes.Sum(two => two.ValorTotalII);
-            decimal ValorTotalAFRMM = this.Adicoes.Sum(three => three.AFRMM);
+            decimal ValorTotalII = this.Adicoes.Sum(a => a.ValorTotalII);
+            decimal ValorTotalAFRMM = this.Adicoes.Sum(a => a.AFRMM);
 
             // The duty total must be positive, because it is a divisor below; otherwise no shares
             // are computed. With no AFRMM the AFRMM share is zero.
@@ -37,7 +36,7 @@ namespace ValdeLix.Modelos.SELVARO
                     ad.afrmm = ValorTotalAFRMM > 0 ? ad.AFRMM / ValorTotalAFRMM : 0;
                     ad.pis = ad.PIS * this.ValorTotalPIS;
                     ad.ValorSomaTotalRateio = ad.ValorTotalII + ad.ValorTotalExclusoesBC + ad.ValorDespesasAduaneiras;
-                    ad.valorDespesasNacionalizacao = (((decimal)0.01) * ad.cofins) * ad.valorIcmsRateio;
+                    ad.valorDespesasNacionalizacao = (0.01M * ad.cofins) * ad.valorIcmsRateio;
                     ad.AliquotaAmortizacaoI = ad.valorIcmsRateio;
                 }
             }
@@ -56,36 +55,33 @@ namespace ValdeLix.Modelos.SELVARO
                     string valorTag;
                     FieldInfo[] fields = itemEnum.GetType().GetFields();
                     PropertyInfo prop;
-                    object vv;
-                    foreach (FieldInfo name in fields)
+                    foreach (FieldInfo campo in fields)
                     {
                         prop = null;
                         // A member with attributes is matched only by an attribute's Name (XmlEnum), never
                         // by its name.
-                        if ((name.GetCustomAttributes(true)) != null && name.GetCustomAttributes(true).Length > 0)
+                        if ((campo.GetCustomAttributes(true)) != null && campo.GetCustomAttributes(true).Length > 0)
                         {
-                            foreach (object vDTATR in name.GetCustomAttributes(true))
+                            foreach (object atributo in campo.GetCustomAttributes(true))
                             {
-                                prop = vDTATR.GetType().GetProperty("Name");
+                                prop = atributo.GetType().GetProperty("Name");
                                 if (prop != null)
                                 {
-                                    valorTag = prop.GetValue(vDTATR, null).ToString();
+                                    valorTag = prop.GetValue(atributo, null).ToString();
                                     if (valorTag.Trim().ToUpper().Equals(item.Trim().ToUpper()))
                                     {
                                         // Enum members are static fields, so the object passed to
                                         // GetValue is ignored.
-                                        vv = name.GetValue(name);
-                                        return vv;
+                                        return campo.GetValue(campo);
                                     }
                                 }
                             }
                         }
                         else
                         {
-                            if (name.Name.Trim().ToUpper().Equals(item.Trim().ToUpper()))
+                            if (campo.Name.Trim().ToUpper().Equals(item.Trim().ToUpper()))
                             {
-                                vv = name.GetValue(name);
-                                return vv;
+                                return campo.GetValue(campo);
                             }
                         }
                     }

@@ -83,12 +83,11 @@ namespace ValdeLix.Modelos.SELVARO
         {            
             var adicao = new AdicaoSW();
 
-            var adicao1 = adicao;
             // Numbering comes from the current list count, so it is only sequential while
             // additions are appended and never removed; after a removal the next number can repeat
             // one already in the list. An empty list gives 1.
-            var @as = Enumerable.Count(this.Adicoes) + 1;
-            adicao1.NumeroAdicao = @as.ToString();
+            var numero = Enumerable.Count(this.Adicoes) + 1;
+            adicao.NumeroAdicao = numero.ToString();
 
             // Pads to three digits: the fourth addition becomes "004". From 1000 on, no padding is
             // applied and the value has four digits.

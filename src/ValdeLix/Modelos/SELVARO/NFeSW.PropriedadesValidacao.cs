@@ -240,18 +240,17 @@ namespace ValdeLix.Modelos.SELVARO
         }
 
         /// <summary>
-        /// Uses the default schema folder returned by TSchemasSEFAZ.QdsESquemasSEFAZ().
+        /// Uses the default schema folder returned by TSchemasSEFAZ.PastaSchemasSEFAZ().
         /// </summary>
         public bool validar(global::Modelos.TClienteWeb clienteWeb)
         {
-            return validar(TSchemasSEFAZ.QdsESquemasSEFAZ(), clienteWeb);
+            return validar(TSchemasSEFAZ.PastaSchemasSEFAZ(), clienteWeb);
         }
 
         public bool validar(string pathSchemas, global::Modelos.TClienteWeb clienteWeb)
         {
-            string sTipoEventoSistSW,
+            string nomeSchema,
                    pathSchema;
-            bool result;
 
             try
             {
@@ -271,20 +270,18 @@ namespace ValdeLix.Modelos.SELVARO
                 // The schema file name comes from the session's "NFe" entry as Nome + "_v" +
                 // Versao, e.g. Nome "nfe" and Versao "3.10" give "nfe_v3.10". With no such entry
                 // the name is empty and the path ends in "/.xsd".
-                sTipoEventoSistSW = clienteWeb.Contexto.Sessao.Dados["NFe"] != null
+                nomeSchema = clienteWeb.Contexto.Sessao.Dados["NFe"] != null
                     ? clienteWeb.Contexto.Sessao.Dados["NFe"].nome + "_v" + clienteWeb.Contexto.Sessao.Dados["NFe"].Versao
                     : "";
 
                 // Example: pathSchemas "C:\Schemas\" with VersaoSchema "3.10" gives
                 // "C:\Schemas/NFe/3.10/nfe_v3.10.xsd". A null pathSchemas concatenates as empty,
                 // so the path starts at "/NFe/".
-                pathSchema = pathSchemas + "/NFe/" + this.VersaoSchema + "/" + sTipoEventoSistSW + ".xsd";
+                pathSchema = pathSchemas + "/NFe/" + this.VersaoSchema + "/" + nomeSchema + ".xsd";
 
-                // The result of SaveXml is returned unchanged; any schema mismatch arrives as an
+                // The result of validarObjeto is returned unchanged; any schema mismatch arrives as an
                 // exception, not as false.
-                result = SaveXml(this.oNFe, pathSchema);
-
-                return result;
+                return validarObjeto(this.oNFe, pathSchema);
             }
             catch (ExceptionSW e)
             {
@@ -306,14 +303,13 @@ namespace ValdeLix.Modelos.SELVARO
 
         /// <summary>
         /// Serializes the object to XML text, loads it into a document and checks it against the
-        /// schema file named by nomeFicheiro. Nothing is written to disk here. It returns true only
+        /// schema file at caminhoSchema. Nothing is written to disk here. It returns true only
         /// when no exception is thrown.
         /// </summary>
-        private bool SaveXml(dynamic oObjeto, string nomeFicheiro)
+        private bool validarObjeto(dynamic oObjeto, string caminhoSchema)
         {
             string      xmlTexto;
             XmlDocument oXmlDocumento;
-            ExceptionSW oEsw_Erro;
             bool        bRetorno;
 
             try
@@ -326,7 +322,7 @@ namespace ValdeLix.Modelos.SELVARO
                 FluxoXML.LoadXmlDocument(oXmlDocumento, xmlTexto);
 
                 // The returned array is not used. Success depends only on this call not throwing.
-                string[] sXmlAuxiliarRetorno = ValidacaoXml.Validar(oXmlDocumento, nomeFicheiro, false);
+                ValidacaoXml.Validar(oXmlDocumento, caminhoSchema, false);
 
                 bRetorno = true;
             }
@@ -339,8 +335,7 @@ namespace ValdeLix.Modelos.SELVARO
             }
             catch (Exception ex)
             {
-                oEsw_Erro = new ExceptionSW(ex.Message, ex, "SaveXml", "NFeSW", "");
-                throw oEsw_Erro;
+                throw new ExceptionSW(ex.Message, ex, "validarObjeto", "NFeSW", "");
             }
 
             return bRetorno;
@@ -348,7 +343,6 @@ namespace ValdeLix.Modelos.SELVARO
 
         private bool ValidateSchemaVersion()
         {
-            ExceptionSW oEsw_Erro;
 
             try
             {
@@ -377,8 +371,7 @@ namespace ValdeLix.Modelos.SELVARO
             {
                 // Any exception that is not ExceptionSW gets wrapped, with its message added after
                 // the fixed text.
-                oEsw_Erro = new ExceptionSW("Problemas na chamada do método \"NFeTrataXmlTo.CarregarSchema\"." + e.Message, e, "ValidateSchemaVersion", "NFeSW", "");
-                throw oEsw_Erro;
+                throw new ExceptionSW("Problemas na chamada do método \"NFeTrataXmlTo.CarregarSchema\"." + e.Message, e, "ValidateSchemaVersion", "NFeSW", "");
             }
         }
 

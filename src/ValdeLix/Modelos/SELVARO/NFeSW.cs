@@ -24,8 +24,8 @@ namespace ValdeLix.Modelos.SELVARO
                 // The raw version string is stored before conversion, so it stays set even if the
                 // conversion or the initialization below throws.
                 sVersaoSchema = versaoSchema;
-                versaoSchemaSEFAZ sNovaVersao = ModelosGenerico.getVersaoSchema(versaoSchema);
-                inicializarNovaVersaoNFe(sNovaVersao);
+                versaoSchemaSEFAZ versao = ModelosGenerico.getVersaoSchema(versaoSchema);
+                inicializarNovaVersaoNFe(versao);
             }
             catch (ExceptionSW ex)
             {

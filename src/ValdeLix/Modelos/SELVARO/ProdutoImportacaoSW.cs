@@ -17,7 +17,7 @@ namespace ValdeLix.Modelos.SELVARO
         public ProdutoImportacaoSW(ProdutoInterfaceSW prod)
         {
             this.produto = prod;
-            if ((dynamic)this.produto != null && ((dynamic)prod).TNFeInfNFeDet != null)
+            if (this.produto != null && prod.TNFeInfNFeDet != null)
             {
                 // This goes through the property setter, so the parsed quantity is also written
                 // back into qCom as text.
@@ -37,7 +37,7 @@ namespace ValdeLix.Modelos.SELVARO
             set
             {
                 this.QComStored = value;
-                if (this.produto != null && (dynamic)this.produto != null)
+                if (this.produto != null)
                 {
                     // A string has no qCom member, so dynamic binding would throw here;
                     // write-back is skipped for it.
@@ -65,7 +65,7 @@ namespace ValdeLix.Modelos.SELVARO
             set
             {
                 this._vUndi = value;
-                if (this.produto != null && (dynamic)this.produto != null)
+                if (this.produto != null)
                 {
                     if (!(this.produto is string))
                         ((dynamic)this.produto).vUnCom = this._vUndi.ToString(System.Globalization.CultureInfo.InvariantCulture);

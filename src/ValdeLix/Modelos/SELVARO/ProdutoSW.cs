@@ -420,10 +420,7 @@ namespace ValdeLix.Modelos.SELVARO
     /// </summary>
     public static object calcularTributos(object produto, InfoExtraNFeProdutoSW infoExtraNFeProd, string nomeSchema)
     {
-      // The dynamic cast defers overload choice to run time, so the four-argument calcularTributos
-      // is picked by the actual type of produto; an argument with no matching overload fails only
-      // when this line runs.
-      return ProdutoSW.calcularTributos((dynamic) produto, infoExtraNFeProd, nomeSchema, "Simples_Nacional");
+      return ProdutoSW.calcularTributos(produto, infoExtraNFeProd, nomeSchema, "Simples_Nacional");
     }
 
     /// <summary>
@@ -463,12 +460,12 @@ namespace ValdeLix.Modelos.SELVARO
       return prop == null ? null : (string) prop.GetValue(grupo, null);
     }
 
-    // Writes base x rate / 100 into the group's member valor when the group has that member and
+    // Writes base x rate / 100 into the group's member campoValor when the group has that member and
     // both the base and its rate hold a value.
-    private static void gravarTributo(object grupo, string valor, string baseCalculo, string aliquota)
+    private static void gravarTributo(object grupo, string campoValor, string baseCalculo, string campoAliquota)
     {
-      string taxa = ProdutoSW.lerTributo(grupo, aliquota);
-      PropertyInfo prop = grupo == null ? null : grupo.GetType().GetProperty(valor);
+      string taxa = ProdutoSW.lerTributo(grupo, campoAliquota);
+      PropertyInfo prop = grupo == null ? null : grupo.GetType().GetProperty(campoValor);
       if (prop == null || string.IsNullOrEmpty(baseCalculo) || string.IsNullOrEmpty(taxa))
         return;
       decimal imposto = Math.Round(Conversao.ConverterObjetoParaDecimal(baseCalculo) * Conversao.ConverterObjetoParaDecimal(taxa) / 100M, 2);

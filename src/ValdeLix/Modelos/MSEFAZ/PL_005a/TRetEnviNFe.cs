@@ -30,39 +30,33 @@ namespace ValdeLix.Modelos.MSEFAZ.PL_005a
     public class TRetEnviNFeInfRec
     {
 
-        private string valorField;
+        private string nRecField;
 
-        private System.DateTime schemaField;
+        private System.DateTime dhRecbtoField;
 
-        /// <summary>
-        /// The element nRec, under the name ModelosGenerico.retornaDiferencaWS reads.
-        /// </summary>
-        [System.Xml.Serialization.XmlElementAttribute("nRec")]
-        public string Valor
+        /// <remarks/>
+        public string nRec
         {
             get
             {
-                return this.valorField;
+                return this.nRecField;
             }
             set
             {
-                this.valorField = value;
+                this.nRecField = value;
             }
         }
 
-        /// <summary>
-        /// The element dhRecbto, under the name ModelosGenerico.retornaDiferencaWS reads.
-        /// </summary>
-        [System.Xml.Serialization.XmlElementAttribute("dhRecbto")]
-        public System.DateTime Schema
+        /// <remarks/>
+        public System.DateTime dhRecbto
         {
             get
             {
-                return this.schemaField;
+                return this.dhRecbtoField;
             }
             set
             {
-                this.schemaField = value;
+                this.dhRecbtoField = value;
             }
         }
     }

@@ -8,23 +8,20 @@ namespace ValdeLix.Modelos.MSEFAZ.PL_006g
     public class TRetEnviNFe
     {
 
-        private System.DateTime schemaField;
+        private System.DateTime dhRecbtoField;
 
         private TRetEnviNFeInfRec infRecField;
 
-        /// <summary>
-        /// The element dhRecbto, under the name ModelosGenerico.retornaDiferencaWS reads.
-        /// </summary>
-        [System.Xml.Serialization.XmlElementAttribute("dhRecbto")]
-        public System.DateTime Schema
+        /// <remarks/>
+        public System.DateTime dhRecbto
         {
             get
             {
-                return this.schemaField;
+                return this.dhRecbtoField;
             }
             set
             {
-                this.schemaField = value;
+                this.dhRecbtoField = value;
             }
         }
 
@@ -48,21 +45,18 @@ namespace ValdeLix.Modelos.MSEFAZ.PL_006g
     public class TRetEnviNFeInfRec
     {
 
-        private string valorField;
+        private string nRecField;
 
-        /// <summary>
-        /// The element nRec, under the name ModelosGenerico.retornaDiferencaWS reads.
-        /// </summary>
-        [System.Xml.Serialization.XmlElementAttribute("nRec")]
-        public string Valor
+        /// <remarks/>
+        public string nRec
         {
             get
             {
-                return this.valorField;
+                return this.nRecField;
             }
             set
             {
-                this.valorField = value;
+                this.nRecField = value;
             }
         }
     }

@@ -29,23 +29,20 @@ namespace ValdeLix.Modelos.MSEFAZ.PL_006j
     public class TProtNFeInfProt
     {
 
-        private System.DateTime schemaField;
+        private System.DateTime dhRecbtoField;
 
         private byte[] digValField;
 
-        /// <summary>
-        /// The element dhRecbto, under the name ModelosGenerico.retornaDiferencaWS reads.
-        /// </summary>
-        [System.Xml.Serialization.XmlElementAttribute("dhRecbto")]
-        public System.DateTime Schema
+        /// <remarks/>
+        public System.DateTime dhRecbto
         {
             get
             {
-                return this.schemaField;
+                return this.dhRecbtoField;
             }
             set
             {
-                this.schemaField = value;
+                this.dhRecbtoField = value;
             }
         }
 

@@ -8,35 +8,35 @@ namespace ValdeLix.Modelos.MSEFAZ.PL_006r
     public class TConsNFeDest
     {
 
-        private TConsNFeDestXServ itemElementNameField;
+        private TConsNFeDestXServ xServField;
 
-        private TVeConsNFeDest itemcontainerField;
+        private TVeConsNFeDest versaoField;
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("xServ")]
-        public TConsNFeDestXServ ItemElementName
+        public TConsNFeDestXServ xServ
         {
             get
             {
-                return this.itemElementNameField;
+                return this.xServField;
             }
             set
             {
-                this.itemElementNameField = value;
+                this.xServField = value;
             }
         }
 
         /// <remarks/>
         [System.Xml.Serialization.XmlAttributeAttribute("versao")]
-        public TVeConsNFeDest Itemcontainer
+        public TVeConsNFeDest versao
         {
             get
             {
-                return this.itemcontainerField;
+                return this.versaoField;
             }
             set
             {
-                this.itemcontainerField = value;
+                this.versaoField = value;
             }
         }
     }

@@ -45,21 +45,18 @@ namespace ValdeLix.Modelos.MSEFAZ.PL_006s
             }
         }
 
-        private System.DateTime schemaField;
+        private System.DateTime dhRecbtoField;
 
-        /// <summary>
-        /// The element dhRecbto, under the name ModelosGenerico.retornaDiferencaWS reads.
-        /// </summary>
-        [System.Xml.Serialization.XmlElementAttribute("dhRecbto")]
-        public System.DateTime Schema
+        /// <remarks/>
+        public System.DateTime dhRecbto
         {
             get
             {
-                return this.schemaField;
+                return this.dhRecbtoField;
             }
             set
             {
-                this.schemaField = value;
+                this.dhRecbtoField = value;
             }
         }
     }

@@ -29,23 +29,20 @@ namespace ValdeLix.Modelos.MSEFAZ.PL_008b
     public class TProtNFeInfProt
     {
 
-        private string schemaField;
+        private string dhRecbtoField;
 
         private byte[] digValField;
 
-        /// <summary>
-        /// The element dhRecbto, under the name ModelosGenerico.retornaDiferencaWS reads.
-        /// </summary>
-        [System.Xml.Serialization.XmlElementAttribute("dhRecbto")]
-        public string Schema
+        /// <remarks/>
+        public string dhRecbto
         {
             get
             {
-                return this.schemaField;
+                return this.dhRecbtoField;
             }
             set
             {
-                this.schemaField = value;
+                this.dhRecbtoField = value;
             }
         }
 

@@ -8,23 +8,20 @@ namespace ValdeLix.Modelos.MSEFAZ.PL_008d
     public class TRetEnviNFe
     {
 
-        private string schemaField;
+        private string dhRecbtoField;
 
         private object itemField;
 
-        /// <summary>
-        /// The element dhRecbto, under the name ModelosGenerico.retornaDiferencaWS reads.
-        /// </summary>
-        [System.Xml.Serialization.XmlElementAttribute("dhRecbto")]
-        public string Schema
+        /// <remarks/>
+        public string dhRecbto
         {
             get
             {
-                return this.schemaField;
+                return this.dhRecbtoField;
             }
             set
             {
-                this.schemaField = value;
+                this.dhRecbtoField = value;
             }
         }
 
@@ -50,21 +47,18 @@ namespace ValdeLix.Modelos.MSEFAZ.PL_008d
     public class TRetEnviNFeInfRec
     {
 
-        private string valorField;
+        private string nRecField;
 
-        /// <summary>
-        /// The element nRec, under the name ModelosGenerico.retornaDiferencaWS reads.
-        /// </summary>
-        [System.Xml.Serialization.XmlElementAttribute("nRec")]
-        public string Valor
+        /// <remarks/>
+        public string nRec
         {
             get
             {
-                return this.valorField;
+                return this.nRecField;
             }
             set
             {
-                this.valorField = value;
+                this.nRecField = value;
             }
         }
     }

@@ -45,21 +45,18 @@ namespace ValdeLix.Modelos.MSEFAZ.PL_008d
             }
         }
 
-        private string schemaField;
+        private string dhRecbtoField;
 
-        /// <summary>
-        /// The element dhRecbto, under the name ModelosGenerico.retornaDiferencaWS reads.
-        /// </summary>
-        [System.Xml.Serialization.XmlElementAttribute("dhRecbto")]
-        public string Schema
+        /// <remarks/>
+        public string dhRecbto
         {
             get
             {
-                return this.schemaField;
+                return this.dhRecbtoField;
             }
             set
             {
-                this.schemaField = value;
+                this.dhRecbtoField = value;
             }
         }
     }

@@ -46,8 +46,7 @@ namespace ValdeLix.Modelos.NFe.INTERFACE
             // decimal.ToString uses the current culture, so in a culture with a comma separator
             // "1234,50" becomes "1234.50" before CD2. Only the first character of the separator is
             // replaced.
-            vProd = Geral.CD2(vProd.Replace(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator[0], '.'));
-            return vProd;
+            return Geral.CD2(vProd.Replace(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator[0], '.'));
         }
 
         /// <summary>
@@ -75,7 +74,7 @@ namespace ValdeLix.Modelos.NFe.INTERFACE
                                     {
                                         if (this._produtos[i].TNFeInfNFeDet.prod != null)
                                         {
-                                            this._produtos[i].TNFeInfNFeDet.prod.CFOP = Geral.Truncate(this._produtos[i].TNFeInfNFeDet.prod.CFOP, this._produtos[i].CFOP);
+                                            this._produtos[i].TNFeInfNFeDet.prod.CFOP = Geral.SubstituirValor(this._produtos[i].TNFeInfNFeDet.prod.CFOP, this._produtos[i].CFOP);
                                         }
                                     }
                                 }
