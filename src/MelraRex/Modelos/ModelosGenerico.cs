@@ -32,7 +32,7 @@ namespace MelraRex.Modelos
             {
                 // Several schema members can share one NFCe version, in which case the first
                 // declared member is returned.
-                if (((string)versaoSchema_item.getAttribute(1)).Trim().ToUpper().CompareTo(versaoNFCe.Trim().ToUpper()) == 0)
+                if (versaoSchema_item.getAttribute(1).Trim().ToUpper().CompareTo(versaoNFCe.Trim().ToUpper()) == 0)
                 {
                     return versaoSchema_item;
                 }
@@ -57,7 +57,7 @@ namespace MelraRex.Modelos
         public static versaoNFCeSEFAZ getVersaoNFCeByVersaoSchema(string versaoSchema)
         {
             // An unknown schema version throws here, before any NFCe lookup is tried.
-            string versaoNFCe = ((string)(getVersaoSchema(versaoSchema).getAttribute(1)));
+            string versaoNFCe = getVersaoSchema(versaoSchema).getAttribute(1);
             foreach (versaoNFCeSEFAZ versaoNFCe_item in Enum.GetValues(typeof(versaoNFCeSEFAZ)).Cast<versaoNFCeSEFAZ>())
             {
                 if (versaoNFCe_item.GetDescription().Trim().ToUpper().CompareTo(versaoNFCe.Trim().ToUpper()) == 0)
@@ -71,23 +71,21 @@ namespace MelraRex.Modelos
 
         public static dynamic getNewObject(string classeOrigem, int tamArray, string versaoSchema)
         {
-            Assembly assembly = Assembly.GetExecutingAssembly();
             // The full type name is built as namespace, schema version, class name; for example
             // versaoSchema "PL_008d" and classeOrigem "TNFe" give "ValdeLix.Modelos.MSEFAZ.PL_008d.TNFe",
             // so versaoSchema must match a sub-namespace exactly as written.
             string completeClassName = String.Format("{0}.{1}.{2}", MODELOS_SEFAZ_NAMESPACE, versaoSchema, classeOrigem);
             // An array of tamArray elements of the resolved type.
-            dynamic arraysTotal = Array.CreateInstance(Type.GetType(completeClassName), tamArray);
-            int INICIO_ARRAY = 0;
+            dynamic array = Array.CreateInstance(Type.GetType(completeClassName), tamArray);
+            int i = 0;
             // Each slot gets its own fresh instance, so no two elements share one object.
-            while (INICIO_ARRAY < arraysTotal.Length)
+            while (i < array.Length)
             {
-                dynamic arrays_IntoParam = (ModelosGenerico.getNewObject(classeOrigem, versaoSchema));
-                arraysTotal[INICIO_ARRAY] = arrays_IntoParam;
-                INICIO_ARRAY++;
+                array[i] = ModelosGenerico.getNewObject(classeOrigem, versaoSchema);
+                i++;
             }
 
-            return arraysTotal;
+            return array;
         }
 
         public static dynamic getNewObject(string classeOrigem, string versaoSchema)
@@ -96,7 +94,7 @@ namespace MelraRex.Modelos
             string completeClassName = String.Format("{0}.{1}.{2}", MODELOS_SEFAZ_NAMESPACE, versaoSchema, classeOrigem);
             // The lookup ignores case and searches only the executing assembly; an unknown name
             // yields null rather than an exception.
-            return ((dynamic)assembly.CreateInstance(completeClassName, true));
+            return assembly.CreateInstance(completeClassName, true);
         }
 
         public static bool isSameObject(dynamic objOrigem, string classeOrigem, string versaoSchema)

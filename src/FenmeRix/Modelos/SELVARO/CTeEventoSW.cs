@@ -58,13 +58,13 @@ namespace FenmeRix.Modelos.SELVARO
 
                 sVersaoSchema = versaoSchema;
 
-                // The version string is turned into a versaoCTeSefazSchema value before crs builds
+                // The version string is turned into a versaoCTeSefazSchema value before Inicializar builds
                 // the objects for that version.
-                var schema = ModelosGenerico.getVersaoSchema(versaoSchema);
+                var versao = ModelosGenerico.getVersaoSchema(versaoSchema);
 
                 // Only ExceptionSW is caught and rethrown here. Other errors from the version
                 // conversion pass through unwrapped.
-                crs( schema );
+                Inicializar( versao );
             }
             catch ( ExceptionSW ex) {
                 throw ex;
@@ -75,17 +75,17 @@ namespace FenmeRix.Modelos.SELVARO
         /// Builds a fresh status object plus the request and reply objects for the given schema
         /// version. Only v2.00a is accepted.
         /// </summary>
-        void crs(versaoCTeSefazSchema schema) {
+        void Inicializar(versaoCTeSefazSchema versao) {
 
             try {
 
                 #region Common for cancelation, correction or closing (encerramento)
 
-                // Status is created before the version check, so it is set even when crs throws
+                // Status is created before the version check, so it is set even when Inicializar throws
                 // for an unsupported version.
                 this.oStatus = new CTeStatusSW();
 
-                switch ( schema ) {
+                switch ( versao ) {
 
                     //PL_CTe v2.00a
                     case versaoCTeSefazSchema.versaoPL_200a:
@@ -100,7 +100,7 @@ namespace FenmeRix.Modelos.SELVARO
 
                     default:
                         // Version v1.04c also lands here, because events exist only in v2.00a.
-                        throw new ExceptionSW("Versão do CTe não suportada! :: " + schema);
+                        throw new ExceptionSW("Versão do CTe não suportada! :: " + versao);
                 }
                 #endregion
             }

@@ -28,7 +28,7 @@ namespace FenmeRix.Modelos.SELVARO
                 Tipo = tipo;
                 VersaoSchema = versaoSchema;
                 versaoCTeSefazSchema versaoEnum = ModelosGenerico.getVersaoSchema(versaoSchema);
-                crt(tipo, versaoEnum);
+                iniciaNovoModal(tipo, versaoEnum);
             }
             catch (ExceptionSW ex)
             {
@@ -69,13 +69,13 @@ namespace FenmeRix.Modelos.SELVARO
         /// Chooses the class set by schema version first and then by mode, because each version has
         /// its own types with the same names.
         /// </summary>
-        private void crt(CTeModalTipo tipo, versaoCTeSefazSchema versaoInt)
+        private void iniciaNovoModal(CTeModalTipo tipo, versaoCTeSefazSchema versao)
         {
             try
             {
 
                 //add conteudo informado por tipo de modal
-                switch (versaoInt)
+                switch (versao)
                 {
                     case versaoCTeSefazSchema.versaoPL_104c:
 
@@ -150,7 +150,7 @@ namespace FenmeRix.Modelos.SELVARO
                     // Any version other than these two ends construction with an ExceptionSW that
                     // names the version.
                     default:
-                        throw new ExceptionSW("Erro na versão do layout do XML da CT-e:" + versaoInt);
+                        throw new ExceptionSW("Erro na versão do layout do XML da CT-e:" + versao);
                        
                 }
                             

@@ -6,7 +6,7 @@ namespace FenmeRix.Modelos.SELVARO
 
     public class ModelosGenerico
     {
-        private const string _newNamespace = "FenmeRix.Modelos.MSEFAZ";
+        private const string prefixoNamespaceModelos = "FenmeRix.Modelos.MSEFAZ";
 
         public static versaoCTeSefazSchema getVersaoSchema(string versaoSchema)
         {
@@ -22,30 +22,30 @@ namespace FenmeRix.Modelos.SELVARO
             throw new Exception("Não foi implementado o uso da versão do schema " + versaoSchema);
         }
 
-        public static versaoCTeSefaz getVersaoCTe(string versaoNFe)
+        public static versaoCTeSefaz getVersaoCTe(string versaoCTe)
         {
             foreach (versaoCTeSefaz versao in Enum.GetValues(typeof(versaoCTeSefaz)).Cast<versaoCTeSefaz>())
             {
-                if (0 == string.Compare(versao.toStrXml().ToUpper().Trim(), versaoNFe.ToUpper().Trim()))
+                if (0 == string.Compare(versao.toStrXml().ToUpper().Trim(), versaoCTe.ToUpper().Trim()))
                 {
                     return versao;
                 }
             }
-            throw new Exception("Versão do CT-e " + versaoNFe);
+            throw new Exception("Versão do CT-e " + versaoCTe);
         }
 
-        public static versaoCTeSefazSchema getVersaoSchemaByVersaoCTe(string versaoNFe)
+        public static versaoCTeSefazSchema getVersaoSchemaByVersaoCTe(string versaoCTe)
         {
             foreach (versaoCTeSefazSchema versao in Enum.GetValues(typeof(versaoCTeSefazSchema)).Cast<versaoCTeSefazSchema>())
             {
                 // Matches against the second label of the schema version (index 1), so a document
                 // version string finds the schema that carries it.
-                if (0 == string.Compare(versao.toStrXml(1).ToUpper().Trim(), versaoNFe.ToUpper().Trim()))
+                if (0 == string.Compare(versao.toStrXml(1).ToUpper().Trim(), versaoCTe.ToUpper().Trim()))
                 {
                     return versao;
                 }
             }
-            throw new Exception("Não foi implementado o uso da versão do CTe " + versaoNFe);
+            throw new Exception("Não foi implementado o uso da versão do CTe " + versaoCTe);
         }
 
         public static versaoCTeSefaz getVersaoCTeByVersaoSchema(string versaoSchema)
@@ -65,11 +65,10 @@ namespace FenmeRix.Modelos.SELVARO
 
         public static object getNewObject(string classeOrigem, int tamArray, string versaoSchema)
         {
-            Assembly executingAssembly = Assembly.GetExecutingAssembly();
             // Type.GetType with a bare name searches only the calling assembly and mscorlib, and
             // here it is case-sensitive, unlike the single-object overload; an unknown name gives
             // null and CreateInstance then throws.
-            string typeName = string.Format("{0}.{1}.{2}", _newNamespace, versaoSchema, classeOrigem);
+            string typeName = string.Format("{0}.{1}.{2}", prefixoNamespaceModelos, versaoSchema, classeOrigem);
             dynamic array = Array.CreateInstance(Type.GetType(typeName), tamArray);
             for (int i = 0; i < array.Length; i++)
             {
@@ -83,7 +82,7 @@ namespace FenmeRix.Modelos.SELVARO
         public static object getNewObject(string classeOrigem, string versaoSchema)
         {
             Assembly executingAssembly = Assembly.GetExecutingAssembly();
-            string typeName = string.Format("{0}.{1}.{2}", _newNamespace, versaoSchema, classeOrigem);
+            string typeName = string.Format("{0}.{1}.{2}", prefixoNamespaceModelos, versaoSchema, classeOrigem);
             // Passing true ignores case in the type name; if no type matches, this returns null
             // rather than throwing.
             return executingAssembly.CreateInstance(typeName, true);
@@ -92,7 +91,7 @@ namespace FenmeRix.Modelos.SELVARO
         public static bool isSameObject(dynamic objOrigem, string classeOrigem, string versaoSchema)
         {
             string tipoOrigem = objOrigem.GetType().ToString();
-            string tipoDestino = string.Format("{0}.{1}.{2}", _newNamespace, versaoSchema, classeOrigem);
+            string tipoDestino = string.Format("{0}.{1}.{2}", prefixoNamespaceModelos, versaoSchema, classeOrigem);
             // Compares full type names case-insensitively, so the check fails for subclasses or
             // types outside the versioned namespace.
             return string.Equals(tipoOrigem.ToUpper().Trim(), tipoDestino.ToUpper().Trim());
@@ -100,8 +99,7 @@ namespace FenmeRix.Modelos.SELVARO
 
         public static object retornaDiferencaWS(dynamic obj, webserviceDiferenca diferenca, string versaoSchema)
         {
-            webserviceDiferenca tipoDiferenca = diferenca;
-            if (tipoDiferenca != webserviceDiferenca.TCTe_infCTe_Items_infCTeNorm)
+            if (diferenca != webserviceDiferenca.TCTe_infCTe_Items_infCTeNorm)
             {
                 return null;
             }

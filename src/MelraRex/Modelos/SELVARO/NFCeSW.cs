@@ -552,15 +552,15 @@ namespace MelraRex.Modelos.SELVARO
         /// <summary>
         /// Serializar o objeto e validar o XML gerado contra o schema informado
         /// </summary>
-        /// <param name="e">Objeto</param>
+        /// <param name="objeto">Objeto</param>
         /// <param name="path">Caminho do schema a ser utilizado</param>
         /// <returns>Bool informando se o objeto foi validado corretamente</returns>
-        private bool validarObjeto(Object e, string path)
+        private bool validarObjeto(Object objeto, string path)
         {
             try
             {
                 //Variavél para armazenar o XML a ser gerado
-                string XML = LibrarySW.SerializacaoXml.Serializar((dynamic)e);
+                string XML = LibrarySW.SerializacaoXml.Serializar((dynamic)objeto);
 
 
                 //Instanciar objeto XML Document para validar
