@@ -88,7 +88,7 @@ namespace ValdeLix.Modelos.Tests
                 Assert.Throws<ExceptionSW>(() => Manifesto(" ", Rodo()).validar(cliente)).Message);
             Assert.Equal(MDFeStrings.MDFeNulo, Assert.Throws<ExceptionSW>(() => new MDFeSW().validar(cliente)).Message);
 
-            Assert.Equal(MDFeStrings.FalhaLocalizarTagInfProcMDFe,
+            Assert.Equal(MDFeStrings.FalhaLocalizarTagInfModalMDFe,
                 Assert.Throws<ExceptionSW>(() => Manifesto("12345678", null).validar(cliente)).Message);
 
             // cMDF must be eight digits; a road modal without its tractor breaks the modal schema.

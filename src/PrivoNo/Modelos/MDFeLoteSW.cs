@@ -1,7 +1,6 @@
 using System;
 using LibrarySW;
 using Sentinels;
-using B = System.Text;
 
 namespace PrivoNo.Modelos
 {
@@ -46,9 +45,9 @@ namespace PrivoNo.Modelos
 
                     // The version string is stored before conversion, so versaoSchema keeps the
                     // raw value even when it is rejected.
-                    versaoMDFeSefazSchema e = MDFeEnumerators.VersaoSchemaParaVersaoMDFeSefazSchema(versaoSchema);
+                    versaoMDFeSefazSchema versao = MDFeEnumerators.VersaoSchemaParaVersaoMDFeSefazSchema(versaoSchema);
 
-                    switch (e)
+                    switch (versao)
                     {
                         #region versoes
                         case versaoMDFeSefazSchema.versaoPL_100a:

@@ -27,9 +27,9 @@ namespace PrivoNo.Modelos
                     this.Tipo = tipo;
                     this.VersaoSchema = versaoSchema;
 
-                    versaoMDFeSefazSchema e = MDFeEnumerators.VersaoSchemaParaVersaoMDFeSefazSchema(versaoSchema);
+                    versaoMDFeSefazSchema versao = MDFeEnumerators.VersaoSchemaParaVersaoMDFeSefazSchema(versaoSchema);
 
-                    iniciaNovoModal(tipo, e);
+                    iniciaNovoModal(tipo, versao);
 
                 }
                 catch (ExceptionSW erro)
@@ -60,17 +60,17 @@ namespace PrivoNo.Modelos
                 set;
             }
 
-            private void iniciaNovoModal(MDFeModalTipo e, versaoMDFeSefazSchema versao_)
+            private void iniciaNovoModal(MDFeModalTipo tipo, versaoMDFeSefazSchema versao)
             {
                 try
                 {
                     // Only versaoPL_100a is handled; any other version throws ExceptionSW.
-                    switch (versao_)
+                    switch (versao)
                     {
                         #region versoes
                         case versaoMDFeSefazSchema.versaoPL_100a:
                             {
-                                switch (e)
+                                switch (tipo)
                                 {
                                     case MDFeModalTipo.Aéreo:
                                         {
@@ -108,7 +108,7 @@ namespace PrivoNo.Modelos
                         #endregion
                         default:
                             {
-                                throw new ExceptionSW(ModelResourceLoader.Texto(10694) + versao_);
+                                throw new ExceptionSW(ModelResourceLoader.Texto(10694) + versao);
                             }
                     }
 

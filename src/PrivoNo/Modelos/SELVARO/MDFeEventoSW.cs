@@ -39,8 +39,8 @@ namespace PrivoNo.Modelos.SELVARO
 				// the detEvento payload.
 				this.TpEvento = tpEvento;
 				this.sVersaoSchema = versaoSchema;
-				versaoMDFeSefazSchema mDFeSefazSchema = MDFeEnumerators.VersaoSchemaParaVersaoMDFeSefazSchema(versaoSchema);
-				this.Inicializar(mDFeSefazSchema);
+				versaoMDFeSefazSchema versao = MDFeEnumerators.VersaoSchemaParaVersaoMDFeSefazSchema(versaoSchema);
+				this.Inicializar(versao);
 			}
 			catch (LibrarySW.ExceptionSW ex)
 			{
@@ -65,14 +65,12 @@ namespace PrivoNo.Modelos.SELVARO
 				// Status is replaced on every initialization, so a status assigned earlier does
 				// not survive.
 				this.oStatus = new MDFeStatusSW();
-				versaoMDFeSefazSchema versaoMDFeSefazSchema = versao;
-				if (versaoMDFeSefazSchema == versaoMDFeSefazSchema.versaoPL_100a)
+				if (versao == versaoMDFeSefazSchema.versaoPL_100a)
 				{
 					this.oEnvEvento = new PrivoNo.Modelos.MSEFAZ.PL_MDFe_100a.TEvento();
 					this.oEnvEvento.infEvento = new PrivoNo.Modelos.MSEFAZ.PL_MDFe_100a.TEventoInfEvento();
 					this.oEnvEvento.infEvento.detEvento = new PrivoNo.Modelos.MSEFAZ.PL_MDFe_100a.TEventoInfEventoDetEvento();
-					PrivoNo.Modelos.MSEFAZ.PL_MDFe_100a.TRetEventoInfEvento tRetEventoInfEvento = new PrivoNo.Modelos.MSEFAZ.PL_MDFe_100a.TRetEventoInfEvento();
-					this.oRetEnvEvento = tRetEventoInfEvento;
+					this.oRetEnvEvento = new PrivoNo.Modelos.MSEFAZ.PL_MDFe_100a.TRetEventoInfEvento();
 					// RegistroPassagem and any unlisted event type leave detEvento.Item null.
 					switch (this.TpEvento)
 					{
@@ -99,9 +97,9 @@ namespace PrivoNo.Modelos.SELVARO
 			{
 				throw ex;
 			}
-			catch (Exception ex2)
+			catch (Exception ex)
 			{
-				throw new Exception("Erro[Inicializar]: " + ex2.ToString());
+				throw new Exception("Erro[Inicializar]: " + ex.ToString());
 			}
 		}
 

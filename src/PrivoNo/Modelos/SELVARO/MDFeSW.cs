@@ -405,7 +405,7 @@ namespace PrivoNo.Modelos.SELVARO
           string caminhoSchema = HttpRuntime.AppDomainAppPath + "\\Schemas\\" + this.sVersaoSchema + "\\" + nomeSchema + ".xsd";
           // The main document is serialized and checked against the schema before the mode section
           // is examined, so a schema failure there stops the method before the mode is checked.
-          this.SalvarXMLString(this.oMDFe, caminhoSchema);
+          this.validarObjeto(this.oMDFe, caminhoSchema);
 
           // The transport-mode section is required here: if infModal or its Any element is null,
           // validation stops with an exception after the main document has already been checked
@@ -423,11 +423,11 @@ namespace PrivoNo.Modelos.SELVARO
               // configuration keys must match those enum names exactly.
               string nomeSchemaModal = (arquivosSchema[tipoModal] != null) ? arquivosSchema[tipoModal].Pasta + "\\" + arquivosSchema[tipoModal].Arquivo : "";
               caminhoSchema = HttpRuntime.AppDomainAppPath + "\\Schemas\\" + this.sVersaoSchema + "\\" + nomeSchemaModal + ".xsd";
-              this.SalvarXMLString(mdfeModal.MDFeModal, caminhoSchema);
+              this.validarObjeto(mdfeModal.MDFeModal, caminhoSchema);
             }
           }
           else
-            throw new ExceptionSW(MDFeStrings.FalhaLocalizarTagInfProcMDFe);
+            throw new ExceptionSW(MDFeStrings.FalhaLocalizarTagInfModalMDFe);
         }
       }
       catch (ExceptionSW excSW)
@@ -472,15 +472,15 @@ namespace PrivoNo.Modelos.SELVARO
         throw new ExceptionSW(LibrarySW.Utilidades.Excecoes.GetMensagensInnerException(excSis), excSis, "Ocorreu uma falha ao verificar se o ID do MDFe existe.", MDFeStrings.FuncIdMDFeExiste, "");
       }
     }
-    private bool SalvarXMLString(object conteudoXML, string nomeArq)
+    private bool validarObjeto(object objeto, string caminhoSchema)
     {
       try
       {
-        string xml = LibrarySW.SerializacaoXml.Serializar(conteudoXML as dynamic);
+        string xml = LibrarySW.SerializacaoXml.Serializar(objeto as dynamic);
         XmlDocument xmlDoc = new XmlDocument();
         xmlDoc.LoadXml(xml);
 
-        String[] strRetorno = LibrarySW.ValidacaoXml.Validar(xmlDoc, nomeArq, false);
+        LibrarySW.ValidacaoXml.Validar(xmlDoc, caminhoSchema, false);
 
         return true;
       }
@@ -499,32 +499,30 @@ namespace PrivoNo.Modelos.SELVARO
     /// </summary>
     private MDFeModalSW ModalEnviado(XmlElement e, String versaoSchema)
     {
-      MDFeModalSW mdfeModalEnum = null;
+      MDFeModalSW mdfeModal = null;
       try
       {
         if (e != null)
         {
-          XmlDocument xmlDoc = null;
-
-          xmlDoc = ConverterXMLElementEmXMLDocument(e);
+          XmlDocument xmlDoc = ConverterXMLElementEmXMLDocument(e);
 
           // The tags are tried in this fixed order and the first match wins, so a fragment
           // containing more than one mode tag is read as the earliest one in this list.
           if (LibrarySW.ExtensoesSW.LocalizarXmlNode.LocalizarNode(xmlDoc, MDFeStrings.tagModalRodo).Length > 0)
-            mdfeModalEnum = new MDFeModalSW(MDFeModalTipo.Rodoviário, versaoSchema);
+            mdfeModal = new MDFeModalSW(MDFeModalTipo.Rodoviário, versaoSchema);
           else if (LibrarySW.ExtensoesSW.LocalizarXmlNode.LocalizarNode(xmlDoc, MDFeStrings.tagModalAereo).Length > 0)
-            mdfeModalEnum = new MDFeModalSW(MDFeModalTipo.Aéreo, versaoSchema);
+            mdfeModal = new MDFeModalSW(MDFeModalTipo.Aéreo, versaoSchema);
           else if (LibrarySW.ExtensoesSW.LocalizarXmlNode.LocalizarNode(xmlDoc, MDFeStrings.tagModalAquaviario).Length > 0)
-            mdfeModalEnum = new MDFeModalSW(MDFeModalTipo.Aquaviário, versaoSchema);
+            mdfeModal = new MDFeModalSW(MDFeModalTipo.Aquaviário, versaoSchema);
           else if (LibrarySW.ExtensoesSW.LocalizarXmlNode.LocalizarNode(xmlDoc, MDFeStrings.tagModalFerroviario).Length > 0)
-            mdfeModalEnum = new MDFeModalSW(MDFeModalTipo.Ferroviário, versaoSchema);
+            mdfeModal = new MDFeModalSW(MDFeModalTipo.Ferroviário, versaoSchema);
 
           // No recognised mode tag leaves the result null, and the caller then skips mode
           // validation without raising an error.
-          if (mdfeModalEnum != null)
-            mdfeModalEnum.MDFeModal = LibrarySW.SerializacaoXml.XmlDesserializa(xmlDoc.OuterXml, mdfeModalEnum.MDFeModal.GetType());
+          if (mdfeModal != null)
+            mdfeModal.MDFeModal = LibrarySW.SerializacaoXml.XmlDesserializa(xmlDoc.OuterXml, mdfeModal.MDFeModal.GetType());
         }
-        return mdfeModalEnum;
+        return mdfeModal;
       }
       catch (ExceptionSW excSW)
       {
